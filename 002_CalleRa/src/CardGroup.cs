@@ -1,0 +1,318 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DataSource;
+
+namespace CalleRa
+{
+	/// <summary>
+	/// One formation slot holding up to 4 cards, one per card type index, plus their summed 23
+	/// attributes.
+	/// </summary>
+	public	class CardGroup
+	{
+		private List<CardInst> m_list = new List<CardInst>(4);
+		float[] attrGroup = new float[23];
+		private int m_nPos = 0;
+
+		public CardGroup(int npos)
+		{
+			m_nPos = npos;
+			for (int i = 0; i < 4; i++)
+			{
+				m_list.Add(null);
+			}
+		}
+
+		/// <summary>
+		/// The card's type picks its slot, and a card already there is overwritten without being
+		/// detached.
+		/// </summary>
+		public bool _SetCard(CardInst ca)
+		{
+			if ((int)ca.Data.m_nType >= m_list.Count)
+				return false;
+
+			m_list[(int)ca.Data.m_nType] = ca;
+			ca.EquipPos = m_nPos;
+			return true;
+		}
+
+		/// <summary>
+		/// 从卡片阵营中移除目标位置的卡片
+		/// </summary>
+		public CardInst _RemoveCard(CardDataType type)
+		{
+			if ((int)type >= m_list.Count)
+				return null;
+
+			CardInst ca = m_list[(int)type];
+			if (ca != null)
+			{
+				ca.EquipPos = -1;
+				ca.RecalcAttr();
+				ca.ClearTalent();
+				m_list[(int)type] = null;
+			}
+			return ca;
+		}
+
+		/// <summary>
+		/// 从队伍中移除指定卡牌
+		/// </summary>
+		public bool _RemoveCard(CardInst ca)
+		{
+			int Type = (int)ca.Data.m_nType;
+			if (Type < 4 && m_list[Type] != null)
+			{
+				CardInst _ca = m_list[Type];
+				if (ca.InstanceID == _ca.InstanceID)
+				{
+					ca.EquipPos = -1;
+					ca.RecalcAttr();
+					ca.ClearTalent();
+					m_list[Type] = null;
+					return true;
+				}
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// 根据当前派系的卡牌重算属性
+		/// </summary>
+		public void RecalcAttr()
+		{
+			int i = 0;
+			for (; i < 23; i++)
+			{
+				attrGroup[i] = 0;
+			}
+
+			i = 0;
+			for (; i < m_list.Count; i++)
+			{
+				if (m_list[i] != null)
+				{
+					CardInst ca = m_list[i];
+					for (int j = 0; j < 23; j++)
+					{
+						attrGroup[j] += ca.AttrGroup[j];
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Passes both the team-wide role ids and this group's card ids to each card's talent
+		/// check, then refreshes that card's attributes.
+		/// </summary>
+		public void EnumValidTalent(List<int> teamlist)
+		{
+			List<int> curlist = new List<int>();
+			int i = 0;
+			for (; i < m_list.Count; i++)
+			{
+				if (m_list[i] != null)
+				{
+					CardInst ca = m_list[i];
+					curlist.Add((int)ca.Data.m_uID);
+				}
+			}
+
+			i = 0;
+			for (; i < m_list.Count; i++)
+			{
+				if (m_list[i] != null)
+				{
+					CardInst ca = m_list[i];
+					ca.EnumValidTalent(teamlist, curlist);
+					ca.RecalcAttr();
+				}
+			}
+		}
+
+		public List<CardInst> GetCardList()
+		{
+			return m_list;
+		}
+
+		/// <summary>
+		/// Slot 0 is the role card; it may be null even though the list always holds 4 entries.
+		/// </summary>
+		public CardInst GetRoleCard()
+		{
+			if (m_list.Count > 0)
+			{
+				return m_list[0];
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// 100000 sorts empty groups after filled ones.
+		/// </summary>
+		public int GetMilitaryType()
+		{
+			CardInst ca = GetRoleCard();
+			if (null == ca)
+				return 100000;
+			return (int)ca.Data.m_nLogicType;
+		}
+
+		public int GetRoleCardID()
+		{
+			CardInst ca = GetRoleCard();
+			if (null == ca)
+				return 100000;
+			return ca.CardID;
+		}
+
+		/// <summary>
+		/// 当前卡牌派系的总得分
+		/// </summary>
+		public int GetTotalScore()
+		{
+			int nScore = 0;
+			if (m_list[0] != null)
+			{
+				for (int i = 0; i < m_list.Count; i++)
+				{
+					if (m_list[i] != null)
+					{
+						CardInst ca = m_list[i];
+						nScore += (int)((float)ca.Data.m_nRank *
+										(1f + (ca.Level + DataDefine.CARD_SCORE_LEVEL_PARAM1) * DataDefine.CARD_SCORE_LEVEL_PARAM2) *
+										(1f + ca.Grade * DataDefine.CARD_SCORE_GRADE_PARAM) *
+										(1f + ca.Level2 * DataDefine.CARD_SCORE_LEVEL2_PARAM) *
+										(1f + ca.ValidTalent.Count * DataDefine.CARD_SCORE_TALENT_PARAM));
+					}
+				}
+			}
+
+			return nScore;
+		}
+
+		/// <summary>
+		/// Base value scaled by its percent bonus, e.g. 100 with 0.25 gives 125; the result is
+		/// truncated to uint.
+		/// </summary>
+		public uint ATK_MIN
+		{
+			get
+			{
+				float nValue = attrGroup[0];
+				nValue *= (1 + attrGroup[1]);
+				return (uint)nValue;
+			}
+		}
+
+		public uint ATK_MAX
+		{
+			get
+			{
+				float nValue = attrGroup[2];
+				nValue *= (1 + attrGroup[3]);
+				return (uint)nValue;
+			}
+		}
+
+		public uint DEF_MIN
+		{
+			get
+			{
+				float nValue = attrGroup[4];
+				nValue *= (1 + attrGroup[5]);
+				return (uint)nValue;
+			}
+		}
+
+		public uint DEF_MAX
+		{
+			get
+			{
+				float nValue = attrGroup[6];
+				nValue *= (1 + attrGroup[7]);
+				return (uint)nValue;
+			}
+		}
+
+		public uint HP_MAX
+		{
+			get
+			{
+				float nValue = attrGroup[8];
+				nValue *= (1 + attrGroup[9]);
+				return (uint)nValue;
+			}
+		}
+
+		/// <summary>
+		/// Rate values are rounded to 4 decimal places.
+		/// </summary>
+		public float CRT
+		{
+			get { return (float)Math.Round((double)attrGroup[10], 4); }
+		}
+
+		public float ANTI_CRT
+		{
+			get { return (float)Math.Round((double)attrGroup[11], 4); }
+		}
+
+		public float HIT_RATE
+		{
+			get { return (float)Math.Round((double)attrGroup[12], 4); }
+		}
+
+		public float DOG_RATE
+		{
+			get { return (float)Math.Round((double)attrGroup[13], 4); }
+		}
+
+		public uint DMG_ADD_ABS
+		{
+			get { return (uint)attrGroup[14]; }
+		}
+
+		public float DMG_ADD_PER
+		{
+			get { return (float)Math.Round((double)attrGroup[15], 4); }
+		}
+
+		public float HP_LEECH_RATE
+		{
+			get { return (float)Math.Round((double)attrGroup[17], 4); }
+		}
+
+		public float HP_LEECH_VALUE
+		{
+			get { return (float)Math.Round((double)attrGroup[18], 4); }
+		}
+
+		public float BLOCK_RATE
+		{
+			get { return (float)Math.Round((double)attrGroup[19], 4); }
+		}
+
+		public float BLOCK_VALUE
+		{
+			get { return (float)Math.Round((double)attrGroup[20], 4); }
+		}
+
+		public float STATUS_DEF_RATE
+		{
+			get { return (float)Math.Round((double)attrGroup[16], 4); }
+		}
+
+		public uint DMG_REDUCE_ABS
+		{
+			get { return (uint)attrGroup[21]; }
+		}
+
+		public float DMG_REDUCE_PER
+		{
+			get { return (float)Math.Round((double)attrGroup[22], 4); }
+		}
+	}
+}

@@ -1,0 +1,699 @@
+namespace NetMsg {
+    using System;
+    public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel {
+        private static void Write(global::NetMsg.S2CApplyQuestReturnData a, global::ProtoBuf.ProtoWriter b) {
+            // Only the exact type is written. A subclass could carry fields this method does not
+            // know, so it is rejected up front rather than written as its base.
+            if((object)a.GetType() != (object)typeof(global::NetMsg.S2CApplyQuestReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CApplyQuestReturnData), a.GetType());
+            global::NetMsg.S2CApplyQuestReturnData.RET g = a.ret;
+            // The field header goes into the output before the value is range-checked.
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            switch(g) {
+                case global::NetMsg.S2CApplyQuestReturnData.RET.Success:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.Success, b);
+                    break;
+                case global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest, b);
+                    break;
+                case global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum, b);
+                    break;
+                case global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace, b);
+                    break;
+                case global::NetMsg.S2CApplyQuestReturnData.RET.Failed:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.Failed, b);
+                    break;
+                default:
+                    // The header for field 1 is already written when this throws, so the output is
+                    // left with a tag and no value. An out-of-range ret makes the whole message
+                    // unusable.
+                    global::ProtoBuf.ProtoWriter.ThrowEnumException(b, g);
+                    break;
+            }
+            int h = a.questid;
+            // questid is written even when it is zero; no default value is skipped. The tag for
+            // field 2 as a varint is (2 << 3) | 0 = 0x10. So questid 300 costs three bytes (0x10
+            // 0xAC 0x02), and a negative id costs eleven: the tag plus a ten-byte varint.
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteInt32(h, b);
+            global::System.Collections.Generic.List<global::NetMsg.Sample> i = a.samples;
+            // A null list and an empty list both write nothing for field 3, so a reader cannot
+            // tell them apart.
+            if((i != null)) {
+                global::System.Collections.Generic.List<global::NetMsg.Sample> c = i;
+                // Count is read once before the loop, so the list must not change while it is
+                // being written.
+                for(int d = 0, e = c.Count; d < e; ++d) {
+                    global::NetMsg.Sample j = c[d];
+                    // Each sample gets its own header with wire type String, tag (3 << 3) | 2 =
+                    // 0x1A, followed by a length prefix. The field is repeated, not packed.
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, b);
+                    // The token from StartSubItem must go back to EndSubItem for the same item.
+                    // The writer uses it to fill in the nested message's length prefix.
+                    var f = global::ProtoBuf.ProtoWriter.StartSubItem(j, b);
+                    global::NetMsg.SGSerializer.Write(j, b);
+                    global::ProtoBuf.ProtoWriter.EndSubItem(f, b);
+                }
+            }
+            int k = a.form_instance;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteInt32(k, b);
+            // Unknown fields kept during an earlier read are written back here, after the known
+            // fields. A message that passes through this type keeps fields it has no member for.
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+        }
+        private static global::NetMsg.S2CApplyQuestReturnData Read(global::NetMsg.S2CApplyQuestReturnData a, global::ProtoBuf.ProtoReader b) {
+            // This is only a starting value. Every accepted number overwrites it and every other
+            // number throws, so Success is never stored just by default.
+            global::NetMsg.S2CApplyQuestReturnData.RET d = global::NetMsg.S2CApplyQuestReturnData.RET.Success;
+            int c;
+            // ReadFieldHeader returns 0 at the end of the current message or sub-item, which ends
+            // the loop.
+            while((c = b.ReadFieldHeader()) > 0) {
+                switch(c) {
+                    case 1:
+                        // The instance is created on the first field seen. NoteObject registers it
+                        // with the reader as soon as it exists, before any nested content is read.
+                        if((object)a == null) {
+                            global::NetMsg.S2CApplyQuestReturnData l = new global::NetMsg.S2CApplyQuestReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(l, b);
+                            a = l;
+                        }
+                        global::NetMsg.S2CApplyQuestReturnData m = a;
+                        // c is reused to hold the enum number. The while condition reassigns it
+                        // before the next switch, so the loop is not affected.
+                        c = b.ReadInt32();
+                        switch(c) {
+                            case (int)global::NetMsg.S2CApplyQuestReturnData.RET.Success:
+                                d = global::NetMsg.S2CApplyQuestReturnData.RET.Success;
+                                break;
+                            case (int)global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest:
+                                d = global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest;
+                                break;
+                            case (int)global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum:
+                                d = global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum;
+                                break;
+                            case (int)global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace:
+                                d = global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace;
+                                break;
+                            case (int)global::NetMsg.S2CApplyQuestReturnData.RET.Failed:
+                                d = global::NetMsg.S2CApplyQuestReturnData.RET.Failed;
+                                break;
+                            default:
+                                // Any number outside the five RET members throws here instead of
+                                // being kept. A value added on the sending side therefore fails
+                                // the whole message on a reader that lacks it.
+                                b.ThrowEnumException(typeof(global::NetMsg.S2CApplyQuestReturnData.RET), c);
+                                break;
+                        }
+                        m.ret = d;
+                        break;
+                    case 2:
+                        if((object)a == null) {
+                            global::NetMsg.S2CApplyQuestReturnData n = new global::NetMsg.S2CApplyQuestReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(n, b);
+                            a = n;
+                        }
+                        a.questid = b.ReadInt32();
+                        break;
+                    case 3:
+                        if((object)a == null) {
+                            global::NetMsg.S2CApplyQuestReturnData o = new global::NetMsg.S2CApplyQuestReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(o, b);
+                            a = o;
+                        }
+                        // When samples already holds items, decoded items are added after them
+                        // rather than replacing them.
+                        global::System.Collections.Generic.List<global::NetMsg.Sample> f = a.samples;
+                        if(f == null) f = new global::System.Collections.Generic.List<global::NetMsg.Sample>();
+                        // The field number is saved so TryReadFieldHeader only consumes headers
+                        // for this same field. A run of adjacent samples is read in one pass, and
+                        // a sample that comes after some other field is handled by the outer
+                        // switch on a later pass.
+                        c = b.FieldNumber;
+                        do {
+                            global::System.Collections.Generic.List<global::NetMsg.Sample> p = f;
+                            var g = global::ProtoBuf.ProtoReader.StartSubItem(b);
+                            // Passing null makes each element a new Sample instead of reusing an
+                            // existing one.
+                            global::NetMsg.Sample q = global::NetMsg.SGSerializer.Read((global::NetMsg.Sample)null, b);
+                            // EndSubItem closes the nested message's length bound, returning the
+                            // reader to the parent's fields before the next element.
+                            global::ProtoBuf.ProtoReader.EndSubItem(g, b);
+                            p.Add(q);
+                        } while(b.TryReadFieldHeader(c));
+                        break;
+                    case 4:
+                        if((object)a == null) {
+                            global::NetMsg.S2CApplyQuestReturnData r = new global::NetMsg.S2CApplyQuestReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(r, b);
+                            a = r;
+                        }
+                        a.form_instance = b.ReadInt32();
+                        break;
+                    default:
+                        if((object)a == null) {
+                            global::NetMsg.S2CApplyQuestReturnData s = new global::NetMsg.S2CApplyQuestReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(s, b);
+                            a = s;
+                        }
+                        // Fields with numbers this type does not map are kept as extension data
+                        // rather than dropped, so a later Write emits them again.
+                        b.AppendExtensionData(a);
+                        break;
+                }
+            }
+            // A message with no fields at all still returns a new instance holding default values,
+            // never null.
+            if((object)a == null) {
+                global::NetMsg.S2CApplyQuestReturnData t = new global::NetMsg.S2CApplyQuestReturnData();
+                global::ProtoBuf.ProtoReader.NoteObject(t, b);
+                a = t;
+            }
+            return a;
+        }
+        /// <summary>
+        /// This is the standalone enum writer. The value is framed as field 1, the same slot ret
+        /// uses inside the message, and gets the same range check.
+        /// </summary>
+        private static void Write(global::NetMsg.S2CApplyQuestReturnData.RET a, global::ProtoBuf.ProtoWriter b) {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            switch(a) {
+                case global::NetMsg.S2CApplyQuestReturnData.RET.Success:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.Success, b);
+                    break;
+                case global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest, b);
+                    break;
+                case global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum, b);
+                    break;
+                case global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace, b);
+                    break;
+                case global::NetMsg.S2CApplyQuestReturnData.RET.Failed:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.Failed, b);
+                    break;
+                default:
+                    global::ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
+                    break;
+            }
+        }
+        /// <summary>
+        /// The incoming value a is ignored; the result comes only from the stream.
+        /// </summary>
+        private static global::NetMsg.S2CApplyQuestReturnData.RET Read(global::NetMsg.S2CApplyQuestReturnData.RET a, global::ProtoBuf.ProtoReader b) {
+            global::NetMsg.S2CApplyQuestReturnData.RET d = global::NetMsg.S2CApplyQuestReturnData.RET.Success;
+            // Numbers that match no member throw below, so the returned value is always a declared
+            // RET member.
+            int c = b.ReadInt32();
+            switch(c) {
+                case (int)global::NetMsg.S2CApplyQuestReturnData.RET.Success:
+                    d = global::NetMsg.S2CApplyQuestReturnData.RET.Success;
+                    break;
+                case (int)global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest:
+                    d = global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest;
+                    break;
+                case (int)global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum:
+                    d = global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum;
+                    break;
+                case (int)global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace:
+                    d = global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace;
+                    break;
+                case (int)global::NetMsg.S2CApplyQuestReturnData.RET.Failed:
+                    d = global::NetMsg.S2CApplyQuestReturnData.RET.Failed;
+                    break;
+                default:
+                    b.ThrowEnumException(typeof(global::NetMsg.S2CApplyQuestReturnData.RET), c);
+                    break;
+            }
+            return d;
+        }
+        private static void Write(global::NetMsg.S2CAttackCityReturnData a, global::ProtoBuf.ProtoWriter b) {
+            if((object)a.GetType() != (object)typeof(global::NetMsg.S2CAttackCityReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAttackCityReturnData), a.GetType());
+            // CityID and Result are plain ints with no range check, so any value, negatives
+            // included, round-trips unchanged.
+            int c = a.CityID;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
+            int d = a.Result;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteInt32(d, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+        }
+        private static global::NetMsg.S2CAttackCityReturnData Read(global::NetMsg.S2CAttackCityReturnData a, global::ProtoBuf.ProtoReader b) {
+            int c;
+            while((c = b.ReadFieldHeader()) > 0) {
+                switch(c) {
+                    case 1:
+                        if((object)a == null) {
+                            global::NetMsg.S2CAttackCityReturnData d = new global::NetMsg.S2CAttackCityReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(d, b);
+                            a = d;
+                        }
+                        a.CityID = b.ReadInt32();
+                        break;
+                    case 2:
+                        if((object)a == null) {
+                            global::NetMsg.S2CAttackCityReturnData e = new global::NetMsg.S2CAttackCityReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(e, b);
+                            a = e;
+                        }
+                        a.Result = b.ReadInt32();
+                        break;
+                    default:
+                        if((object)a == null) {
+                            global::NetMsg.S2CAttackCityReturnData f = new global::NetMsg.S2CAttackCityReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(f, b);
+                            a = f;
+                        }
+                        b.AppendExtensionData(a);
+                        break;
+                }
+            }
+            if((object)a == null) {
+                global::NetMsg.S2CAttackCityReturnData g = new global::NetMsg.S2CAttackCityReturnData();
+                global::ProtoBuf.ProtoReader.NoteObject(g, b);
+                a = g;
+            }
+            return a;
+        }
+        private static void Write(global::NetMsg.S2CAttackResultReturnData a, global::ProtoBuf.ProtoWriter b) {
+            if((object)a.GetType() != (object)typeof(global::NetMsg.S2CAttackResultReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAttackResultReturnData), a.GetType());
+            // Products are written before exp, but the reader dispatches on field number, so field
+            // order on the wire does not matter to it.
+            global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product> f = a.products;
+            if((f != null)) {
+                global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product> c = f;
+                for(int d = 0, e = c.Count; d < e; ++d) {
+                    global::NetMsg.S2CAttackResultReturnData.Product g = c[d];
+                    // Field 1 as a length-delimited item has tag (1 << 3) | 2 = 0x0A, one per
+                    // product.
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, b);
+                    var h = global::ProtoBuf.ProtoWriter.StartSubItem(g, b);
+                    global::NetMsg.SGSerializer.Write(g, b);
+                    global::ProtoBuf.ProtoWriter.EndSubItem(h, b);
+                }
+            }
+            int i = a.exp;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteInt32(i, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+        }
+        private static global::NetMsg.S2CAttackResultReturnData Read(global::NetMsg.S2CAttackResultReturnData a, global::ProtoBuf.ProtoReader b) {
+            int c;
+            while((c = b.ReadFieldHeader()) > 0) {
+                switch(c) {
+                    case 1:
+                        if((object)a == null) {
+                            global::NetMsg.S2CAttackResultReturnData d = new global::NetMsg.S2CAttackResultReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(d, b);
+                            a = d;
+                        }
+                        global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product> e = a.products;
+                        if(e == null) e = new global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product>();
+                        // As with samples, consecutive field-1 headers are consumed in this inner
+                        // loop. A product that follows exp on the wire is handled on a later pass
+                        // of the outer loop.
+                        c = b.FieldNumber;
+                        do {
+                            global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product> j = e;
+                            var f = global::ProtoBuf.ProtoReader.StartSubItem(b);
+                            // Each Product is decoded into a fresh instance inside its own
+                            // length-bounded sub-item.
+                            global::NetMsg.S2CAttackResultReturnData.Product k = global::NetMsg.SGSerializer.Read((global::NetMsg.S2CAttackResultReturnData.Product)null, b);
+                            global::ProtoBuf.ProtoReader.EndSubItem(f, b);
+                            j.Add(k);
+                        } while(b.TryReadFieldHeader(c));
+                        break;
+                    case 2:
+                        if((object)a == null) {
+                            global::NetMsg.S2CAttackResultReturnData l = new global::NetMsg.S2CAttackResultReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(l, b);
+                            a = l;
+                        }
+                        a.exp = b.ReadInt32();
+                        break;
+                    default:
+                        if((object)a == null) {
+                            global::NetMsg.S2CAttackResultReturnData m = new global::NetMsg.S2CAttackResultReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(m, b);
+                            a = m;
+                        }
+                        b.AppendExtensionData(a);
+                        break;
+                }
+            }
+            if((object)a == null) {
+                global::NetMsg.S2CAttackResultReturnData n = new global::NetMsg.S2CAttackResultReturnData();
+                global::ProtoBuf.ProtoReader.NoteObject(n, b);
+                a = n;
+            }
+            return a;
+        }
+        private static void Write(global::NetMsg.S2CAttackResultReturnData.Product a, global::ProtoBuf.ProtoWriter b) {
+            if((object)a.GetType() != (object)typeof(global::NetMsg.S2CAttackResultReturnData.Product)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAttackResultReturnData.Product), a.GetType());
+            // type and num are always written, so a default Product still costs four bytes: two
+            // tags and two zero varints.
+            int c = a.type;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
+            int d = a.num;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteInt32(d, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+        }
+        private static global::NetMsg.S2CAttackResultReturnData.Product Read(global::NetMsg.S2CAttackResultReturnData.Product a, global::ProtoBuf.ProtoReader b) {
+            int c;
+            while((c = b.ReadFieldHeader()) > 0) {
+                switch(c) {
+                    case 1:
+                        if((object)a == null) {
+                            global::NetMsg.S2CAttackResultReturnData.Product d = new global::NetMsg.S2CAttackResultReturnData.Product();
+                            global::ProtoBuf.ProtoReader.NoteObject(d, b);
+                            a = d;
+                        }
+                        a.type = b.ReadInt32();
+                        break;
+                    case 2:
+                        if((object)a == null) {
+                            global::NetMsg.S2CAttackResultReturnData.Product e = new global::NetMsg.S2CAttackResultReturnData.Product();
+                            global::ProtoBuf.ProtoReader.NoteObject(e, b);
+                            a = e;
+                        }
+                        a.num = b.ReadInt32();
+                        break;
+                    default:
+                        if((object)a == null) {
+                            global::NetMsg.S2CAttackResultReturnData.Product f = new global::NetMsg.S2CAttackResultReturnData.Product();
+                            global::ProtoBuf.ProtoReader.NoteObject(f, b);
+                            a = f;
+                        }
+                        b.AppendExtensionData(a);
+                        break;
+                }
+            }
+            if((object)a == null) {
+                global::NetMsg.S2CAttackResultReturnData.Product g = new global::NetMsg.S2CAttackResultReturnData.Product();
+                global::ProtoBuf.ProtoReader.NoteObject(g, b);
+                a = g;
+            }
+            return a;
+        }
+        private static void Write(global::NetMsg.S2CBaseQuestRewardData a, global::ProtoBuf.ProtoWriter b) {
+            if((object)a.GetType() != (object)typeof(global::NetMsg.S2CBaseQuestRewardData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBaseQuestRewardData), a.GetType());
+            int i = a.questid;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteInt32(i, b);
+            global::System.Collections.Generic.List<global::NetMsg.Reward> j = a.rewards;
+            if((j != null)) {
+                global::System.Collections.Generic.List<global::NetMsg.Reward> c = j;
+                for(int d = 0, e = c.Count; d < e; ++d) {
+                    global::NetMsg.Reward k = c[d];
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, b);
+                    var f = global::ProtoBuf.ProtoWriter.StartSubItem(k, b);
+                    global::NetMsg.SGSerializer.Write(k, b);
+                    global::ProtoBuf.ProtoWriter.EndSubItem(f, b);
+                }
+            }
+            // cardinsts is written unpacked, so three ids cost three tag bytes (0x18 each) plus
+            // their varints. A packed form would use one tag, one length and the varints.
+            global::System.Collections.Generic.List<int> l = a.cardinsts;
+            if((l != null)) {
+                global::System.Collections.Generic.List<int> g = l;
+                for(int c = 0, h = g.Count; c < h; ++c) {
+                    int m = g[c];
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(m, b);
+                }
+            }
+            // result is always written, even when it holds the default member.
+            global::NetMsg.S2CBaseQuestRewardData.QuestResult n = a.result;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+            switch(n) {
+                case global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success, b);
+                    break;
+                case global::NetMsg.S2CBaseQuestRewardData.QuestResult.Fail:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.Fail, b);
+                    break;
+                default:
+                    global::ProtoBuf.ProtoWriter.ThrowEnumException(b, n);
+                    break;
+            }
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+        }
+        private static global::NetMsg.S2CBaseQuestRewardData Read(global::NetMsg.S2CBaseQuestRewardData a, global::ProtoBuf.ProtoReader b) {
+            // h is shared by every field-4 occurrence. If the field repeats, the last valid value
+            // is what result ends up with.
+            global::NetMsg.S2CBaseQuestRewardData.QuestResult h = default(global::NetMsg.S2CBaseQuestRewardData.QuestResult);
+            int c;
+            while((c = b.ReadFieldHeader()) > 0) {
+                global::System.Collections.Generic.List<global::NetMsg.Reward> k;
+                global::System.Collections.Generic.List<int> f;
+                switch(c) {
+                    case 1:
+                        if((object)a == null) {
+                            global::NetMsg.S2CBaseQuestRewardData l = new global::NetMsg.S2CBaseQuestRewardData();
+                            global::ProtoBuf.ProtoReader.NoteObject(l, b);
+                            a = l;
+                        }
+                        a.questid = b.ReadInt32();
+                        break;
+                    case 2:
+                        if((object)a == null) {
+                            global::NetMsg.S2CBaseQuestRewardData m = new global::NetMsg.S2CBaseQuestRewardData();
+                            global::ProtoBuf.ProtoReader.NoteObject(m, b);
+                            a = m;
+                        }
+                        k = a.rewards;
+                        if(k == null) k = new global::System.Collections.Generic.List<global::NetMsg.Reward>();
+                        c = b.FieldNumber;
+                        do {
+                            global::System.Collections.Generic.List<global::NetMsg.Reward> p = k;
+                            var q = global::ProtoBuf.ProtoReader.StartSubItem(b);
+                            global::NetMsg.Reward r = global::NetMsg.SGSerializer.Read((global::NetMsg.Reward)null, b);
+                            global::ProtoBuf.ProtoReader.EndSubItem(q, b);
+                            p.Add(r);
+                        } while(b.TryReadFieldHeader(c));
+                        break;
+                    case 3:
+                        if((object)a == null) {
+                            global::NetMsg.S2CBaseQuestRewardData s = new global::NetMsg.S2CBaseQuestRewardData();
+                            global::ProtoBuf.ProtoReader.NoteObject(s, b);
+                            a = s;
+                        }
+                        f = a.cardinsts;
+                        if(f == null) f = new global::System.Collections.Generic.List<int>();
+                        // A packed list arrives as one length-delimited block, while the unpacked
+                        // form this writer produces arrives as varints, each with its own header.
+                        // Both decode into the same list.
+                        if((b.WireType != global::ProtoBuf.WireType.String)) {
+                            c = b.FieldNumber;
+                            do {
+                                f.Add(b.ReadInt32());
+                            } while(b.TryReadFieldHeader(c));
+                        } else {
+                            var n = global::ProtoBuf.ProtoReader.StartSubItem(b);
+                            // Varints are read until the packed block's declared length is used
+                            // up. An empty block adds nothing.
+                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, b)) {
+                                f.Add(b.ReadInt32());
+                            }
+                            global::ProtoBuf.ProtoReader.EndSubItem(n, b);
+                        }
+                        break;
+                    case 4:
+                        if((object)a == null) {
+                            global::NetMsg.S2CBaseQuestRewardData t = new global::NetMsg.S2CBaseQuestRewardData();
+                            global::ProtoBuf.ProtoReader.NoteObject(t, b);
+                            a = t;
+                        }
+                        global::NetMsg.S2CBaseQuestRewardData u = a;
+                        c = b.ReadInt32();
+                        switch(c) {
+                            case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success:
+                                h = global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success;
+                                break;
+                            case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.Fail:
+                                h = global::NetMsg.S2CBaseQuestRewardData.QuestResult.Fail;
+                                break;
+                            default:
+                                // Only Success and Fail are accepted; any other number fails the
+                                // whole message.
+                                b.ThrowEnumException(typeof(global::NetMsg.S2CBaseQuestRewardData.QuestResult), c);
+                                break;
+                        }
+                        u.result = h;
+                        break;
+                    default:
+                        if((object)a == null) {
+                            global::NetMsg.S2CBaseQuestRewardData v = new global::NetMsg.S2CBaseQuestRewardData();
+                            global::ProtoBuf.ProtoReader.NoteObject(v, b);
+                            a = v;
+                        }
+                        b.AppendExtensionData(a);
+                        break;
+                }
+            }
+            if((object)a == null) {
+                global::NetMsg.S2CBaseQuestRewardData w = new global::NetMsg.S2CBaseQuestRewardData();
+                global::ProtoBuf.ProtoReader.NoteObject(w, b);
+                a = w;
+            }
+            return a;
+        }
+        private static void Write(global::NetMsg.S2CBaseQuestRewardData.QuestResult a, global::ProtoBuf.ProtoWriter b) {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            switch(a) {
+                case global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success, b);
+                    break;
+                case global::NetMsg.S2CBaseQuestRewardData.QuestResult.Fail:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.Fail, b);
+                    break;
+                default:
+                    global::ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
+                    break;
+            }
+        }
+        private static global::NetMsg.S2CBaseQuestRewardData.QuestResult Read(global::NetMsg.S2CBaseQuestRewardData.QuestResult a, global::ProtoBuf.ProtoReader b) {
+            global::NetMsg.S2CBaseQuestRewardData.QuestResult c = default(global::NetMsg.S2CBaseQuestRewardData.QuestResult);
+            int d = b.ReadInt32();
+            switch(d) {
+                case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success:
+                    c = global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success;
+                    break;
+                case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.Fail:
+                    c = global::NetMsg.S2CBaseQuestRewardData.QuestResult.Fail;
+                    break;
+                default:
+                    b.ThrowEnumException(typeof(global::NetMsg.S2CBaseQuestRewardData.QuestResult), d);
+                    break;
+            }
+            return c;
+        }
+        private static void Write(global::NetMsg.S2CBeDeleteFriendNotifyData a, global::ProtoBuf.ProtoWriter b) {
+            if((object)a.GetType() != (object)typeof(global::NetMsg.S2CBeDeleteFriendNotifyData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBeDeleteFriendNotifyData), a.GetType());
+            int c = a.DBID;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
+            string d = a.strName;
+            // A null name is left out entirely. An empty string is still written, as tag 0x12
+            // followed by length 0.
+            if((d != null)) {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, b);
+                global::ProtoBuf.ProtoWriter.WriteString(d, b);
+            }
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+        }
+        private static global::NetMsg.S2CBeDeleteFriendNotifyData Read(global::NetMsg.S2CBeDeleteFriendNotifyData a, global::ProtoBuf.ProtoReader b) {
+            int c;
+            while((c = b.ReadFieldHeader()) > 0) {
+                switch(c) {
+                    case 1:
+                        if((object)a == null) {
+                            global::NetMsg.S2CBeDeleteFriendNotifyData d = new global::NetMsg.S2CBeDeleteFriendNotifyData();
+                            global::ProtoBuf.ProtoReader.NoteObject(d, b);
+                            a = d;
+                        }
+                        a.DBID = b.ReadInt32();
+                        break;
+                    case 2:
+                        if((object)a == null) {
+                            global::NetMsg.S2CBeDeleteFriendNotifyData e = new global::NetMsg.S2CBeDeleteFriendNotifyData();
+                            global::ProtoBuf.ProtoReader.NoteObject(e, b);
+                            a = e;
+                        }
+                        global::NetMsg.S2CBeDeleteFriendNotifyData f = a;
+                        string g = b.ReadString();
+                        // strName is assigned only when ReadString gives a non-null value;
+                        // otherwise it keeps whatever it held before.
+                        if((g != null)) {
+                            f.strName = g;
+                        }
+                        break;
+                    default:
+                        if((object)a == null) {
+                            global::NetMsg.S2CBeDeleteFriendNotifyData h = new global::NetMsg.S2CBeDeleteFriendNotifyData();
+                            global::ProtoBuf.ProtoReader.NoteObject(h, b);
+                            a = h;
+                        }
+                        b.AppendExtensionData(a);
+                        break;
+                }
+            }
+            if((object)a == null) {
+                global::NetMsg.S2CBeDeleteFriendNotifyData i = new global::NetMsg.S2CBeDeleteFriendNotifyData();
+                global::ProtoBuf.ProtoReader.NoteObject(i, b);
+                a = i;
+            }
+            return a;
+        }
+        private static void Write(global::NetMsg.S2CBossCLGEnterRtnData a, global::ProtoBuf.ProtoWriter b) {
+            if((object)a.GetType() != (object)typeof(global::NetMsg.S2CBossCLGEnterRtnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBossCLGEnterRtnData), a.GetType());
+            // Here ret is a plain int, not an enum, so no value is rejected on write or read.
+            int c = a.ret;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+        }
+        private static global::NetMsg.S2CBossCLGEnterRtnData Read(global::NetMsg.S2CBossCLGEnterRtnData a, global::ProtoBuf.ProtoReader b) {
+            int c;
+            while((c = b.ReadFieldHeader()) > 0) {
+                switch(c) {
+                    case 1:
+                        if((object)a == null) {
+                            global::NetMsg.S2CBossCLGEnterRtnData d = new global::NetMsg.S2CBossCLGEnterRtnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(d, b);
+                            a = d;
+                        }
+                        // A repeated field 1 simply overwrites ret; the last value wins.
+                        a.ret = b.ReadInt32();
+                        break;
+                    default:
+                        if((object)a == null) {
+                            global::NetMsg.S2CBossCLGEnterRtnData e = new global::NetMsg.S2CBossCLGEnterRtnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(e, b);
+                            a = e;
+                        }
+                        b.AppendExtensionData(a);
+                        break;
+                }
+            }
+            if((object)a == null) {
+                global::NetMsg.S2CBossCLGEnterRtnData f = new global::NetMsg.S2CBossCLGEnterRtnData();
+                global::ProtoBuf.ProtoReader.NoteObject(f, b);
+                a = f;
+            }
+            return a;
+        }
+        private static void Write(global::NetMsg.S2CBossCLGResultData a, global::ProtoBuf.ProtoWriter b) {
+            if((object)a.GetType() != (object)typeof(global::NetMsg.S2CBossCLGResultData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBossCLGResultData), a.GetType());
+            int e = a.ret;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteInt32(e, b);
+            // card_ids is written unpacked, like cardinsts. A null list and an empty list both
+            // produce no field 2.
+            global::System.Collections.Generic.List<int> f = a.card_ids;
+            if((f != null)) {
+                global::System.Collections.Generic.List<int> c = f;
+                for(int d = 0, g = c.Count; d < g; ++d) {
+                    int h = c[d];
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(h, b);
+                }
+            }
+            // money and exp are written even when zero, each as its own tag plus varint. Negative
+            // values take ten bytes of varint.
+            int i = a.money;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteInt32(i, b);
+            int j = a.exp;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteInt32(j, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+        }
+    }
+}

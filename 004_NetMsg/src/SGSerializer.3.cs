@@ -1,0 +1,913 @@
+using System;
+using ProtoBuf;
+using ProtoBuf.Meta;
+
+public sealed partial class SGSerializer : TypeModel
+{
+	/// <summary>
+	/// Converts a wire integer into a MsgType. The incoming value is ignored and always overwritten
+	/// or the call throws, so callers cannot use it as a fallback for unknown codes.
+	/// </summary>
+	private static global::NetMsg.MsgType Read(global::NetMsg.MsgType value, global::ProtoBuf.ProtoReader source)
+	{
+		// The code is read as a plain Int32 varint, so a negative or very large number is read
+		// without error and then falls to the throw below unless it matches a case.
+		int num = source.ReadInt32();
+		// Codes are sparse (5, 8, 9, 19 and others are absent). Any code with no case here ends in
+		// ThrowEnumException rather than an unnamed enum value, so a new message type must be
+		// added here before it can be received.
+		switch (num)
+		{
+		case 0:
+			value = global::NetMsg.MsgType.eMsgType_None;
+			break;
+		case 1:
+			value = global::NetMsg.MsgType.eMsgType_MsgToClient;
+			break;
+		case 2:
+			value = global::NetMsg.MsgType.eMsgType_MsgToServer;
+			break;
+		case 3:
+			value = global::NetMsg.MsgType.eMsgType_Login;
+			break;
+		case 4:
+			value = global::NetMsg.MsgType.eMsgType_Logout;
+			break;
+		case 6:
+			value = global::NetMsg.MsgType.eMsgType_RoomLogin;
+			break;
+		case 7:
+			value = global::NetMsg.MsgType.eMsgType_RoomLogout;
+			break;
+		case 10:
+			value = global::NetMsg.MsgType.eMsgType_ClientReportCrash;
+			break;
+		case 11:
+			value = global::NetMsg.MsgType.eMsgType_ClientReportCrashFinish;
+			break;
+		case 12:
+			value = global::NetMsg.MsgType.eMsgType_ClientGetAccountUpdateInfo;
+			break;
+		case 13:
+			value = global::NetMsg.MsgType.eMsgType_UpdateAccountInfo;
+			break;
+		case 14:
+			value = global::NetMsg.MsgType.eMsgType_RequestClientCrashIndex;
+			break;
+		case 15:
+			value = global::NetMsg.MsgType.eMsgType_ReturnClientCrashIndex;
+			break;
+		case 16:
+			value = global::NetMsg.MsgType.eMsgType_ReportLoadingTime;
+			break;
+		case 17:
+			value = global::NetMsg.MsgType.eMsgType_GetPushConfig;
+			break;
+		case 18:
+			value = global::NetMsg.MsgType.eMsgType_ReturnPushConfig;
+			break;
+		// Each case pins one wire number to one enum member. Renumbering either side breaks
+		// compatibility with peers that still send the old number.
+		case 20:
+			// Codes 65 and 66 both decode to the same member, so reading cannot tell them apart
+			// and writing that member cannot reproduce both.
+			value = global::NetMsg.MsgType.eMsgType_GetClientCrashIndex;
+			break;
+		case 21:
+			value = global::NetMsg.MsgType.eMsgType_ReturnGetClientCrashIndex;
+			break;
+		case 22:
+			value = global::NetMsg.MsgType.eMsgType_GetClientMarket;
+			break;
+		case 23:
+			value = global::NetMsg.MsgType.eMsgType_RetClientMarket;
+			break;
+		case 24:
+			value = global::NetMsg.MsgType.eMsgType_SetClientSysConfig;
+			break;
+		case 25:
+			value = global::NetMsg.MsgType.eMsgType_ReLogin;
+			break;
+		case 26:
+			value = global::NetMsg.MsgType.eMsgType_ReturnReLogin;
+			break;
+		case 31:
+			value = global::NetMsg.MsgType.eMsgType_EnergyBroadcast;
+			break;
+		case 50:
+			value = global::NetMsg.MsgType.eMsgType_GetBuildingCollectionEndTime;
+			break;
+		case 51:
+			value = global::NetMsg.MsgType.eMsgType_ReturnBuildingCollectionEndTime;
+			break;
+		case 52:
+			value = global::NetMsg.MsgType.eMsgType_FinishCollection;
+			break;
+		case 53:
+			value = global::NetMsg.MsgType.eMsgType_ReturnFinishCollection;
+			break;
+		case 54:
+			value = global::NetMsg.MsgType.eMsgType_GetCityResource;
+			break;
+		case 60:
+			value = global::NetMsg.MsgType.eMsgType_QuickFinishProduction;
+			break;
+		case 61:
+			value = global::NetMsg.MsgType.eMsgType_ReturnQuickFinishProduction;
+			break;
+		case 62:
+			value = global::NetMsg.MsgType.eMsgType_QuickFinishHatch;
+			break;
+		case 63:
+			value = global::NetMsg.MsgType.eMsgType_ReturnQuickFinishHatch;
+			break;
+		case 64:
+			value = global::NetMsg.MsgType.eMsgType_CorrectPirceClient;
+			break;
+		case 65:
+			value = global::NetMsg.MsgType.eMsgType_CorrectPrice;
+			break;
+		case 66:
+			value = global::NetMsg.MsgType.eMsgType_CorrectPrice;
+			break;
+		default:
+			// The nested switches split the codes into separate numeric ranges. A new code must go
+			// in the switch whose range covers it, or it will never be reached.
+			switch (num)
+			{
+			case 70:
+				value = global::NetMsg.MsgType.eMsgType_SyncBuilding;
+				break;
+			case 71:
+				value = global::NetMsg.MsgType.eMsgType_AreaInfo;
+				break;
+			case 72:
+				value = global::NetMsg.MsgType.eMsgType_NeedActivation;
+				break;
+			default:
+				switch (num)
+				{
+				case 75:
+					value = global::NetMsg.MsgType.eMsgType_Attack;
+					break;
+				case 76:
+					value = global::NetMsg.MsgType.eMsgType_NotifyAttack;
+					break;
+				case 77:
+					value = global::NetMsg.MsgType.eMsgType_NotifyWitness;
+					break;
+				case 78:
+					value = global::NetMsg.MsgType.eMsgType_EndAttack;
+					break;
+				case 79:
+					value = global::NetMsg.MsgType.eMsgType_NotifyEndAttack;
+					break;
+				case 80:
+					value = global::NetMsg.MsgType.eMsgType_GainAttackBattle;
+					break;
+				case 81:
+					value = global::NetMsg.MsgType.eMsgType_ReturnGainAttackBattle;
+					break;
+				case 82:
+					value = global::NetMsg.MsgType.eMsgType_NotifyGainAttackBattle;
+					break;
+				case 83:
+					value = global::NetMsg.MsgType.eMsgType_ReConnectSucceed;
+					break;
+				case 84:
+					value = global::NetMsg.MsgType.eMsgType_ReturnReConnectSucceed;
+					break;
+				case 85:
+					value = global::NetMsg.MsgType.eMsgType_AttackShield;
+					break;
+				case 86:
+					value = global::NetMsg.MsgType.eMsgType_NotifyShield;
+					break;
+				case 87:
+					value = global::NetMsg.MsgType.eMsgType_EndShield;
+					break;
+				case 88:
+					value = global::NetMsg.MsgType.eMsgType_NotifyEndShield;
+					break;
+				case 89:
+					value = global::NetMsg.MsgType.eMsgType_ShowVisitor;
+					break;
+				case 90:
+					value = global::NetMsg.MsgType.eMsgType_AbandonCity;
+					break;
+				case 91:
+					value = global::NetMsg.MsgType.eMsgType_ReturnAbandonCity;
+					break;
+				case 92:
+					value = global::NetMsg.MsgType.eMsgType_Sync;
+					break;
+				case 93:
+					value = global::NetMsg.MsgType.eMsgType_Wave;
+					break;
+				case 101:
+					value = global::NetMsg.MsgType.eMsgType_RequestArmy;
+					break;
+				case 102:
+					value = global::NetMsg.MsgType.eMsgType_ReturnRequestArmy;
+					break;
+				case 103:
+					value = global::NetMsg.MsgType.eMsgType_RequestProbe;
+					break;
+				case 104:
+					value = global::NetMsg.MsgType.eMsgType_ReturnRequestProbe;
+					break;
+				case 105:
+					value = global::NetMsg.MsgType.eMsgType_QuickAttack;
+					break;
+				case 106:
+					value = global::NetMsg.MsgType.eMsgType_ReturnQuickAttack;
+					break;
+				case 107:
+					value = global::NetMsg.MsgType.eMsgType_CanAttactFlag;
+					break;
+				case 111:
+					value = global::NetMsg.MsgType.eMsgType_CreateUnion;
+					break;
+				case 112:
+					value = global::NetMsg.MsgType.eMsgType_ReturnCreateUnion;
+					break;
+				case 113:
+					value = global::NetMsg.MsgType.eMsgType_DestroyUnion;
+					break;
+				case 114:
+					value = global::NetMsg.MsgType.eMsgType_ReturnDestroyUnion;
+					break;
+				case 120:
+					value = global::NetMsg.MsgType.eMsgType_AddBuilding;
+					break;
+				case 121:
+					value = global::NetMsg.MsgType.eMsgType_ReturnAddBuilding;
+					break;
+				case 122:
+					value = global::NetMsg.MsgType.eMsgType_DestroyBuilding;
+					break;
+				case 123:
+					value = global::NetMsg.MsgType.eMsgType_ReturnDestroyBuilding;
+					break;
+				case 124:
+					value = global::NetMsg.MsgType.eMsgType_BuyAndBuild;
+					break;
+				case 131:
+					value = global::NetMsg.MsgType.eMsgType_ClientInstallEquipment;
+					break;
+				case 132:
+					value = global::NetMsg.MsgType.eMsgType_RetClientInstallEquipment;
+					break;
+				case 133:
+					value = global::NetMsg.MsgType.eMsgType_ClientUnstallEquipment;
+					break;
+				case 134:
+					value = global::NetMsg.MsgType.eMsgType_RetClientUnstallEquipment;
+					break;
+				case 135:
+					value = global::NetMsg.MsgType.eMsgType_EquipmentProduction;
+					break;
+				case 136:
+					value = global::NetMsg.MsgType.eMsgType_ReturnEquipmentProduction;
+					break;
+				case 137:
+					value = global::NetMsg.MsgType.eMsgType_SellEquipment;
+					break;
+				case 138:
+					value = global::NetMsg.MsgType.eMsgType_ReturnSellEquipment;
+					break;
+				case 150:
+					value = global::NetMsg.MsgType.eMsgType_GetSurvey;
+					break;
+				case 151:
+					value = global::NetMsg.MsgType.eMsgType_RetGetSurvey;
+					break;
+				case 152:
+					value = global::NetMsg.MsgType.eMsgType_SetSurvey;
+					break;
+				case 153:
+					value = global::NetMsg.MsgType.eMsgType_RetSetSurvey;
+					break;
+				case 160:
+					value = global::NetMsg.MsgType.eMsgType_UpdateProductionCost;
+					break;
+				case 161:
+					value = global::NetMsg.MsgType.eMsgType_ReturnUpdateProductionCost;
+					break;
+				case 162:
+					value = global::NetMsg.MsgType.eMsgType_UpdateProductionTime;
+					break;
+				case 163:
+					value = global::NetMsg.MsgType.eMsgType_ReturnUpdateProductionTime;
+					break;
+				case 164:
+					value = global::NetMsg.MsgType.eMsgType_ResetRes;
+					break;
+				case 165:
+					value = global::NetMsg.MsgType.eMsgType_ReturnResetRes;
+					break;
+				case 166:
+					value = global::NetMsg.MsgType.eMsgType_ResetBld;
+					break;
+				case 167:
+					value = global::NetMsg.MsgType.eMsgType_ReturnResetBld;
+					break;
+				case 168:
+					value = global::NetMsg.MsgType.eMsgType_Radar;
+					break;
+				case 169:
+					value = global::NetMsg.MsgType.eMsgType_SetHide;
+					break;
+				case 170:
+					value = global::NetMsg.MsgType.eMsgType_Comfort;
+					break;
+				case 171:
+					value = global::NetMsg.MsgType.eMsgType_ReadMail;
+					break;
+				case 175:
+					value = global::NetMsg.MsgType.eMsgType_RecoveryCity;
+					break;
+				case 176:
+					value = global::NetMsg.MsgType.eMsgType_ReturnRecoveryCity;
+					break;
+				case 177:
+					value = global::NetMsg.MsgType.eMsgType_GetPlayerData;
+					break;
+				case 180:
+					value = global::NetMsg.MsgType.eMsgType_RequestFriendData;
+					break;
+				case 181:
+					value = global::NetMsg.MsgType.eMsgType_ReturnRequestFriendData;
+					break;
+				case 182:
+					value = global::NetMsg.MsgType.eMsgType_FriendOpration;
+					break;
+				case 183:
+					value = global::NetMsg.MsgType.eMsgType_ReturnFriendOpration;
+					break;
+				case 184:
+					value = global::NetMsg.MsgType.eMsgType_GetFriendInfo;
+					break;
+				case 185:
+					value = global::NetMsg.MsgType.eMsgType_RetGetFriendInfo;
+					break;
+				case 186:
+					value = global::NetMsg.MsgType.eMsgType_MoveNtfy;
+					break;
+				case 187:
+					value = global::NetMsg.MsgType.eMsgType_AOI_Sync;
+					break;
+				case 201:
+					value = global::NetMsg.MsgType.eMsgType_ChangeName;
+					break;
+				case 202:
+					value = global::NetMsg.MsgType.eMsgType_ReturnChangeName;
+					break;
+				case 203:
+					value = global::NetMsg.MsgType.eMsgType_ChangeIcon;
+					break;
+				case 204:
+					value = global::NetMsg.MsgType.eMsgType_ReturnChangeIcon;
+					break;
+				case 301:
+					value = global::NetMsg.MsgType.eMsgType_RequestGM;
+					break;
+				case 302:
+					value = global::NetMsg.MsgType.eMsgType_ReturnRequestGM;
+					break;
+				case 303:
+					value = global::NetMsg.MsgType.eMsgType_AddUnit;
+					break;
+				case 304:
+					value = global::NetMsg.MsgType.eMsgType_ReturnAddUnit;
+					break;
+				case 305:
+					value = global::NetMsg.MsgType.eMsgType_AddResource;
+					break;
+				case 306:
+					value = global::NetMsg.MsgType.eMsgType_ReturnAddResource;
+					break;
+				case 307:
+					value = global::NetMsg.MsgType.eMsgType_SetHumanHP;
+					break;
+				case 308:
+					value = global::NetMsg.MsgType.eMsgType_ReturnSetHumanHP;
+					break;
+				case 309:
+					value = global::NetMsg.MsgType.eMsgType_SetCityPeace;
+					break;
+				case 310:
+					value = global::NetMsg.MsgType.eMsgType_ReturnSetCityPeace;
+					break;
+				case 311:
+					value = global::NetMsg.MsgType.eMsgType_UpgradeAllBuilding;
+					break;
+				case 312:
+					value = global::NetMsg.MsgType.eMsgType_ReturnUpgradeAllBuilding;
+					break;
+				case 313:
+					value = global::NetMsg.MsgType.eMsgType_BanChat;
+					break;
+				case 314:
+					value = global::NetMsg.MsgType.eMsgType_ReturnBanChat;
+					break;
+				case 315:
+					value = global::NetMsg.MsgType.eMsgType_SendMail;
+					break;
+				case 316:
+					value = global::NetMsg.MsgType.eMsgType_ReturnSendMail;
+					break;
+				case 317:
+					value = global::NetMsg.MsgType.eMsgType_RequestAccInfo;
+					break;
+				case 318:
+					value = global::NetMsg.MsgType.eMsgType_ReturnRequestAccInfo;
+					break;
+				case 330:
+					value = global::NetMsg.MsgType.eMsgType_BonusReward;
+					break;
+				case 331:
+					value = global::NetMsg.MsgType.eMsgType_ReturnBonusReward;
+					break;
+				case 332:
+					value = global::NetMsg.MsgType.eMsgType_GetBonusData;
+					break;
+				case 333:
+					value = global::NetMsg.MsgType.eMsgType_ReturnGetBonusData;
+					break;
+				case 334:
+					value = global::NetMsg.MsgType.eMsgType_inviteCode;
+					break;
+				case 340:
+					value = global::NetMsg.MsgType.eMsgType_BGiftBag;
+					break;
+				case 341:
+					value = global::NetMsg.MsgType.eMsgType_ReturnBGiftBag;
+					break;
+				case 342:
+					value = global::NetMsg.MsgType.eMsgType_MGiftBag;
+					break;
+				case 343:
+					value = global::NetMsg.MsgType.eMsgType_ReturnMGiftBag;
+					break;
+				case 344:
+					value = global::NetMsg.MsgType.eMsgType_WGiftBag;
+					break;
+				default:
+					// This innermost range holds the 10000-series codes. Anything past 10008 here,
+					// or any value below it that no outer switch caught, reaches the throw.
+					switch (num)
+					{
+					case 10000:
+						value = global::NetMsg.MsgType.eMsgType_StartRoomLoginProcessTime;
+						break;
+					case 10001:
+						value = global::NetMsg.MsgType.eMsgType_EndRoomLoginProcessTime;
+						break;
+					case 10002:
+						value = global::NetMsg.MsgType.eMsgType_BeginSendData;
+						break;
+					case 10003:
+						value = global::NetMsg.MsgType.eMsgType_EndSendData;
+						break;
+					case 10004:
+						value = global::NetMsg.MsgType.eMsgType_EndRoomChanged;
+						break;
+					case 10005:
+						value = global::NetMsg.MsgType.eMsgType_GameReadyTime;
+						break;
+					case 10006:
+						value = global::NetMsg.MsgType.eMsgType_StartLoginReportGameSvr;
+						break;
+					case 10007:
+						value = global::NetMsg.MsgType.eMsgType_EdnLoginReportGameSvr;
+						break;
+					case 10008:
+						value = global::NetMsg.MsgType.eMsgType_CloseSrvType;
+						break;
+					default:
+						// This throws, so the break after it is never reached and no partial value
+						// is returned.
+						source.ThrowEnumException(typeof(global::NetMsg.MsgType), num);
+						break;
+					}
+					break;
+				}
+				break;
+			}
+			break;
+		}
+		return value;
+	}
+
+	/// <summary>
+	/// Writes a Reward as protobuf fields 1 to 4 in ascending order, followed by any unknown fields
+	/// kept from an earlier read.
+	/// </summary>
+	private static void Write(global::NetMsg.Reward instance, global::ProtoBuf.ProtoWriter dest)
+	{
+		// Only the exact Reward type is accepted. A derived instance would lose its extra members
+		// silently, so it is rejected with an exception instead.
+		if (instance.GetType() != typeof(global::NetMsg.Reward))
+		{
+			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.Reward), instance.GetType());
+		}
+		// kind and num are written even when zero, so they are always on the wire. Every written
+		// message has at least two fields.
+		global::System.Int32 num = instance.kind;
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+		global::System.Int32 num2 = instance.num;
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
+		// -1 means "not set" for grade and level. It is left off the wire, which saves the bytes.
+		// On read the field is then not assigned, so the round trip gives -1 back only if a fresh
+		// Reward already holds -1.
+		global::System.Int32 value = instance.grade;
+		if (value != -1)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+		}
+		global::System.Int32 value2 = instance.level;
+		// Same -1 sentinel as grade. Level 0 is still written. Only exactly -1 is skipped.
+		if (value2 != -1)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(value2, dest);
+		}
+		// Re-emits fields that an earlier Read did not recognise. Newer peers' data therefore
+		// survives a read-modify-write pass through this code.
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	/// <summary>
+	/// Reads fields until ReadFieldHeader returns 0 at the end of the message or group. When a
+	/// field repeats, the last value wins, because each case simply assigns.
+	/// </summary>
+	private static global::NetMsg.Reward Read(global::NetMsg.Reward instance, global::ProtoBuf.ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			int num = fieldNumber;
+			switch (num)
+			{
+			case 1:
+				// The object is created lazily on the first field and registered through
+				// NoteObject so the reader can track it. If an instance was passed in, fields are
+				// merged into it, and fields absent from the input keep their old values.
+				if (instance == null)
+				{
+					instance = (global::NetMsg.Reward)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.Reward(), source));
+				}
+				instance.kind = source.ReadInt32();
+				break;
+			case 2:
+				if (instance == null)
+				{
+					instance = (global::NetMsg.Reward)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.Reward(), source));
+				}
+				instance.num = source.ReadInt32();
+				break;
+			case 3:
+				if (instance == null)
+				{
+					instance = (global::NetMsg.Reward)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.Reward(), source));
+				}
+				instance.grade = source.ReadInt32();
+				break;
+			case 4:
+				if (instance == null)
+				{
+					instance = (global::NetMsg.Reward)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.Reward(), source));
+				}
+				instance.level = source.ReadInt32();
+				break;
+			// Unrecognised field numbers are stored rather than skipped, so they can be written
+			// back by AppendExtensionData in Write.
+			default:
+				if (instance == null)
+				{
+					instance = (global::NetMsg.Reward)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.Reward(), source));
+				}
+				source.AppendExtensionData(instance);
+				break;
+			}
+		}
+		// Empty input still yields a new object rather than null, so callers never see null for a
+		// message that had no fields.
+		if (instance == null)
+		{
+			instance = (global::NetMsg.Reward)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.Reward(), source));
+		}
+		return instance;
+	}
+
+	/// <summary>
+	/// Writes only CityID as field 1, always present even when 0, followed by retained unknown
+	/// fields.
+	/// </summary>
+	private static void Write(global::NetMsg.S2CAbandonCityReturnData instance, global::ProtoBuf.ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(global::NetMsg.S2CAbandonCityReturnData))
+		{
+			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAbandonCityReturnData), instance.GetType());
+		}
+		global::System.Int32 num = instance.CityID;
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static global::NetMsg.S2CAbandonCityReturnData Read(global::NetMsg.S2CAbandonCityReturnData instance, global::ProtoBuf.ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			int num = fieldNumber;
+			// Field 1 is the only known field, so an if replaces the switch. Every other number
+			// goes to extension data.
+			if (num == 1)
+			{
+				if (instance == null)
+				{
+					instance = (global::NetMsg.S2CAbandonCityReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAbandonCityReturnData(), source));
+				}
+				instance.CityID = source.ReadInt32();
+			}
+			else
+			{
+				if (instance == null)
+				{
+					instance = (global::NetMsg.S2CAbandonCityReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAbandonCityReturnData(), source));
+				}
+				source.AppendExtensionData(instance);
+			}
+		}
+		// An empty payload gives an object whose CityID is whatever a new instance holds.
+		if (instance == null)
+		{
+			instance = (global::NetMsg.S2CAbandonCityReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAbandonCityReturnData(), source));
+		}
+		return instance;
+	}
+
+	/// <summary>
+	/// Field 1 (name) is optional on the wire. Fields 2 to 4 are always written, including zeros.
+	/// </summary>
+	private static void Write(global::NetMsg.S2CAcceptAddFriendNotifyData instance, global::ProtoBuf.ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(global::NetMsg.S2CAcceptAddFriendNotifyData))
+		{
+			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAcceptAddFriendNotifyData), instance.GetType());
+		}
+		global::System.String m_strName = instance.m_strName;
+		// A null name is left off the wire entirely. An empty string is still written as a
+		// zero-length field, so readers can tell null from empty.
+		if (m_strName != null)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+			global::ProtoBuf.ProtoWriter.WriteString(m_strName, dest);
+		}
+		global::System.Int32 num = instance.m_nDBID;
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+		global::System.Int32 num2 = instance.m_nLevel;
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
+		global::System.Int32 num3 = instance.m_nIconID;
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static global::NetMsg.S2CAcceptAddFriendNotifyData Read(global::NetMsg.S2CAcceptAddFriendNotifyData instance, global::ProtoBuf.ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			int num = fieldNumber;
+			switch (num)
+			{
+			case 1:
+			{
+				if (instance == null)
+				{
+					instance = (global::NetMsg.S2CAcceptAddFriendNotifyData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendNotifyData(), source));
+				}
+				// The name is assigned only when non-null, so an existing value on a passed-in
+				// instance is not overwritten with null.
+				global::System.String @string = source.ReadString();
+				if (@string != null)
+				{
+					instance.m_strName = @string;
+				}
+				break;
+			}
+			case 2:
+				if (instance == null)
+				{
+					instance = (global::NetMsg.S2CAcceptAddFriendNotifyData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendNotifyData(), source));
+				}
+				instance.m_nDBID = source.ReadInt32();
+				break;
+			case 3:
+				if (instance == null)
+				{
+					instance = (global::NetMsg.S2CAcceptAddFriendNotifyData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendNotifyData(), source));
+				}
+				instance.m_nLevel = source.ReadInt32();
+				break;
+			case 4:
+				if (instance == null)
+				{
+					instance = (global::NetMsg.S2CAcceptAddFriendNotifyData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendNotifyData(), source));
+				}
+				instance.m_nIconID = source.ReadInt32();
+				break;
+			default:
+				if (instance == null)
+				{
+					instance = (global::NetMsg.S2CAcceptAddFriendNotifyData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendNotifyData(), source));
+				}
+				source.AppendExtensionData(instance);
+				break;
+			}
+		}
+		if (instance == null)
+		{
+			instance = (global::NetMsg.S2CAcceptAddFriendNotifyData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendNotifyData(), source));
+		}
+		return instance;
+	}
+
+	/// <summary>
+	/// Same layout idea as the notify message, but field 1 is the error code and the name moves to
+	/// field 2. The two message types are not interchangeable on the wire.
+	/// </summary>
+	private static void Write(global::NetMsg.S2CAcceptAddFriendReturnData instance, global::ProtoBuf.ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(global::NetMsg.S2CAcceptAddFriendReturnData))
+		{
+			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAcceptAddFriendReturnData), instance.GetType());
+		}
+		global::System.Int32 m_nErrorCode = instance.m_nErrorCode;
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt32(m_nErrorCode, dest);
+		global::System.String friendName = instance.friendName;
+		// A null friendName is omitted. Fields 1, 3, 4 and 5 are written unconditionally.
+		if (friendName != null)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
+			global::ProtoBuf.ProtoWriter.WriteString(friendName, dest);
+		}
+		global::System.Int32 num = instance.dbid;
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+		global::System.Int32 num2 = instance.level;
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
+		global::System.Int32 num3 = instance.m_nIconID;
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static global::NetMsg.S2CAcceptAddFriendReturnData Read(global::NetMsg.S2CAcceptAddFriendReturnData instance, global::ProtoBuf.ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			int num = fieldNumber;
+			switch (num)
+			{
+			case 1:
+				if (instance == null)
+				{
+					instance = (global::NetMsg.S2CAcceptAddFriendReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendReturnData(), source));
+				}
+				instance.m_nErrorCode = source.ReadInt32();
+				break;
+			case 2:
+			{
+				if (instance == null)
+				{
+					instance = (global::NetMsg.S2CAcceptAddFriendReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendReturnData(), source));
+				}
+				// A non-null string replaces friendName. Otherwise the current value is kept.
+				global::System.String @string = source.ReadString();
+				if (@string != null)
+				{
+					instance.friendName = @string;
+				}
+				break;
+			}
+			case 3:
+				if (instance == null)
+				{
+					instance = (global::NetMsg.S2CAcceptAddFriendReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendReturnData(), source));
+				}
+				instance.dbid = source.ReadInt32();
+				break;
+			case 4:
+				if (instance == null)
+				{
+					instance = (global::NetMsg.S2CAcceptAddFriendReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendReturnData(), source));
+				}
+				instance.level = source.ReadInt32();
+				break;
+			case 5:
+				if (instance == null)
+				{
+					instance = (global::NetMsg.S2CAcceptAddFriendReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendReturnData(), source));
+				}
+				instance.m_nIconID = source.ReadInt32();
+				break;
+			default:
+				if (instance == null)
+				{
+					instance = (global::NetMsg.S2CAcceptAddFriendReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendReturnData(), source));
+				}
+				source.AppendExtensionData(instance);
+				break;
+			}
+		}
+		if (instance == null)
+		{
+			instance = (global::NetMsg.S2CAcceptAddFriendReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendReturnData(), source));
+		}
+		return instance;
+	}
+
+	/// <summary>
+	/// All three fields (errorcode, srcDBID, recvcount) are always written, even when zero, so a
+	/// reader sees them explicitly.
+	/// </summary>
+	private static void Write(global::NetMsg.S2CAcceptFriendGiftReturnData instance, global::ProtoBuf.ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(global::NetMsg.S2CAcceptFriendGiftReturnData))
+		{
+			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAcceptFriendGiftReturnData), instance.GetType());
+		}
+		global::System.Int32 num = instance.errorcode;
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+		global::System.Int32 num2 = instance.srcDBID;
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
+		global::System.Int32 num3 = instance.recvcount;
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	/// <summary>
+	/// An unknown field number is kept as extension data, and a missing one leaves that member
+	/// unchanged on the instance.
+	/// </summary>
+	private static global::NetMsg.S2CAcceptFriendGiftReturnData Read(global::NetMsg.S2CAcceptFriendGiftReturnData instance, global::ProtoBuf.ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			int num = fieldNumber;
+			switch (num)
+			{
+			case 1:
+				if (instance == null)
+				{
+					instance = (global::NetMsg.S2CAcceptFriendGiftReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptFriendGiftReturnData(), source));
+				}
+				instance.errorcode = source.ReadInt32();
+				break;
+			case 2:
+				if (instance == null)
+				{
+					instance = (global::NetMsg.S2CAcceptFriendGiftReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptFriendGiftReturnData(), source));
+				}
+				instance.srcDBID = source.ReadInt32();
+				break;
+			case 3:
+				if (instance == null)
+				{
+					instance = (global::NetMsg.S2CAcceptFriendGiftReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptFriendGiftReturnData(), source));
+				}
+				instance.recvcount = source.ReadInt32();
+				break;
+			default:
+				if (instance == null)
+				{
+					instance = (global::NetMsg.S2CAcceptFriendGiftReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptFriendGiftReturnData(), source));
+				}
+				source.AppendExtensionData(instance);
+				break;
+			}
+		}
+		if (instance == null)
+		{
+			instance = (global::NetMsg.S2CAcceptFriendGiftReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptFriendGiftReturnData(), source));
+		}
+		return instance;
+	}
+}

@@ -1,0 +1,839 @@
+using System;
+using ProtoBuf.Meta;
+using ProtoBuf;
+using System.Collections.Generic;
+using NetMsg;
+public sealed partial class SGSerializer : TypeModel
+{
+	/// <summary>
+	/// Scalar fields are written even when zero, so a reader always sees them. Only null references
+	/// (name, guide, attr) are left out.
+	/// </summary>
+	private static void Write(S2CLoadPlayerData a, ProtoWriter b)
+	{
+		// Only the exact type is accepted. A derived instance would lose its extra members, so it
+		// throws instead.
+		if (a.GetType() != typeof(S2CLoadPlayerData))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(S2CLoadPlayerData), a.GetType());
+		}
+		string name = a.name;
+		if (name != null)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, b);
+			ProtoWriter.WriteString(name, b);
+		}
+		long stamine_time = a.stamine_time;
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
+		ProtoWriter.WriteInt64(stamine_time, b);
+		long energy_time = a.energy_time;
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
+		ProtoWriter.WriteInt64(energy_time, b);
+		byte[] guide = a.guide;
+		if (guide != null)
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.String, b);
+			ProtoWriter.WriteBytes(guide, b);
+		}
+		// Int32 values go out as plain varints, so a negative one such as -1 takes ten bytes
+		// rather than one to five.
+		int iconid = a.iconid;
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
+		ProtoWriter.WriteInt32(iconid, b);
+		int viplv = a.viplv;
+		ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
+		ProtoWriter.WriteInt32(viplv, b);
+		int vip_exp = a.vip_exp;
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
+		ProtoWriter.WriteInt32(vip_exp, b);
+		int stamp = a.stamp;
+		ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
+		ProtoWriter.WriteInt32(stamp, b);
+		// Each Attr goes out as its own length-prefixed field 9 entry. An empty list writes
+		// nothing, the same as a null list.
+		List<Attr> attr = a.attr;
+		if (attr != null)
+		{
+			List<Attr> list = attr;
+			for (int i = 0; i < list.Count; i++)
+			{
+				Attr attr2 = list[i];
+				ProtoWriter.WriteFieldHeader(9, WireType.String, b);
+				SubItemToken token = ProtoWriter.StartSubItem(attr2, b);
+				SGSerializer.Write(attr2, b);
+				ProtoWriter.EndSubItem(token, b);
+			}
+		}
+		long study_time = a.study_time;
+		ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
+		ProtoWriter.WriteInt64(study_time, b);
+		// The float is written as Fixed32, always four bytes, and is read back with ReadSingle.
+		float study_speed = a.study_speed;
+		ProtoWriter.WriteFieldHeader(11, WireType.Fixed32, b);
+		ProtoWriter.WriteSingle(study_speed, b);
+		// Unknown fields kept from an earlier Read are re-emitted last, after the known fields.
+		ProtoWriter.AppendExtensionData(a, b);
+	}
+
+	/// <summary>
+	/// Merges into a when it is given. When a is null, the instance is created at the first field,
+	/// or at the end if the input holds no fields, so the result is never null. A scalar field met
+	/// twice keeps the last value.
+	/// </summary>
+	private static S2CLoadPlayerData Read(S2CLoadPlayerData a, ProtoReader b)
+	{
+		int num;
+		while ((num = b.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (num != 2)
+				{
+					if (num != 3)
+					{
+						if (num != 4)
+						{
+							if (num != 5)
+							{
+								if (num != 6)
+								{
+									if (num != 7)
+									{
+										if (num != 8)
+										{
+											if (num != 9)
+											{
+												if (num != 10)
+												{
+													if (num != 11)
+													{
+														// Unknown field numbers are kept as extension data
+														// instead of failing, so a sender can add fields
+														// without breaking this reader.
+														if (a == null)
+														{
+															// The new instance is registered with the reader
+															// right after creation, before any of its fields are
+															// read.
+															a = new S2CLoadPlayerData();
+															ProtoReader.NoteObject(a, b);
+														}
+														b.AppendExtensionData(a);
+													}
+													else
+													{
+														if (a == null)
+														{
+															a = new S2CLoadPlayerData();
+															ProtoReader.NoteObject(a, b);
+														}
+														a.study_speed = b.ReadSingle();
+													}
+												}
+												else
+												{
+													if (a == null)
+													{
+														a = new S2CLoadPlayerData();
+														ProtoReader.NoteObject(a, b);
+													}
+													a.study_time = b.ReadInt64();
+												}
+											}
+											else
+											{
+												if (a == null)
+												{
+													a = new S2CLoadPlayerData();
+													ProtoReader.NoteObject(a, b);
+												}
+												// An existing list is extended rather than replaced,
+												// so merging adds to items already present.
+												List<Attr> list = a.attr;
+												if (list == null)
+												{
+													list = new List<Attr>();
+												}
+												int fieldNumber = b.FieldNumber;
+												// Consecutive field 9 entries are consumed here.
+												// TryReadFieldHeader stops at the first different
+												// field and leaves it for the outer loop.
+												do
+												{
+													List<Attr> list2 = list;
+													SubItemToken subItemToken = ProtoReader.StartSubItem(b);
+													// Each Attr is read into a new instance and is never
+													// merged into an existing element.
+													Attr a2 = null;
+													Attr item = SGSerializer.Read((Attr)a2, b);
+													ProtoReader.EndSubItem(subItemToken, b);
+													list2.Add(item);
+												} while (b.TryReadFieldHeader(fieldNumber));
+											}
+										}
+										else
+										{
+											if (a == null)
+											{
+												a = new S2CLoadPlayerData();
+												ProtoReader.NoteObject(a, b);
+											}
+											a.stamp = b.ReadInt32();
+										}
+									}
+									else
+									{
+										if (a == null)
+										{
+											a = new S2CLoadPlayerData();
+											ProtoReader.NoteObject(a, b);
+										}
+										a.vip_exp = b.ReadInt32();
+									}
+								}
+								else
+								{
+									if (a == null)
+									{
+										a = new S2CLoadPlayerData();
+										ProtoReader.NoteObject(a, b);
+									}
+									a.viplv = b.ReadInt32();
+								}
+							}
+							else
+							{
+								if (a == null)
+								{
+									a = new S2CLoadPlayerData();
+									ProtoReader.NoteObject(a, b);
+								}
+								a.iconid = b.ReadInt32();
+							}
+						}
+						else
+						{
+							if (a == null)
+							{
+								a = new S2CLoadPlayerData();
+								ProtoReader.NoteObject(a, b);
+							}
+							// Each field 4 occurrence is appended to the bytes already held. A
+							// 3-byte chunk followed by a 2-byte chunk yields a 5-byte guide.
+							byte[] array = ProtoReader.AppendBytes(a.guide, b);
+							if (array != null)
+							{
+								a.guide = array;
+							}
+						}
+					}
+					else
+					{
+						if (a == null)
+						{
+							a = new S2CLoadPlayerData();
+							ProtoReader.NoteObject(a, b);
+						}
+						a.energy_time = b.ReadInt64();
+					}
+				}
+				else
+				{
+					if (a == null)
+					{
+						a = new S2CLoadPlayerData();
+						ProtoReader.NoteObject(a, b);
+					}
+					a.stamine_time = b.ReadInt64();
+				}
+			}
+			else
+			{
+				if (a == null)
+				{
+					a = new S2CLoadPlayerData();
+					ProtoReader.NoteObject(a, b);
+				}
+				// A null string leaves the current name unchanged.
+				string text = b.ReadString();
+				if (text != null)
+				{
+					a.name = text;
+				}
+			}
+		}
+		if (a == null)
+		{
+			a = new S2CLoadPlayerData();
+			ProtoReader.NoteObject(a, b);
+		}
+		return a;
+	}
+
+	/// <summary>
+	/// Same rules as the player data writer: exact type only, every Int32 field written even when
+	/// zero, and strName left out when null.
+	/// </summary>
+	private static void Write(S2CLoadPlayerHeroInfoReturnData a, ProtoWriter b)
+	{
+		if (a.GetType() != typeof(S2CLoadPlayerHeroInfoReturnData))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(S2CLoadPlayerHeroInfoReturnData), a.GetType());
+		}
+		int maxCount = a.maxCount;
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+		ProtoWriter.WriteInt32(maxCount, b);
+		int curIndex = a.curIndex;
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
+		ProtoWriter.WriteInt32(curIndex, b);
+		string strName = a.strName;
+		if (strName != null)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.String, b);
+			ProtoWriter.WriteString(strName, b);
+		}
+		int nIconid = a.nIconid;
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
+		ProtoWriter.WriteInt32(nIconid, b);
+		int nDBID = a.nDBID;
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
+		ProtoWriter.WriteInt32(nDBID, b);
+		int nLevel = a.nLevel;
+		ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
+		ProtoWriter.WriteInt32(nLevel, b);
+		int nPowerscore = a.nPowerscore;
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
+		ProtoWriter.WriteInt32(nPowerscore, b);
+		int nCard_id = a.nCard_id;
+		ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
+		ProtoWriter.WriteInt32(nCard_id, b);
+		int nCard_level = a.nCard_level;
+		ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
+		ProtoWriter.WriteInt32(nCard_level, b);
+		int nCard_grade = a.nCard_grade;
+		ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
+		ProtoWriter.WriteInt32(nCard_grade, b);
+		int nCard_pos = a.nCard_pos;
+		ProtoWriter.WriteFieldHeader(11, WireType.Variant, b);
+		ProtoWriter.WriteInt32(nCard_pos, b);
+		ProtoWriter.AppendExtensionData(a, b);
+	}
+
+	/// <summary>
+	/// Merge and creation rules match the player data reader. Empty input yields an instance with
+	/// all defaults.
+	/// </summary>
+	private static S2CLoadPlayerHeroInfoReturnData Read(S2CLoadPlayerHeroInfoReturnData a, ProtoReader b)
+	{
+		int num;
+		while ((num = b.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (num != 2)
+				{
+					if (num != 3)
+					{
+						if (num != 4)
+						{
+							if (num != 5)
+							{
+								if (num != 6)
+								{
+									if (num != 7)
+									{
+										if (num != 8)
+										{
+											if (num != 9)
+											{
+												if (num != 10)
+												{
+													if (num != 11)
+													{
+														if (a == null)
+														{
+															a = new S2CLoadPlayerHeroInfoReturnData();
+															ProtoReader.NoteObject(a, b);
+														}
+														b.AppendExtensionData(a);
+													}
+													else
+													{
+														if (a == null)
+														{
+															a = new S2CLoadPlayerHeroInfoReturnData();
+															ProtoReader.NoteObject(a, b);
+														}
+														a.nCard_pos = b.ReadInt32();
+													}
+												}
+												else
+												{
+													if (a == null)
+													{
+														a = new S2CLoadPlayerHeroInfoReturnData();
+														ProtoReader.NoteObject(a, b);
+													}
+													a.nCard_grade = b.ReadInt32();
+												}
+											}
+											else
+											{
+												if (a == null)
+												{
+													a = new S2CLoadPlayerHeroInfoReturnData();
+													ProtoReader.NoteObject(a, b);
+												}
+												a.nCard_level = b.ReadInt32();
+											}
+										}
+										else
+										{
+											if (a == null)
+											{
+												a = new S2CLoadPlayerHeroInfoReturnData();
+												ProtoReader.NoteObject(a, b);
+											}
+											a.nCard_id = b.ReadInt32();
+										}
+									}
+									else
+									{
+										if (a == null)
+										{
+											a = new S2CLoadPlayerHeroInfoReturnData();
+											ProtoReader.NoteObject(a, b);
+										}
+										a.nPowerscore = b.ReadInt32();
+									}
+								}
+								else
+								{
+									if (a == null)
+									{
+										a = new S2CLoadPlayerHeroInfoReturnData();
+										ProtoReader.NoteObject(a, b);
+									}
+									a.nLevel = b.ReadInt32();
+								}
+							}
+							else
+							{
+								if (a == null)
+								{
+									a = new S2CLoadPlayerHeroInfoReturnData();
+									ProtoReader.NoteObject(a, b);
+								}
+								a.nDBID = b.ReadInt32();
+							}
+						}
+						else
+						{
+							if (a == null)
+							{
+								a = new S2CLoadPlayerHeroInfoReturnData();
+								ProtoReader.NoteObject(a, b);
+							}
+							a.nIconid = b.ReadInt32();
+						}
+					}
+					else
+					{
+						if (a == null)
+						{
+							a = new S2CLoadPlayerHeroInfoReturnData();
+							ProtoReader.NoteObject(a, b);
+						}
+						// A null string leaves the current strName unchanged.
+						string text = b.ReadString();
+						if (text != null)
+						{
+							a.strName = text;
+						}
+					}
+				}
+				else
+				{
+					if (a == null)
+					{
+						a = new S2CLoadPlayerHeroInfoReturnData();
+						ProtoReader.NoteObject(a, b);
+					}
+					a.curIndex = b.ReadInt32();
+				}
+			}
+			else
+			{
+				if (a == null)
+				{
+					a = new S2CLoadPlayerHeroInfoReturnData();
+					ProtoReader.NoteObject(a, b);
+				}
+				a.maxCount = b.ReadInt32();
+			}
+		}
+		if (a == null)
+		{
+			a = new S2CLoadPlayerHeroInfoReturnData();
+			ProtoReader.NoteObject(a, b);
+		}
+		return a;
+	}
+
+	/// <summary>
+	/// All five counts are always written, 0 included.
+	/// </summary>
+	private static void Write(S2CLoadPlayerStatisticData a, ProtoWriter b)
+	{
+		if (a.GetType() != typeof(S2CLoadPlayerStatisticData))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(S2CLoadPlayerStatisticData), a.GetType());
+		}
+		int moneycount = a.moneycount;
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+		ProtoWriter.WriteInt32(moneycount, b);
+		int rmbcount = a.rmbcount;
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
+		ProtoWriter.WriteInt32(rmbcount, b);
+		int staminecount = a.staminecount;
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
+		ProtoWriter.WriteInt32(staminecount, b);
+		int energycount = a.energycount;
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
+		ProtoWriter.WriteInt32(energycount, b);
+		int gambleused = a.gambleused;
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
+		ProtoWriter.WriteInt32(gambleused, b);
+		ProtoWriter.AppendExtensionData(a, b);
+	}
+
+	private static S2CLoadPlayerStatisticData Read(S2CLoadPlayerStatisticData a, ProtoReader b)
+	{
+		int num;
+		while ((num = b.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (num != 2)
+				{
+					if (num != 3)
+					{
+						if (num != 4)
+						{
+							if (num != 5)
+							{
+								if (a == null)
+								{
+									a = new S2CLoadPlayerStatisticData();
+									ProtoReader.NoteObject(a, b);
+								}
+								b.AppendExtensionData(a);
+							}
+							else
+							{
+								if (a == null)
+								{
+									a = new S2CLoadPlayerStatisticData();
+									ProtoReader.NoteObject(a, b);
+								}
+								a.gambleused = b.ReadInt32();
+							}
+						}
+						else
+						{
+							if (a == null)
+							{
+								a = new S2CLoadPlayerStatisticData();
+								ProtoReader.NoteObject(a, b);
+							}
+							a.energycount = b.ReadInt32();
+						}
+					}
+					else
+					{
+						if (a == null)
+						{
+							a = new S2CLoadPlayerStatisticData();
+							ProtoReader.NoteObject(a, b);
+						}
+						a.staminecount = b.ReadInt32();
+					}
+				}
+				else
+				{
+					if (a == null)
+					{
+						a = new S2CLoadPlayerStatisticData();
+						ProtoReader.NoteObject(a, b);
+					}
+					a.rmbcount = b.ReadInt32();
+				}
+			}
+			else
+			{
+				if (a == null)
+				{
+					a = new S2CLoadPlayerStatisticData();
+					ProtoReader.NoteObject(a, b);
+				}
+				a.moneycount = b.ReadInt32();
+			}
+		}
+		if (a == null)
+		{
+			a = new S2CLoadPlayerStatisticData();
+			ProtoReader.NoteObject(a, b);
+		}
+		return a;
+	}
+
+	/// <summary>
+	/// RET is written under field 1 as ERR→0 and SUC→1. Any other value, such as one cast from an
+	/// int, throws instead of sending an unknown code.
+	/// </summary>
+	private static void Write(S2CLoginReturnData a, ProtoWriter b)
+	{
+		if (a.GetType() != typeof(S2CLoginReturnData))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(S2CLoginReturnData), a.GetType());
+		}
+		// The header is written before the value is checked.
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+		S2CLoginReturnData.RET ret = a.ret;
+		if (ret == S2CLoginReturnData.RET.ERR)
+		{
+			ProtoWriter.WriteInt32(0, b);
+		}
+		else if (ret == S2CLoginReturnData.RET.SUC)
+		{
+			ProtoWriter.WriteInt32(1, b);
+		}
+		else
+		{
+			ProtoWriter.ThrowEnumException(b, ret);
+		}
+		ProtoWriter.AppendExtensionData(a, b);
+	}
+
+	private static S2CLoginReturnData Read(S2CLoginReturnData a, ProtoReader b)
+	{
+		int num;
+		while ((num = b.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (a == null)
+				{
+					a = new S2CLoginReturnData();
+					ProtoReader.NoteObject(a, b);
+				}
+				b.AppendExtensionData(a);
+			}
+			else
+			{
+				if (a == null)
+				{
+					a = new S2CLoginReturnData();
+					ProtoReader.NoteObject(a, b);
+				}
+				S2CLoginReturnData.RET ret;
+				int value = b.ReadInt32();
+				// 0 and 1 are the only accepted values. Anything else throws rather than mapping
+				// to a default.
+				switch (value)
+				{
+				case 0:
+					ret = S2CLoginReturnData.RET.ERR;
+					break;
+				case 1:
+					ret = S2CLoginReturnData.RET.SUC;
+					break;
+				default:
+					b.ThrowEnumException(typeof(S2CLoginReturnData.RET), value);
+					// ThrowEnumException does not return normally. This assignment only keeps ret
+					// definitely assigned.
+					ret = S2CLoginReturnData.RET.ERR;
+					break;
+				}
+				a.ret = ret;
+			}
+		}
+		if (a == null)
+		{
+			a = new S2CLoginReturnData();
+			ProtoReader.NoteObject(a, b);
+		}
+		return a;
+	}
+
+	/// <summary>
+	/// Writes the enum on its own under field 1, with no extension data. The mapping must stay in
+	/// step with the one in the S2CLoginReturnData writer.
+	/// </summary>
+	private static void Write(S2CLoginReturnData.RET a, ProtoWriter b)
+	{
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+		if (a == S2CLoginReturnData.RET.ERR)
+		{
+			ProtoWriter.WriteInt32(0, b);
+		}
+		else if (a == S2CLoginReturnData.RET.SUC)
+		{
+			ProtoWriter.WriteInt32(1, b);
+		}
+		else
+		{
+			ProtoWriter.ThrowEnumException(b, a);
+		}
+	}
+
+	/// <summary>
+	/// Reads a bare varint with no field header. The incoming a is ignored.
+	/// </summary>
+	private static S2CLoginReturnData.RET Read(S2CLoginReturnData.RET a, ProtoReader b)
+	{
+		S2CLoginReturnData.RET result;
+		int value = b.ReadInt32();
+		switch (value)
+		{
+		case 0:
+			result = S2CLoginReturnData.RET.ERR;
+			break;
+		case 1:
+			result = S2CLoginReturnData.RET.SUC;
+			break;
+		default:
+			b.ThrowEnumException(typeof(S2CLoginReturnData.RET), value);
+			result = S2CLoginReturnData.RET.ERR;
+			break;
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Both fields are always written, 0 included. The mail ID is a 64-bit varint.
+	/// </summary>
+	private static void Write(S2CMailDeleteReturnData a, ProtoWriter b)
+	{
+		if (a.GetType() != typeof(S2CMailDeleteReturnData))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(S2CMailDeleteReturnData), a.GetType());
+		}
+		long n64MailID = a.n64MailID;
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+		ProtoWriter.WriteInt64(n64MailID, b);
+		int nErrorCode = a.nErrorCode;
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
+		ProtoWriter.WriteInt32(nErrorCode, b);
+		ProtoWriter.AppendExtensionData(a, b);
+	}
+
+	/// <summary>
+	/// An empty input yields n64MailID 0 and nErrorCode 0.
+	/// </summary>
+	private static S2CMailDeleteReturnData Read(S2CMailDeleteReturnData a, ProtoReader b)
+	{
+		int num;
+		while ((num = b.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (num != 2)
+				{
+					if (a == null)
+					{
+						a = new S2CMailDeleteReturnData();
+						ProtoReader.NoteObject(a, b);
+					}
+					b.AppendExtensionData(a);
+				}
+				else
+				{
+					if (a == null)
+					{
+						a = new S2CMailDeleteReturnData();
+						ProtoReader.NoteObject(a, b);
+					}
+					a.nErrorCode = b.ReadInt32();
+				}
+			}
+			else
+			{
+				if (a == null)
+				{
+					a = new S2CMailDeleteReturnData();
+					ProtoReader.NoteObject(a, b);
+				}
+				a.n64MailID = b.ReadInt64();
+			}
+		}
+		if (a == null)
+		{
+			a = new S2CMailDeleteReturnData();
+			ProtoReader.NoteObject(a, b);
+		}
+		return a;
+	}
+
+	/// <summary>
+	/// Same layout as the delete reply, except that field 2 here holds nRetCode.
+	/// </summary>
+	private static void Write(S2CMailFetchReturnData a, ProtoWriter b)
+	{
+		if (a.GetType() != typeof(S2CMailFetchReturnData))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(S2CMailFetchReturnData), a.GetType());
+		}
+		long n64MailID = a.n64MailID;
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+		ProtoWriter.WriteInt64(n64MailID, b);
+		int nRetCode = a.nRetCode;
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
+		ProtoWriter.WriteInt32(nRetCode, b);
+		ProtoWriter.AppendExtensionData(a, b);
+	}
+
+	private static S2CMailFetchReturnData Read(S2CMailFetchReturnData a, ProtoReader b)
+	{
+		int num;
+		while ((num = b.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (num != 2)
+				{
+					if (a == null)
+					{
+						a = new S2CMailFetchReturnData();
+						ProtoReader.NoteObject(a, b);
+					}
+					b.AppendExtensionData(a);
+				}
+				else
+				{
+					if (a == null)
+					{
+						a = new S2CMailFetchReturnData();
+						ProtoReader.NoteObject(a, b);
+					}
+					a.nRetCode = b.ReadInt32();
+				}
+			}
+			else
+			{
+				if (a == null)
+				{
+					a = new S2CMailFetchReturnData();
+					ProtoReader.NoteObject(a, b);
+				}
+				a.n64MailID = b.ReadInt64();
+			}
+		}
+		if (a == null)
+		{
+			a = new S2CMailFetchReturnData();
+			ProtoReader.NoteObject(a, b);
+		}
+		return a;
+	}
+}
