@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Xml;
-using Core;
 namespace DataSource
 {
     // xxx数据基类 内含主要数据字段

@@ -1,6 +1,5 @@
 using System;
 using System.Xml;
-using Core;
 using UnityEngine;
 namespace DataSource
 {
