@@ -33,15 +33,21 @@ namespace NetMsg
 		[global::ProtoBuf.ProtoEnum(Name=@"C2S_SET_GUIDE", Value=4)]
 		C2S_SET_GUIDE = 4,
 			
+		[global::ProtoBuf.ProtoEnum(Name=@"S2C_SYNC_SERVER_RESET", Value=5)]
+		S2C_SYNC_SERVER_RESET = 5,
+			
 		/// <summary>
-		/// Value 5 is skipped. There are other gaps too, such as 8-9, 19, 27-30 and 32-49, and the
-		/// numbers in those gaps are not used by any member here.
+		/// There are gaps, such as 9, 27-30 and 32-49, and the numbers in those gaps are not used
+		/// by any member here.
 		/// </summary>
 		[global::ProtoBuf.ProtoEnum(Name=@"C2S_HEART_BEAT", Value=6)]
 		C2S_HEART_BEAT = 6,
 			
 		[global::ProtoBuf.ProtoEnum(Name=@"S2C_TIME_OUT", Value=7)]
 		S2C_TIME_OUT = 7,
+			
+		[global::ProtoBuf.ProtoEnum(Name=@"S2C_LOAD_GAME_RETURN", Value=8)]
+		S2C_LOAD_GAME_RETURN = 8,
 			
 		/// <summary>
 		/// Codes fall into blocks of ten or more per game feature: cards from 10, quests from 20,
@@ -78,6 +84,9 @@ namespace NetMsg
 			
 		[global::ProtoBuf.ProtoEnum(Name=@"S2C_PUT_CARD_RETURN", Value=18)]
 		S2C_PUT_CARD_RETURN = 18,
+			
+		[global::ProtoBuf.ProtoEnum(Name=@"S2C_GAMBLEAGAIN_RETURN", Value=19)]
+		S2C_GAMBLEAGAIN_RETURN = 19,
 			
 		[global::ProtoBuf.ProtoEnum(Name=@"S2C_SYNC_QUEST", Value=20)]
 		S2C_SYNC_QUEST = 20,

@@ -7,7 +7,7 @@ using Unity.IL2CPP.CompilerServices;
 
 public sealed partial class SGSerializer : ProtoBuf.Meta.TypeModel
 {
-    protected internal void Serialize(int fieldNumber, object obj, ProtoBuf.ProtoWriter dest)
+    protected override void Serialize(int fieldNumber, object obj, ProtoBuf.ProtoWriter dest)
     {
         switch (fieldNumber)
         {

@@ -11,7 +11,7 @@ public sealed partial class SGSerializer : TypeModel
     /// an instance of the type for its key. A mismatched object makes the cast throw
     /// InvalidCastException instead of falling through to null.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoReader source)
+    protected override object Deserialize(int key, object value, ProtoReader source)
     {
         // Nested types get their own keys right after their outer type, such as 10 and 11 or 44
         // and 45. Messages and their nested parts are therefore both reachable here, not only

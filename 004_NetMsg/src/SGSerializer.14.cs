@@ -5,6 +5,8 @@ using ProtoBuf;
 using NetMsg;
 
 public sealed partial class SGSerializer : TypeModel {
+    private static readonly Dictionary<Type, int> knownTypes;
+
     /// <summary>
     /// Static constructor of this partial TypeModel: it fills knownTypes once per AppDomain, before
     /// any member of SGSerializer is first used, so every lookup sees the complete table. The

@@ -13,122 +13,129 @@ public sealed partial class SGSerializer : TypeModel
 		// The code is read as a plain Int32 varint, so a negative or very large number is read
 		// without error and then falls to the throw below unless it matches a case.
 		int num = source.ReadInt32();
-		// Codes are sparse (5, 8, 9, 19 and others are absent). Any code with no case here ends in
+		// Codes are sparse (9, 27 and others are absent). Any code with no case here ends in
 		// ThrowEnumException rather than an unnamed enum value, so a new message type must be
 		// added here before it can be received.
 		switch (num)
 		{
 		case 0:
-			value = global::NetMsg.MsgType.eMsgType_None;
+			value = global::NetMsg.MsgType.INVALID_TYPE;
 			break;
 		case 1:
-			value = global::NetMsg.MsgType.eMsgType_MsgToClient;
+			value = global::NetMsg.MsgType.S2C_LOAD_PLAYER;
 			break;
 		case 2:
-			value = global::NetMsg.MsgType.eMsgType_MsgToServer;
+			value = global::NetMsg.MsgType.S2C_SYNC_PLAYER;
 			break;
 		case 3:
-			value = global::NetMsg.MsgType.eMsgType_Login;
+			value = global::NetMsg.MsgType.S2C_LEVEL_UP_REWARD;
 			break;
 		case 4:
-			value = global::NetMsg.MsgType.eMsgType_Logout;
+			value = global::NetMsg.MsgType.C2S_SET_GUIDE;
+			break;
+		case 5:
+			value = global::NetMsg.MsgType.S2C_SYNC_SERVER_RESET;
 			break;
 		case 6:
-			value = global::NetMsg.MsgType.eMsgType_RoomLogin;
+			value = global::NetMsg.MsgType.C2S_HEART_BEAT;
 			break;
 		case 7:
-			value = global::NetMsg.MsgType.eMsgType_RoomLogout;
+			value = global::NetMsg.MsgType.S2C_TIME_OUT;
+			break;
+		case 8:
+			value = global::NetMsg.MsgType.S2C_LOAD_GAME_RETURN;
 			break;
 		case 10:
-			value = global::NetMsg.MsgType.eMsgType_ClientReportCrash;
+			value = global::NetMsg.MsgType.S2C_LOAD_CARD;
 			break;
 		case 11:
-			value = global::NetMsg.MsgType.eMsgType_ClientReportCrashFinish;
+			value = global::NetMsg.MsgType.S2C_ADD_CARD;
 			break;
 		case 12:
-			value = global::NetMsg.MsgType.eMsgType_ClientGetAccountUpdateInfo;
+			value = global::NetMsg.MsgType.S2C_DELETE_CARD;
 			break;
 		case 13:
-			value = global::NetMsg.MsgType.eMsgType_UpdateAccountInfo;
+			value = global::NetMsg.MsgType.C2S_UPGRADE_CARD;
 			break;
 		case 14:
-			value = global::NetMsg.MsgType.eMsgType_RequestClientCrashIndex;
+			value = global::NetMsg.MsgType.S2C_UPGRADE_CARD_RETURN;
 			break;
 		case 15:
-			value = global::NetMsg.MsgType.eMsgType_ReturnClientCrashIndex;
+			value = global::NetMsg.MsgType.C2S_GAMBLE_CARD;
 			break;
 		case 16:
-			value = global::NetMsg.MsgType.eMsgType_ReportLoadingTime;
+			value = global::NetMsg.MsgType.S2C_GAMBLE_CARD_RETURN;
 			break;
 		case 17:
-			value = global::NetMsg.MsgType.eMsgType_GetPushConfig;
+			value = global::NetMsg.MsgType.C2S_PUT_CARD;
 			break;
 		case 18:
-			value = global::NetMsg.MsgType.eMsgType_ReturnPushConfig;
+			value = global::NetMsg.MsgType.S2C_PUT_CARD_RETURN;
+			break;
+		case 19:
+			value = global::NetMsg.MsgType.S2C_GAMBLEAGAIN_RETURN;
 			break;
 		// Each case pins one wire number to one enum member. Renumbering either side breaks
 		// compatibility with peers that still send the old number.
 		case 20:
-			// Codes 65 and 66 both decode to the same member, so reading cannot tell them apart
-			// and writing that member cannot reproduce both.
-			value = global::NetMsg.MsgType.eMsgType_GetClientCrashIndex;
+			value = global::NetMsg.MsgType.S2C_SYNC_QUEST;
 			break;
 		case 21:
-			value = global::NetMsg.MsgType.eMsgType_ReturnGetClientCrashIndex;
+			value = global::NetMsg.MsgType.C2S_APPLY_QUEST;
 			break;
 		case 22:
-			value = global::NetMsg.MsgType.eMsgType_GetClientMarket;
+			value = global::NetMsg.MsgType.S2C_APPLY_QUEST_RETURN;
 			break;
 		case 23:
-			value = global::NetMsg.MsgType.eMsgType_RetClientMarket;
+			value = global::NetMsg.MsgType.C2S_END_QUEST;
 			break;
 		case 24:
-			value = global::NetMsg.MsgType.eMsgType_SetClientSysConfig;
+			value = global::NetMsg.MsgType.S2C_BASE_QUEST_REWARD;
 			break;
 		case 25:
-			value = global::NetMsg.MsgType.eMsgType_ReLogin;
+			value = global::NetMsg.MsgType.S2C_LOAD_CURRENT_QUEST;
 			break;
 		case 26:
-			value = global::NetMsg.MsgType.eMsgType_ReturnReLogin;
+			value = global::NetMsg.MsgType.C2S_SWEEP_QUEST;
 			break;
 		case 31:
-			value = global::NetMsg.MsgType.eMsgType_EnergyBroadcast;
+			value = global::NetMsg.MsgType.S2C_SYNC_DAILY_ACTIVITIES;
 			break;
 		case 50:
-			value = global::NetMsg.MsgType.eMsgType_GetBuildingCollectionEndTime;
+			value = global::NetMsg.MsgType.S2C_LOAD_BUILDING;
 			break;
 		case 51:
-			value = global::NetMsg.MsgType.eMsgType_ReturnBuildingCollectionEndTime;
+			value = global::NetMsg.MsgType.S2C_SYNC_PRODUCT;
 			break;
 		case 52:
-			value = global::NetMsg.MsgType.eMsgType_FinishCollection;
+			value = global::NetMsg.MsgType.C2S_UPGRADE_BUILDING;
 			break;
 		case 53:
-			value = global::NetMsg.MsgType.eMsgType_ReturnFinishCollection;
+			value = global::NetMsg.MsgType.S2C_UPGRADE_BUILDING_RETURN;
 			break;
 		case 54:
-			value = global::NetMsg.MsgType.eMsgType_GetCityResource;
+			value = global::NetMsg.MsgType.C2S_GAIN_PRODUCT;
 			break;
 		case 60:
-			value = global::NetMsg.MsgType.eMsgType_QuickFinishProduction;
+			value = global::NetMsg.MsgType.S2C_LOAD_PET;
 			break;
 		case 61:
-			value = global::NetMsg.MsgType.eMsgType_ReturnQuickFinishProduction;
+			value = global::NetMsg.MsgType.C2S_FEED_PET;
 			break;
 		case 62:
-			value = global::NetMsg.MsgType.eMsgType_QuickFinishHatch;
+			value = global::NetMsg.MsgType.S2C_FEED_PET_RETURN;
 			break;
 		case 63:
-			value = global::NetMsg.MsgType.eMsgType_ReturnQuickFinishHatch;
+			value = global::NetMsg.MsgType.C2S_PLAY_WITH_PET;
 			break;
 		case 64:
-			value = global::NetMsg.MsgType.eMsgType_CorrectPirceClient;
+			value = global::NetMsg.MsgType.S2C_PLAY_WITH_PET_RETURN;
 			break;
 		case 65:
-			value = global::NetMsg.MsgType.eMsgType_CorrectPrice;
+			value = global::NetMsg.MsgType.S2C_PET_TREASURE;
 			break;
 		case 66:
-			value = global::NetMsg.MsgType.eMsgType_CorrectPrice;
+			value = global::NetMsg.MsgType.S2C_PET_HUNT_RETURN;
 			break;
 		default:
 			// The nested switches split the codes into separate numeric ranges. A new code must go
@@ -136,322 +143,322 @@ public sealed partial class SGSerializer : TypeModel
 			switch (num)
 			{
 			case 70:
-				value = global::NetMsg.MsgType.eMsgType_SyncBuilding;
+				value = global::NetMsg.MsgType.S2C_SYNC_GOLD_TREE;
 				break;
 			case 71:
-				value = global::NetMsg.MsgType.eMsgType_AreaInfo;
+				value = global::NetMsg.MsgType.C2S_SHAKE_GOLD_TREE;
 				break;
 			case 72:
-				value = global::NetMsg.MsgType.eMsgType_NeedActivation;
+				value = global::NetMsg.MsgType.S2C_SHAKE_GOLD_TREE_RETURN;
 				break;
 			default:
 				switch (num)
 				{
 				case 75:
-					value = global::NetMsg.MsgType.eMsgType_Attack;
+					value = global::NetMsg.MsgType.S2C_LOAD_FORM;
 					break;
 				case 76:
-					value = global::NetMsg.MsgType.eMsgType_NotifyAttack;
+					value = global::NetMsg.MsgType.C2S_UPGRADE_FORM;
 					break;
 				case 77:
-					value = global::NetMsg.MsgType.eMsgType_NotifyWitness;
+					value = global::NetMsg.MsgType.S2C_UPGRADE_FORM_RETURN;
 					break;
 				case 78:
-					value = global::NetMsg.MsgType.eMsgType_EndAttack;
+					value = global::NetMsg.MsgType.C2S_ENABLE_FORM;
 					break;
 				case 79:
-					value = global::NetMsg.MsgType.eMsgType_NotifyEndAttack;
+					value = global::NetMsg.MsgType.S2C_ENABLE_FORM_RETURN;
 					break;
 				case 80:
-					value = global::NetMsg.MsgType.eMsgType_GainAttackBattle;
+					value = global::NetMsg.MsgType.S2C_LOAD_DEFENCE;
 					break;
 				case 81:
-					value = global::NetMsg.MsgType.eMsgType_ReturnGainAttackBattle;
+					value = global::NetMsg.MsgType.C2S_UPGRADE_DEFENCE;
 					break;
 				case 82:
-					value = global::NetMsg.MsgType.eMsgType_NotifyGainAttackBattle;
+					value = global::NetMsg.MsgType.S2C_UPGRADE_DEFENCE_RETURN;
 					break;
 				case 83:
-					value = global::NetMsg.MsgType.eMsgType_ReConnectSucceed;
+					value = global::NetMsg.MsgType.C2S_PUT_DEFENCE;
 					break;
 				case 84:
-					value = global::NetMsg.MsgType.eMsgType_ReturnReConnectSucceed;
+					value = global::NetMsg.MsgType.S2C_PUT_DEFENCE_RETURN;
 					break;
 				case 85:
-					value = global::NetMsg.MsgType.eMsgType_AttackShield;
+					value = global::NetMsg.MsgType.C2S_SEARCH_CITY;
 					break;
 				case 86:
-					value = global::NetMsg.MsgType.eMsgType_NotifyShield;
+					value = global::NetMsg.MsgType.S2C_SEARCH_CITY_RETURN;
 					break;
 				case 87:
-					value = global::NetMsg.MsgType.eMsgType_EndShield;
+					value = global::NetMsg.MsgType.C2S_PREVIEW_CITY;
 					break;
 				case 88:
-					value = global::NetMsg.MsgType.eMsgType_NotifyEndShield;
+					value = global::NetMsg.MsgType.S2C_PREVIEW_CITY_RETURN;
 					break;
 				case 89:
-					value = global::NetMsg.MsgType.eMsgType_ShowVisitor;
+					value = global::NetMsg.MsgType.C2S_APPLY_ATTACK;
 					break;
 				case 90:
-					value = global::NetMsg.MsgType.eMsgType_AbandonCity;
+					value = global::NetMsg.MsgType.S2C_APPLY_ATTACK_RETURN;
 					break;
 				case 91:
-					value = global::NetMsg.MsgType.eMsgType_ReturnAbandonCity;
+					value = global::NetMsg.MsgType.C2S_ATTACK_RESULT;
 					break;
 				case 92:
-					value = global::NetMsg.MsgType.eMsgType_Sync;
+					value = global::NetMsg.MsgType.S2C_ATTACK_RESULT_RETURN;
 					break;
 				case 93:
-					value = global::NetMsg.MsgType.eMsgType_Wave;
+					value = global::NetMsg.MsgType.S2C_DEFENCE_RECORD;
 					break;
 				case 101:
-					value = global::NetMsg.MsgType.eMsgType_RequestArmy;
+					value = global::NetMsg.MsgType.C2S_BOSS_CLG_QUERY;
 					break;
 				case 102:
-					value = global::NetMsg.MsgType.eMsgType_ReturnRequestArmy;
+					value = global::NetMsg.MsgType.C2S_BOSS_CLG_REFRESH;
 					break;
 				case 103:
-					value = global::NetMsg.MsgType.eMsgType_RequestProbe;
+					value = global::NetMsg.MsgType.S2C_BOSS_CLG_SYNC;
 					break;
 				case 104:
-					value = global::NetMsg.MsgType.eMsgType_ReturnRequestProbe;
+					value = global::NetMsg.MsgType.C2S_BOSS_CLG_APPLY;
 					break;
 				case 105:
-					value = global::NetMsg.MsgType.eMsgType_QuickAttack;
+					value = global::NetMsg.MsgType.S2C_BOSS_CLG_RESULT;
 					break;
 				case 106:
-					value = global::NetMsg.MsgType.eMsgType_ReturnQuickAttack;
+					value = global::NetMsg.MsgType.C2S_BOSS_CLG_ENTER;
 					break;
 				case 107:
-					value = global::NetMsg.MsgType.eMsgType_CanAttactFlag;
+					value = global::NetMsg.MsgType.S2C_BOSS_CLG_ENTER_RTN;
 					break;
 				case 111:
-					value = global::NetMsg.MsgType.eMsgType_CreateUnion;
+					value = global::NetMsg.MsgType.C2S_PVP_SINGLE_QUERY_ENEMY;
 					break;
 				case 112:
-					value = global::NetMsg.MsgType.eMsgType_ReturnCreateUnion;
+					value = global::NetMsg.MsgType.C2S_PVP_SINGLE_FIGHT;
 					break;
 				case 113:
-					value = global::NetMsg.MsgType.eMsgType_DestroyUnion;
+					value = global::NetMsg.MsgType.S2C_PVP_SINGLE_SYNC_ENEMY;
 					break;
 				case 114:
-					value = global::NetMsg.MsgType.eMsgType_ReturnDestroyUnion;
+					value = global::NetMsg.MsgType.S2C_PVP_SINGLE_SYNC_RESULT;
 					break;
 				case 120:
-					value = global::NetMsg.MsgType.eMsgType_AddBuilding;
+					value = global::NetMsg.MsgType.S2C_MAIL_SYNC_TO_CLIENT;
 					break;
 				case 121:
-					value = global::NetMsg.MsgType.eMsgType_ReturnAddBuilding;
+					value = global::NetMsg.MsgType.C2S_MAIL_FETCH;
 					break;
 				case 122:
-					value = global::NetMsg.MsgType.eMsgType_DestroyBuilding;
+					value = global::NetMsg.MsgType.S2C_MAIL_FETCH_RETURN;
 					break;
 				case 123:
-					value = global::NetMsg.MsgType.eMsgType_ReturnDestroyBuilding;
+					value = global::NetMsg.MsgType.C2S_MAIL_DELETE;
 					break;
 				case 124:
-					value = global::NetMsg.MsgType.eMsgType_BuyAndBuild;
+					value = global::NetMsg.MsgType.S2C_MAIL_DELETE_RETURN;
 					break;
 				case 131:
-					value = global::NetMsg.MsgType.eMsgType_ClientInstallEquipment;
+					value = global::NetMsg.MsgType.C2S_APPLY_LEVEL_PRESENT;
 					break;
 				case 132:
-					value = global::NetMsg.MsgType.eMsgType_RetClientInstallEquipment;
+					value = global::NetMsg.MsgType.S2C_APPLY_LEVEL_PRESENT_RTN;
 					break;
 				case 133:
-					value = global::NetMsg.MsgType.eMsgType_ClientUnstallEquipment;
+					value = global::NetMsg.MsgType.C2S_APPLY_LOGIN_PRESENT;
 					break;
 				case 134:
-					value = global::NetMsg.MsgType.eMsgType_RetClientUnstallEquipment;
+					value = global::NetMsg.MsgType.S2C_APPLY_LOGIN_PRESENT_RTN;
 					break;
 				case 135:
-					value = global::NetMsg.MsgType.eMsgType_EquipmentProduction;
+					value = global::NetMsg.MsgType.C2S_APPLY_CONSUME_GAMBLE;
 					break;
 				case 136:
-					value = global::NetMsg.MsgType.eMsgType_ReturnEquipmentProduction;
+					value = global::NetMsg.MsgType.S2C_APPLY_CONSUME_GAMBLE_RTN;
 					break;
 				case 137:
-					value = global::NetMsg.MsgType.eMsgType_SellEquipment;
+					value = global::NetMsg.MsgType.S2C_LOAD_EXTRA_INFO;
 					break;
 				case 138:
-					value = global::NetMsg.MsgType.eMsgType_ReturnSellEquipment;
+					value = global::NetMsg.MsgType.S2C_LOAD_PLAYER_STATISTIC;
 					break;
 				case 150:
-					value = global::NetMsg.MsgType.eMsgType_GetSurvey;
+					value = global::NetMsg.MsgType.C2S_BUY_SHOP_ITEM;
 					break;
 				case 151:
-					value = global::NetMsg.MsgType.eMsgType_RetGetSurvey;
+					value = global::NetMsg.MsgType.S2C_SYNC_SHOP_BEGIN;
 					break;
 				case 152:
-					value = global::NetMsg.MsgType.eMsgType_SetSurvey;
+					value = global::NetMsg.MsgType.S2C_SYNC_SHOP_DATA;
 					break;
 				case 153:
-					value = global::NetMsg.MsgType.eMsgType_RetSetSurvey;
+					value = global::NetMsg.MsgType.S2C_BUY_SHOP_ITEM_RETURN;
 					break;
 				case 160:
-					value = global::NetMsg.MsgType.eMsgType_UpdateProductionCost;
+					value = global::NetMsg.MsgType.C2S_ADD_FRIEND;
 					break;
 				case 161:
-					value = global::NetMsg.MsgType.eMsgType_ReturnUpdateProductionCost;
+					value = global::NetMsg.MsgType.S2C_ADD_FRIEND_RETURN;
 					break;
 				case 162:
-					value = global::NetMsg.MsgType.eMsgType_UpdateProductionTime;
+					value = global::NetMsg.MsgType.S2C_ADD_FRIEND_NOTIFY;
 					break;
 				case 163:
-					value = global::NetMsg.MsgType.eMsgType_ReturnUpdateProductionTime;
+					value = global::NetMsg.MsgType.C2S_ACCEPT_ADD_FRIEND;
 					break;
 				case 164:
-					value = global::NetMsg.MsgType.eMsgType_ResetRes;
+					value = global::NetMsg.MsgType.C2S_IGNORE_ADD_FRIEND;
 					break;
 				case 165:
-					value = global::NetMsg.MsgType.eMsgType_ReturnResetRes;
+					value = global::NetMsg.MsgType.S2C_ACCEPT_ADD_FRIEND_RETURN;
 					break;
 				case 166:
-					value = global::NetMsg.MsgType.eMsgType_ResetBld;
+					value = global::NetMsg.MsgType.S2C_ACCEPT_ADD_FRIEND_NOTIFY;
 					break;
 				case 167:
-					value = global::NetMsg.MsgType.eMsgType_ReturnResetBld;
+					value = global::NetMsg.MsgType.C2S_LOAD_FRIEND;
 					break;
 				case 168:
-					value = global::NetMsg.MsgType.eMsgType_Radar;
+					value = global::NetMsg.MsgType.S2C_LOAD_FRIEND_RETURN;
 					break;
 				case 169:
-					value = global::NetMsg.MsgType.eMsgType_SetHide;
+					value = global::NetMsg.MsgType.C2S_DELETE_FRIEND;
 					break;
 				case 170:
-					value = global::NetMsg.MsgType.eMsgType_Comfort;
+					value = global::NetMsg.MsgType.S2C_DELETE_FRIEND_RETURN;
 					break;
 				case 171:
-					value = global::NetMsg.MsgType.eMsgType_ReadMail;
+					value = global::NetMsg.MsgType.S2C_BE_DELETE_FRIEND_NOTIFY;
 					break;
 				case 175:
-					value = global::NetMsg.MsgType.eMsgType_RecoveryCity;
+					value = global::NetMsg.MsgType.C2S_RANDOM_FIND_FRIEND;
 					break;
 				case 176:
-					value = global::NetMsg.MsgType.eMsgType_ReturnRecoveryCity;
+					value = global::NetMsg.MsgType.C2S_NAME_FIND_FRIEND;
 					break;
 				case 177:
-					value = global::NetMsg.MsgType.eMsgType_GetPlayerData;
+					value = global::NetMsg.MsgType.S2C_FIND_FRIEND_RETURN;
 					break;
 				case 180:
-					value = global::NetMsg.MsgType.eMsgType_RequestFriendData;
+					value = global::NetMsg.MsgType.C2S_LOAD_PLAYER_HEROINFO;
 					break;
 				case 181:
-					value = global::NetMsg.MsgType.eMsgType_ReturnRequestFriendData;
+					value = global::NetMsg.MsgType.S2C_LOAD_PLAYER_HEROINFO_RETURN;
 					break;
 				case 182:
-					value = global::NetMsg.MsgType.eMsgType_FriendOpration;
+					value = global::NetMsg.MsgType.C2S_SEND_FRIEND_GIFT;
 					break;
 				case 183:
-					value = global::NetMsg.MsgType.eMsgType_ReturnFriendOpration;
+					value = global::NetMsg.MsgType.S2C_SEND_FRIEND_GIFT_RETURN;
 					break;
 				case 184:
-					value = global::NetMsg.MsgType.eMsgType_GetFriendInfo;
+					value = global::NetMsg.MsgType.C2S_ACCEPT_FRIEND_GIFT;
 					break;
 				case 185:
-					value = global::NetMsg.MsgType.eMsgType_RetGetFriendInfo;
+					value = global::NetMsg.MsgType.S2C_ACCEPT_FRIEND_GIFT_RETURN;
 					break;
 				case 186:
-					value = global::NetMsg.MsgType.eMsgType_MoveNtfy;
+					value = global::NetMsg.MsgType.S2C_LOAD_FRIEND_GIFT_COUNT_RETURN;
 					break;
 				case 187:
-					value = global::NetMsg.MsgType.eMsgType_AOI_Sync;
+					value = global::NetMsg.MsgType.S2C_LOAD_FRIEND_GIFT_RETURN;
 					break;
 				case 201:
-					value = global::NetMsg.MsgType.eMsgType_ChangeName;
+					value = global::NetMsg.MsgType.C2S_QUERY_LEADER_BOARD;
 					break;
 				case 202:
-					value = global::NetMsg.MsgType.eMsgType_ReturnChangeName;
+					value = global::NetMsg.MsgType.S2C_QUERY_LEADER_BOARD_RTN;
 					break;
 				case 203:
-					value = global::NetMsg.MsgType.eMsgType_ChangeIcon;
+					value = global::NetMsg.MsgType.C2S_APPLY_POWER_PRESENT;
 					break;
 				case 204:
-					value = global::NetMsg.MsgType.eMsgType_ReturnChangeIcon;
+					value = global::NetMsg.MsgType.S2C_APPLY_POWER_PRESENT_RTN;
 					break;
 				case 301:
-					value = global::NetMsg.MsgType.eMsgType_RequestGM;
+					value = global::NetMsg.MsgType.C2S_SELL_CARD;
 					break;
 				case 302:
-					value = global::NetMsg.MsgType.eMsgType_ReturnRequestGM;
+					value = global::NetMsg.MsgType.S2C_SELL_CARD_RTN;
 					break;
 				case 303:
-					value = global::NetMsg.MsgType.eMsgType_AddUnit;
+					value = global::NetMsg.MsgType.C2S_MULTI_GAMBLE;
 					break;
 				case 304:
-					value = global::NetMsg.MsgType.eMsgType_ReturnAddUnit;
+					value = global::NetMsg.MsgType.S2C_MULTI_GAMBLE_RTN;
 					break;
 				case 305:
-					value = global::NetMsg.MsgType.eMsgType_AddResource;
+					value = global::NetMsg.MsgType.C2S_GM_CMD;
 					break;
 				case 306:
-					value = global::NetMsg.MsgType.eMsgType_ReturnAddResource;
+					value = global::NetMsg.MsgType.C2S_CHOOSE_ICON;
 					break;
 				case 307:
-					value = global::NetMsg.MsgType.eMsgType_SetHumanHP;
+					value = global::NetMsg.MsgType.S2C_MODIFY_ICON_RTN;
 					break;
 				case 308:
-					value = global::NetMsg.MsgType.eMsgType_ReturnSetHumanHP;
+					value = global::NetMsg.MsgType.S2C_UPDATE_VIP;
 					break;
 				case 309:
-					value = global::NetMsg.MsgType.eMsgType_SetCityPeace;
+					value = global::NetMsg.MsgType.S2C_BROADCAST_BULLETIN;
 					break;
 				case 310:
-					value = global::NetMsg.MsgType.eMsgType_ReturnSetCityPeace;
+					value = global::NetMsg.MsgType.S2C_BROADCAST_QUICKMSG;
 					break;
 				case 311:
-					value = global::NetMsg.MsgType.eMsgType_UpgradeAllBuilding;
+					value = global::NetMsg.MsgType.C2S_GET_VIP_DALIY_REWARD;
 					break;
 				case 312:
-					value = global::NetMsg.MsgType.eMsgType_ReturnUpgradeAllBuilding;
+					value = global::NetMsg.MsgType.S2C_GET_VIP_DAILY_REWARD_RETURN;
 					break;
 				case 313:
-					value = global::NetMsg.MsgType.eMsgType_BanChat;
+					value = global::NetMsg.MsgType.C2S_PAY;
 					break;
 				case 314:
-					value = global::NetMsg.MsgType.eMsgType_ReturnBanChat;
+					value = global::NetMsg.MsgType.S2C_SYNC_SERVERTIME;
 					break;
 				case 315:
-					value = global::NetMsg.MsgType.eMsgType_SendMail;
+					value = global::NetMsg.MsgType.C2S_EXCHANGE_MONEY;
 					break;
 				case 316:
-					value = global::NetMsg.MsgType.eMsgType_ReturnSendMail;
+					value = global::NetMsg.MsgType.S2C_EXCHANGE_MONEY_RTN;
 					break;
 				case 317:
-					value = global::NetMsg.MsgType.eMsgType_RequestAccInfo;
+					value = global::NetMsg.MsgType.C2S_STUDY;
 					break;
 				case 318:
-					value = global::NetMsg.MsgType.eMsgType_ReturnRequestAccInfo;
+					value = global::NetMsg.MsgType.S2C_STUDY_RETURN;
 					break;
 				case 330:
-					value = global::NetMsg.MsgType.eMsgType_BonusReward;
+					value = global::NetMsg.MsgType.S2C_TERRITORYWAR_CITYINFO;
 					break;
 				case 331:
-					value = global::NetMsg.MsgType.eMsgType_ReturnBonusReward;
+					value = global::NetMsg.MsgType.S2C_TERRITORYWAR_ABANDON_RETURN;
 					break;
 				case 332:
-					value = global::NetMsg.MsgType.eMsgType_GetBonusData;
+					value = global::NetMsg.MsgType.S2C_TERRITORYWAR_HARVEST_RETURN;
 					break;
 				case 333:
-					value = global::NetMsg.MsgType.eMsgType_ReturnGetBonusData;
+					value = global::NetMsg.MsgType.S2C_TERRITORYWAR_ATTACK_CITY_RETURN;
 					break;
 				case 334:
-					value = global::NetMsg.MsgType.eMsgType_inviteCode;
+					value = global::NetMsg.MsgType.S2C_TERRITORYWAR_ERRORCODE;
 					break;
 				case 340:
-					value = global::NetMsg.MsgType.eMsgType_BGiftBag;
+					value = global::NetMsg.MsgType.C2S_TERRITORYWAR_CHALLENGE;
 					break;
 				case 341:
-					value = global::NetMsg.MsgType.eMsgType_ReturnBGiftBag;
+					value = global::NetMsg.MsgType.C2S_TERRITORYWAR_BUILDINGOP;
 					break;
 				case 342:
-					value = global::NetMsg.MsgType.eMsgType_MGiftBag;
+					value = global::NetMsg.MsgType.C2S_TERRITORYWAR_ABANDON;
 					break;
 				case 343:
-					value = global::NetMsg.MsgType.eMsgType_ReturnMGiftBag;
+					value = global::NetMsg.MsgType.C2S_TERRITORYWAR_GETDATA;
 					break;
 				case 344:
-					value = global::NetMsg.MsgType.eMsgType_WGiftBag;
+					value = global::NetMsg.MsgType.C2S_TERRITORYWAR_QUERYPOWER;
 					break;
 				default:
 					// This innermost range holds the 10000-series codes. Anything past 10008 here,
@@ -459,31 +466,31 @@ public sealed partial class SGSerializer : TypeModel
 					switch (num)
 					{
 					case 10000:
-						value = global::NetMsg.MsgType.eMsgType_StartRoomLoginProcessTime;
+						value = global::NetMsg.MsgType.PLAYER_MSG_END;
 						break;
 					case 10001:
-						value = global::NetMsg.MsgType.eMsgType_EndRoomLoginProcessTime;
+						value = global::NetMsg.MsgType.C2S_LOGIN;
 						break;
 					case 10002:
-						value = global::NetMsg.MsgType.eMsgType_BeginSendData;
+						value = global::NetMsg.MsgType.S2C_LOGIN_RETURN;
 						break;
 					case 10003:
-						value = global::NetMsg.MsgType.eMsgType_EndSendData;
+						value = global::NetMsg.MsgType.C2S_CREATE_PLAYER;
 						break;
 					case 10004:
-						value = global::NetMsg.MsgType.eMsgType_EndRoomChanged;
+						value = global::NetMsg.MsgType.S2C_CREATE_PLAYER_RETURN;
 						break;
 					case 10005:
-						value = global::NetMsg.MsgType.eMsgType_GameReadyTime;
+						value = global::NetMsg.MsgType.C2S_DELETE_PLAYER;
 						break;
 					case 10006:
-						value = global::NetMsg.MsgType.eMsgType_StartLoginReportGameSvr;
+						value = global::NetMsg.MsgType.C2S_RESUME;
 						break;
 					case 10007:
-						value = global::NetMsg.MsgType.eMsgType_EdnLoginReportGameSvr;
+						value = global::NetMsg.MsgType.C2S_EXIT;
 						break;
 					case 10008:
-						value = global::NetMsg.MsgType.eMsgType_CloseSrvType;
+						value = global::NetMsg.MsgType.S2C_RELOGIN_RETURN;
 						break;
 					default:
 						// This throws, so the break after it is never reached and no partial value

@@ -16,12 +16,12 @@ public sealed partial class SGSerializer : TypeModel
         // These field numbers are the wire contract and must equal the cases in the matching Read.
         // Changing one makes peers on either side misread each other. Integers are written even
         // when zero, so every message carries them.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt64(n64MailID, b);
         // nDesDBID is a plain int32 varint, not zigzag. A negative value is sign-extended and
         // costs 10 bytes, while 0 to 127 costs one.
         int nDesDBID = a.nDesDBID;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(nDesDBID, b);
         string strContent = a.strContent;
         // A null string is omitted rather than written as empty. Read then leaves strContent as
@@ -35,34 +35,34 @@ public sealed partial class SGSerializer : TypeModel
         // nValue k to 5+2k. So nType2 is 8, nValue2 is 9 and nValue4 is 13. The strings follow at
         // 14 and 15.
         int nType = a.nType0;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
         ProtoWriter.WriteInt32(nType, b);
         int nValue = a.nValue0;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
         ProtoWriter.WriteInt32(nValue, b);
         int nType2 = a.nType1;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
         ProtoWriter.WriteInt32(nType2, b);
         int nValue2 = a.nValue1;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
         ProtoWriter.WriteInt32(nValue2, b);
         int nType3 = a.nType2;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
         ProtoWriter.WriteInt32(nType3, b);
         int nValue3 = a.nValue2;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
         ProtoWriter.WriteInt32(nValue3, b);
         int nType4 = a.nType3;
-        ProtoWriter.WriteFieldHeader(10, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
         ProtoWriter.WriteInt32(nType4, b);
         int nValue4 = a.nValue3;
-        ProtoWriter.WriteFieldHeader(11, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(11, WireType.Variant, b);
         ProtoWriter.WriteInt32(nValue4, b);
         int nType5 = a.nType4;
-        ProtoWriter.WriteFieldHeader(12, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(12, WireType.Variant, b);
         ProtoWriter.WriteInt32(nType5, b);
         int nValue5 = a.nValue4;
-        ProtoWriter.WriteFieldHeader(13, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(13, WireType.Variant, b);
         ProtoWriter.WriteInt32(nValue5, b);
         string strTitle = a.strTitle;
         if (strTitle != null)
@@ -346,7 +346,7 @@ public sealed partial class SGSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(NetMsg.S2CModifyPlayerIconData), a.GetType());
         }
         int iconid = a.iconid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(iconid, b);
         ProtoWriter.AppendExtensionData(a, b);
     }
@@ -401,7 +401,7 @@ public sealed partial class SGSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(NetMsg.S2CMultiGambleRtnData), a.GetType());
         }
         NetMsg.S2CMultiGambleRtnData.RET ret = a.ret;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         // Each enum member is mapped by name to a fixed wire value (0, 1 or 2), so reordering the
         // C# members does not change the wire. A value outside the three, such as one cast from 3,
         // throws instead of being sent.
@@ -430,7 +430,7 @@ public sealed partial class SGSerializer : TypeModel
             for (int i = 0; i < list.Count; i++)
             {
                 int num = list[i];
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
                 ProtoWriter.WriteInt32(num, b);
             }
         }
@@ -495,7 +495,7 @@ public sealed partial class SGSerializer : TypeModel
                         // The packed block is bounded by its length prefix. HasSubValue turns
                         // false at its end, and EndSubItem closes the block at that boundary.
                         SubItemToken num3 = ProtoReader.StartSubItem(b);
-                        while (ProtoReader.HasSubValue(WireType.Varint, b))
+                        while (ProtoReader.HasSubValue(WireType.Variant, b))
                         {
                             list.Add(b.ReadInt32());
                         }
@@ -550,7 +550,7 @@ public sealed partial class SGSerializer : TypeModel
     /// </summary>
     private static void Write(NetMsg.S2CMultiGambleRtnData.RET a, ProtoWriter b)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         switch (a)
         {
             case NetMsg.S2CMultiGambleRtnData.RET.SUCCESS:
@@ -602,7 +602,7 @@ public sealed partial class SGSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(NetMsg.S2CPetHuntReturnData), a.GetType());
         }
         int gold = a.gold;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(gold, b);
         List<NetMsg.S2CPetHuntReturnData.Card> cards = a.cards;
         bool flag = cards != null;
@@ -706,13 +706,13 @@ public sealed partial class SGSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(NetMsg.S2CPetHuntReturnData.Card), a.GetType());
         }
         int card_id = a.card_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(card_id, b);
         int grade = a.grade;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(grade, b);
         int level = a.level;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
         ProtoWriter.WriteInt32(level, b);
         ProtoWriter.AppendExtensionData(a, b);
     }
@@ -789,7 +789,7 @@ public sealed partial class SGSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(NetMsg.S2CPetTreasureData), a.GetType());
         }
         int gold = a.gold;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(gold, b);
         List<NetMsg.S2CPetTreasureData.Card> cards = a.cards;
         bool flag = cards != null;
@@ -887,10 +887,10 @@ public sealed partial class SGSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(NetMsg.S2CPetTreasureData.Card), a.GetType());
         }
         int card_id = a.card_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(card_id, b);
         int grade = a.grade;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(grade, b);
         ProtoWriter.AppendExtensionData(a, b);
     }
@@ -955,7 +955,7 @@ public sealed partial class SGSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(NetMsg.S2CPlayWithPetReturnData), a.GetType());
         }
         NetMsg.S2CPlayWithPetReturnData.RET ret = a.ret;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         // ret is always written, SUCCESS included, even though its wire value is 0.
         switch (ret)
         {
@@ -975,7 +975,7 @@ public sealed partial class SGSerializer : TypeModel
         bool flag = happiness != 0;
         if (flag)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteInt32(happiness, b);
         }
         long last_play = a.last_play;
@@ -983,7 +983,7 @@ public sealed partial class SGSerializer : TypeModel
         bool flag2 = last_play != 0L;
         if (flag2)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteInt64(last_play, b);
         }
         ProtoWriter.AppendExtensionData(a, b);

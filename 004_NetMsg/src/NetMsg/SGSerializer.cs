@@ -1,4 +1,3 @@
-namespace NetMsg {
     using System;
     public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel {
         private static void Write(global::NetMsg.S2CApplyQuestReturnData a, global::ProtoBuf.ProtoWriter b) {
@@ -7,7 +6,7 @@ namespace NetMsg {
             if((object)a.GetType() != (object)typeof(global::NetMsg.S2CApplyQuestReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CApplyQuestReturnData), a.GetType());
             global::NetMsg.S2CApplyQuestReturnData.RET g = a.ret;
             // The field header goes into the output before the value is range-checked.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             switch(g) {
                 case global::NetMsg.S2CApplyQuestReturnData.RET.Success:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.Success, b);
@@ -35,7 +34,7 @@ namespace NetMsg {
             // questid is written even when it is zero; no default value is skipped. The tag for
             // field 2 as a varint is (2 << 3) | 0 = 0x10. So questid 300 costs three bytes (0x10
             // 0xAC 0x02), and a negative id costs eleven: the tag plus a ten-byte varint.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(h, b);
             global::System.Collections.Generic.List<global::NetMsg.Sample> i = a.samples;
             // A null list and an empty list both write nothing for field 3, so a reader cannot
@@ -52,12 +51,12 @@ namespace NetMsg {
                     // The token from StartSubItem must go back to EndSubItem for the same item.
                     // The writer uses it to fill in the nested message's length prefix.
                     var f = global::ProtoBuf.ProtoWriter.StartSubItem(j, b);
-                    global::NetMsg.SGSerializer.Write(j, b);
+                    Write(j, b);
                     global::ProtoBuf.ProtoWriter.EndSubItem(f, b);
                 }
             }
             int k = a.form_instance;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(k, b);
             // Unknown fields kept during an earlier read are written back here, after the known
             // fields. A message that passes through this type keeps fields it has no member for.
@@ -137,7 +136,7 @@ namespace NetMsg {
                             var g = global::ProtoBuf.ProtoReader.StartSubItem(b);
                             // Passing null makes each element a new Sample instead of reusing an
                             // existing one.
-                            global::NetMsg.Sample q = global::NetMsg.SGSerializer.Read((global::NetMsg.Sample)null, b);
+                            global::NetMsg.Sample q = Read((global::NetMsg.Sample)null, b);
                             // EndSubItem closes the nested message's length bound, returning the
                             // reader to the parent's fields before the next element.
                             global::ProtoBuf.ProtoReader.EndSubItem(g, b);
@@ -178,7 +177,7 @@ namespace NetMsg {
         /// uses inside the message, and gets the same range check.
         /// </summary>
         private static void Write(global::NetMsg.S2CApplyQuestReturnData.RET a, global::ProtoBuf.ProtoWriter b) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             switch(a) {
                 case global::NetMsg.S2CApplyQuestReturnData.RET.Success:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.Success, b);
@@ -235,10 +234,10 @@ namespace NetMsg {
             // CityID and Result are plain ints with no range check, so any value, negatives
             // included, round-trips unchanged.
             int c = a.CityID;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
             int d = a.Result;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(d, b);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
         }
@@ -292,12 +291,12 @@ namespace NetMsg {
                     // product.
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, b);
                     var h = global::ProtoBuf.ProtoWriter.StartSubItem(g, b);
-                    global::NetMsg.SGSerializer.Write(g, b);
+                    Write(g, b);
                     global::ProtoBuf.ProtoWriter.EndSubItem(h, b);
                 }
             }
             int i = a.exp;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(i, b);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
         }
@@ -322,7 +321,7 @@ namespace NetMsg {
                             var f = global::ProtoBuf.ProtoReader.StartSubItem(b);
                             // Each Product is decoded into a fresh instance inside its own
                             // length-bounded sub-item.
-                            global::NetMsg.S2CAttackResultReturnData.Product k = global::NetMsg.SGSerializer.Read((global::NetMsg.S2CAttackResultReturnData.Product)null, b);
+                            global::NetMsg.S2CAttackResultReturnData.Product k = Read((global::NetMsg.S2CAttackResultReturnData.Product)null, b);
                             global::ProtoBuf.ProtoReader.EndSubItem(f, b);
                             j.Add(k);
                         } while(b.TryReadFieldHeader(c));
@@ -357,10 +356,10 @@ namespace NetMsg {
             // type and num are always written, so a default Product still costs four bytes: two
             // tags and two zero varints.
             int c = a.type;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
             int d = a.num;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(d, b);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
         }
@@ -404,7 +403,7 @@ namespace NetMsg {
         private static void Write(global::NetMsg.S2CBaseQuestRewardData a, global::ProtoBuf.ProtoWriter b) {
             if((object)a.GetType() != (object)typeof(global::NetMsg.S2CBaseQuestRewardData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBaseQuestRewardData), a.GetType());
             int i = a.questid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(i, b);
             global::System.Collections.Generic.List<global::NetMsg.Reward> j = a.rewards;
             if((j != null)) {
@@ -413,7 +412,7 @@ namespace NetMsg {
                     global::NetMsg.Reward k = c[d];
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, b);
                     var f = global::ProtoBuf.ProtoWriter.StartSubItem(k, b);
-                    global::NetMsg.SGSerializer.Write(k, b);
+                    Write(k, b);
                     global::ProtoBuf.ProtoWriter.EndSubItem(f, b);
                 }
             }
@@ -424,13 +423,13 @@ namespace NetMsg {
                 global::System.Collections.Generic.List<int> g = l;
                 for(int c = 0, h = g.Count; c < h; ++c) {
                     int m = g[c];
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
                     global::ProtoBuf.ProtoWriter.WriteInt32(m, b);
                 }
             }
             // result is always written, even when it holds the default member.
             global::NetMsg.S2CBaseQuestRewardData.QuestResult n = a.result;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
             switch(n) {
                 case global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success, b);
@@ -473,7 +472,7 @@ namespace NetMsg {
                         do {
                             global::System.Collections.Generic.List<global::NetMsg.Reward> p = k;
                             var q = global::ProtoBuf.ProtoReader.StartSubItem(b);
-                            global::NetMsg.Reward r = global::NetMsg.SGSerializer.Read((global::NetMsg.Reward)null, b);
+                            global::NetMsg.Reward r = Read((global::NetMsg.Reward)null, b);
                             global::ProtoBuf.ProtoReader.EndSubItem(q, b);
                             p.Add(r);
                         } while(b.TryReadFieldHeader(c));
@@ -498,7 +497,7 @@ namespace NetMsg {
                             var n = global::ProtoBuf.ProtoReader.StartSubItem(b);
                             // Varints are read until the packed block's declared length is used
                             // up. An empty block adds nothing.
-                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, b)) {
+                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, b)) {
                                 f.Add(b.ReadInt32());
                             }
                             global::ProtoBuf.ProtoReader.EndSubItem(n, b);
@@ -545,7 +544,7 @@ namespace NetMsg {
             return a;
         }
         private static void Write(global::NetMsg.S2CBaseQuestRewardData.QuestResult a, global::ProtoBuf.ProtoWriter b) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             switch(a) {
                 case global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success, b);
@@ -577,7 +576,7 @@ namespace NetMsg {
         private static void Write(global::NetMsg.S2CBeDeleteFriendNotifyData a, global::ProtoBuf.ProtoWriter b) {
             if((object)a.GetType() != (object)typeof(global::NetMsg.S2CBeDeleteFriendNotifyData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBeDeleteFriendNotifyData), a.GetType());
             int c = a.DBID;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
             string d = a.strName;
             // A null name is left out entirely. An empty string is still written, as tag 0x12
@@ -635,7 +634,7 @@ namespace NetMsg {
             if((object)a.GetType() != (object)typeof(global::NetMsg.S2CBossCLGEnterRtnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBossCLGEnterRtnData), a.GetType());
             // Here ret is a plain int, not an enum, so no value is rejected on write or read.
             int c = a.ret;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
         }
@@ -672,7 +671,7 @@ namespace NetMsg {
         private static void Write(global::NetMsg.S2CBossCLGResultData a, global::ProtoBuf.ProtoWriter b) {
             if((object)a.GetType() != (object)typeof(global::NetMsg.S2CBossCLGResultData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBossCLGResultData), a.GetType());
             int e = a.ret;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(e, b);
             // card_ids is written unpacked, like cardinsts. A null list and an empty list both
             // produce no field 2.
@@ -681,19 +680,18 @@ namespace NetMsg {
                 global::System.Collections.Generic.List<int> c = f;
                 for(int d = 0, g = c.Count; d < g; ++d) {
                     int h = c[d];
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
                     global::ProtoBuf.ProtoWriter.WriteInt32(h, b);
                 }
             }
             // money and exp are written even when zero, each as its own tag plus varint. Negative
             // values take ten bytes of varint.
             int i = a.money;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(i, b);
             int j = a.exp;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(j, b);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
         }
     }
-}
