@@ -42,7 +42,7 @@ namespace CalleRa
         public void RecalcAttr()
         {
             // 重置
-            for(int i = 0; i < (int)AttrbuteType.ATTR_END; ++i)
+            for(int i = 0; i < (int)AttrbuteType.ABT_END; ++i)
             {
                 m_attrGroup[i] = 0;
             }
@@ -52,9 +52,9 @@ namespace CalleRa
             foreach(DictionaryEntry entry in m_data.m_hashAttr)
             {
                 int id = (int)entry.Key;
-                // Keys at or past ATTR_END are skipped because m_attrGroup has exactly ATTR_END
+                // Keys at or past ABT_END are skipped because m_attrGroup has exactly ABT_END
                 // slots.
-                if(id < (int)AttrbuteType.ATTR_END)
+                if(id < (int)AttrbuteType.ABT_END)
                 {
                     // Values go through ToString and float.Parse, so an entry that does not parse
                     // as a float throws here.
@@ -70,7 +70,7 @@ namespace CalleRa
                 foreach(DictionaryEntry entry in listValidTalent[i].m_hashEffect)
                 {
                     int id = (int)entry.Key;
-                    if(id < (int)AttrbuteType.ATTR_END)
+                    if(id < (int)AttrbuteType.ABT_END)
                     {
                         m_attrGroup[id] += float.Parse(entry.Value.ToString());                        
                     }
@@ -148,8 +148,8 @@ namespace CalleRa
         {
             get 
             {
-                float ret = m_attrGroup[(int)AttrbuteType.ATTACK_MIN];
-                ret *= (1.0f + m_attrGroup[(int)AttrbuteType.PER_ATK_MIN]);
+                float ret = m_attrGroup[(int)AttrbuteType.ATK_MIN_ABS];
+                ret *= (1.0f + m_attrGroup[(int)AttrbuteType.ATK_MIN_PER]);
                 return (uint)ret;
             }
         }
@@ -158,8 +158,8 @@ namespace CalleRa
         {
             get
             {
-                float ret = m_attrGroup[(int)AttrbuteType.ATTACK_MAX];
-                ret *= (1.0f + m_attrGroup[(int)AttrbuteType.PER_ATK_MAX]);
+                float ret = m_attrGroup[(int)AttrbuteType.ATK_MAX_ABS];
+                ret *= (1.0f + m_attrGroup[(int)AttrbuteType.ATK_MAX_PER]);
                 return (uint)ret;
             }
         }
@@ -168,8 +168,8 @@ namespace CalleRa
         {
             get
             {
-                float ret = m_attrGroup[(int)AttrbuteType.DEF_MIN];
-                ret *= (1.0f + m_attrGroup[(int)AttrbuteType.PER_DEF_MIN]);
+                float ret = m_attrGroup[(int)AttrbuteType.DEF_MIN_ABS];
+                ret *= (1.0f + m_attrGroup[(int)AttrbuteType.DEF_MIN_PER]);
                 return (uint)ret;
             }
         }
@@ -178,8 +178,8 @@ namespace CalleRa
         {
             get
             {
-                float ret = m_attrGroup[(int)AttrbuteType.DEF_MAX];
-                ret *= (1.0f + m_attrGroup[(int)AttrbuteType.PER_DEF_MAX]);
+                float ret = m_attrGroup[(int)AttrbuteType.DEF_MAX_ABS];
+                ret *= (1.0f + m_attrGroup[(int)AttrbuteType.DEF_MAX_PER]);
                 return (uint)ret;
             }
         }
@@ -188,8 +188,8 @@ namespace CalleRa
         {
             get
             {
-                float ret = m_attrGroup[(int)AttrbuteType.MAX_HP];
-                ret *= (1.0f + m_attrGroup[(int)AttrbuteType.PER_HP_MAX]);
+                float ret = m_attrGroup[(int)AttrbuteType.HP_MAX_ABS];
+                ret *= (1.0f + m_attrGroup[(int)AttrbuteType.HP_MAX_PER]);
                 return (uint)ret;
             }
         }
@@ -199,22 +199,22 @@ namespace CalleRa
         /// </summary>
         public float CRT
         {
-            get { return (float)System.Math.Round((double)(m_attrGroup[(int)AttrbuteType.CRT]), 4); }
+            get { return (float)System.Math.Round((double)(m_attrGroup[(int)AttrbuteType.CRT_ABS]), 4); }
         }
 
         public float ANTI_CRT
         {
-            get { return (float)System.Math.Round((double)(m_attrGroup[(int)AttrbuteType.ANTI_CRT]), 4); }
+            get { return (float)System.Math.Round((double)(m_attrGroup[(int)AttrbuteType.ANTI_CRT_ABS]), 4); }
         }
 
         public float HIT_RATE
         {
-            get { return (float)System.Math.Round((double)(m_attrGroup[(int)AttrbuteType.HIT_RATE]), 4); }
+            get { return (float)System.Math.Round((double)(m_attrGroup[(int)AttrbuteType.HIT_RATE_ABS]), 4); }
         }
 
         public float DOG_RATE
         {
-            get { return (float)System.Math.Round((double)(m_attrGroup[(int)AttrbuteType.DOG_RATE]), 4); }
+            get { return (float)System.Math.Round((double)(m_attrGroup[(int)AttrbuteType.DOG_RATE_ABS]), 4); }
         }
 
         /// <summary>
@@ -266,7 +266,7 @@ namespace CalleRa
         /// <summary>
         /// 获得CardData
         /// </summary>
-        public CardData Data
+        public DataSource.CardData Data
         {
             get { return m_data; }
         }
@@ -329,7 +329,7 @@ namespace CalleRa
         {
             ClearTalent();
             // 主将
-            if(m_data.m_nType == CardDataType.CARDDATA_LORD)
+            if(m_data.m_nType == CardDataType.CDT_ROLE)
             {
                 for(int i = 0; i < m_data.m_arrlTalent.Count; ++i)
                 {
@@ -395,8 +395,8 @@ namespace CalleRa
         private int m_nEquipPos  = -1;  // 大于-1上阵
         
 
-        private CardData m_data  = null;
-        private float[] m_attrGroup = new float[(int)AttrbuteType.ATTR_END];
+        private DataSource.CardData m_data  = null;
+        private float[] m_attrGroup = new float[(int)AttrbuteType.ABT_END];
         private List<TalentData> listValidTalent = new List<TalentData>();
 
         /// <summary>

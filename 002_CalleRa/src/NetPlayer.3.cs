@@ -4,7 +4,6 @@ using System.Collections;
 using System.Text;
 using System.IO;
 
-using FENTERO_Lib;
 using NetMsg;
 using System.Net.Sockets;
 using ProtoBuf;
@@ -56,24 +55,24 @@ namespace CalleRa
 		                switch (msg.nMsgType)
 		                {
 		                #region 自身数据
-		                    case (int)SGMsgType.S2C_LOGIN_RETURN:
+		                    case (int)MsgType.S2C_LOGIN_RETURN:
 		                        NetMsg.S2CLoginReturnData login_ret = s.Deserialize(ms, null, typeof(NetMsg.S2CLoginReturnData)) as NetMsg.S2CLoginReturnData;
 		                        ret_data.Add(login_ret.ret);
 		                        // Marked as logged in on any login return, whatever the ret value.
 		                        m_bLogined = true;
 		                        break;
-		                    case (int)SGMsgType.S2C_CREATE_PLAYER_RETURN:
+		                    case (int)MsgType.S2C_CREATE_PLAYER_RETURN:
 		                        NetMsg.S2CCreatePlayerReturnData create_ret = s.Deserialize(ms, null, typeof(NetMsg.S2CCreatePlayerReturnData)) as NetMsg.S2CCreatePlayerReturnData;
 		                        ret_data.Add(create_ret.ret);
 		                        break;
 		 
-		                    case (int)SGMsgType.S2C_SYNC_SERVER_RESET:
+		                    case (int)MsgType.S2C_SYNC_SERVER_RESET:
 		                        // A server reset wipes all local game data. Later load messages
 		                        // rebuild it.
 		                        ClearGameData();
 		                        break;
 		 
-		                    case (int)SGMsgType.S2C_LOAD_PLAYER:
+		                    case (int)MsgType.S2C_LOAD_PLAYER:
 		                        // Clears all state first, because the load handlers below use
 		                        // Dictionary.Add, which throws on ids left over from a previous
 		                        // session.
@@ -131,7 +130,7 @@ namespace CalleRa
 		                        }
 		                        break;
 		 
-		                    case (int)SGMsgType.S2C_SYNC_PLAYER_EXTRAINFO:
+		                    case (int)MsgType.S2C_LOAD_EXTRA_INFO:
 		                        NetMsg.S2CLoadExtraInfoData extra_data = s.Deserialize(ms, null, typeof(NetMsg.S2CLoadExtraInfoData)) as NetMsg.S2CLoadExtraInfoData;
 		                        m_PlayerExtra.RewardQueryLevel = extra_data.rewardlevel;
 		                        m_PlayerExtra.RewardQueryDays = extra_data.rewarddays;
@@ -139,7 +138,7 @@ namespace CalleRa
 		                        m_PlayerExtra.PowerRewardValid = extra_data.powerrewardvalid;
 		                        break;
 		 
-		                    case (int)SGMsgType.S2C_SYNC_PLAYER_STATISTIC:
+		                    case (int)MsgType.S2C_LOAD_PLAYER_STATISTIC:
 		                        NetMsg.S2CLoadPlayerStatisticData statistic_data = s.Deserialize(ms, null, typeof(NetMsg.S2CLoadPlayerStatisticData)) as NetMsg.S2CLoadPlayerStatisticData;
 		                        m_PlayerExtra.MoneyConsume = statistic_data.moneycount;
 		                        m_PlayerExtra.RmbConsume = statistic_data.rmbcount;
@@ -148,7 +147,7 @@ namespace CalleRa
 		                        m_PlayerExtra.GambleCount = statistic_data.gambleused;
 		                        break;
 		 
-		                    case (int)SGMsgType.S2C_SYNC_PLAYER:                        
+		                    case (int)MsgType.S2C_SYNC_PLAYER:                        
 		                        NetMsg.S2CSyncPlayerData sync_data = s.Deserialize(ms, null, typeof(NetMsg.S2CSyncPlayerData)) as NetMsg.S2CSyncPlayerData;
 		                        // Snapshot of exp and level taken before any attribute is applied.
 		                        // The level-up gain is measured from these, and attrs in the same
@@ -172,7 +171,7 @@ namespace CalleRa
 		                                            DataSource.RoleData  rd = DataSource.CDataMngr.GetRoleDatabyLevel((uint)m_PlayerData.Level);
 		                                            if(rd != null)
 		                                            {
-		                                                long levelExp = rd.m_nExpLimit  + m_PlayerData.Exp - tempExp;
+		                                                long levelExp = (long)rd.m_nExpLimit  + m_PlayerData.Exp - tempExp;
 		                                                // A level-up gain is reported as the pair (1, gain),
 		                                                // using the Exp attr type as its tag.
 		                                                ret_data.Add(1);
@@ -201,7 +200,7 @@ namespace CalleRa
 		                                                DataSource.RoleData rd = DataSource.CDataMngr.GetRoleDatabyLevel(j);
 		                                                if(rd!= null)
 		                                                {
-		                                                    levelExp += rd.m_nExpLimit;
+		                                                    levelExp += (long)rd.m_nExpLimit;
 		                                                }
 		                                            }
 		                                            ret_data.Add(1);
@@ -275,19 +274,19 @@ namespace CalleRa
 		                        }
 		                        break;
 		 
-		                    case (int)SGMsgType.S2C_MODIFY_PLAYER_ICON:
+		                    case (int)MsgType.S2C_MODIFY_ICON_RTN:
 		                        NetMsg.S2CModifyPlayerIconData mah_data = s.Deserialize(ms, null, typeof(NetMsg.S2CModifyPlayerIconData)) as NetMsg.S2CModifyPlayerIconData;
 		                        m_PlayerData.IconID = mah_data.iconid;
 		                        break;
 		 
-		                    case (int)SGMsgType.S2C_UPDATE_VIP:
+		                    case (int)MsgType.S2C_UPDATE_VIP:
 		                        NetMsg.S2CUpdateVipData  update_data = s.Deserialize(ms, null, typeof(NetMsg.S2CUpdateVipData )) as NetMsg.S2CUpdateVipData ;
 		                        m_PlayerData.VIPLV = update_data.vip_level;
 		                        m_PlayerData.VipExp = update_data.vip_exp;
 		                        break;
 		                    #endregion
 		                    #region 升级奖励
-		                    case (int)SGMsgType.S2C_SYNC_LEVELUP_REWARD:
+		                    case (int)MsgType.S2C_LEVEL_UP_REWARD:
 		                        NetMsg.S2CLevelUpRewardData levelupReward_data = s.Deserialize(ms, null, typeof(NetMsg.S2CLevelUpRewardData)) as NetMsg.S2CLevelUpRewardData;
 		                        NetPlayer.LevelRewardCache levelRewardData = new NetPlayer.LevelRewardCache();
 		                        levelRewardData.m_nLevel = levelupReward_data.level;
@@ -303,7 +302,7 @@ namespace CalleRa
 		                        break;
 		                    #endregion
 		                    #region 卡牌
-		                    case (int)SGMsgType.S2C_LOAD_CARD:
+		                    case (int)MsgType.S2C_LOAD_CARD:
 		                        NetMsg.S2CLoadCardData loadcard_data = s.Deserialize(ms, null, typeof(NetMsg.S2CLoadCardData)) as NetMsg.S2CLoadCardData;
 		                        // BEGIN and WORKING clear the temporary dict, so after a paged
 		                        // load it holds only the last page. m_dictCards keeps accumulating
@@ -332,7 +331,7 @@ namespace CalleRa
 		                        }
 		                        ret_data.Add(loadcard_data.ret);
 		                        break;
-		                    case (int)SGMsgType.S2C_SYNC_CARD:
+		                    case (int)MsgType.S2C_ADD_CARD:
 		                        NetMsg.S2CAddCardData addcard_data = s.Deserialize(ms, null, typeof(NetMsg.S2CAddCardData)) as NetMsg.S2CAddCardData;
 		                        // m_dictCardsTmp ends up holding only the cards added by this
 		                        // sync, which other code can read as the newly gained cards.
@@ -351,7 +350,7 @@ namespace CalleRa
 		                        }
 		                        break;
 		 
-		                    case (int)SGMsgType.S2C_DELETE_CARD:
+		                    case (int)MsgType.S2C_DELETE_CARD:
 		                        NetMsg.S2CDeleteCardData delcard_data = s.Deserialize(ms, null, typeof(NetMsg.S2CDeleteCardData)) as NetMsg.S2CDeleteCardData;
 		                        // Dictionary.Remove returns false for a missing id rather than
 		                        // throwing, so unknown ids are still reported to the callbacks.
@@ -369,11 +368,11 @@ namespace CalleRa
 		                        }
 		                        break;
 		 
-		                    case (int)SGMsgType.S2C_UPGRADE_CARD_RETURN:
+		                    case (int)MsgType.S2C_UPGRADE_CARD_RETURN:
 		                        NetMsg.S2CUpgradeCardReturnData upcardret_data = s.Deserialize(ms, null, typeof(NetMsg.S2CUpgradeCardReturnData)) as NetMsg.S2CUpgradeCardReturnData;
 		                        ret_data.Add(upcardret_data.ret);
 		                        ret_data.Add(upcardret_data.card_id);
-		                        if (upcardret_data.ret == S2CUpgradeCardReturnData.RET.SUCCESS)
+		                        if (upcardret_data.ret == S2CUpgradeCardReturnData.RET.RET_succ)
 		                        {
 		                            try
 		                            {
@@ -406,7 +405,7 @@ namespace CalleRa
 		                        break;
 		                    #endregion
 		                    #region 任务
-		                    case (int)SGMsgType.S2C_SYNC_QUEST:
+		                    case (int)MsgType.S2C_SYNC_QUEST:
 		                        NetMsg.S2CSyncQuestData quest_data = s.Deserialize(ms, null, typeof(NetMsg.S2CSyncQuestData)) as NetMsg.S2CSyncQuestData;
 		                        foreach (NetMsg.S2CSyncQuestData.Quest q in quest_data.quests)
 		                        {
@@ -428,11 +427,11 @@ namespace CalleRa
 		                            ret_data.Add(new QuestData(q.quest_id, q.grade));
 		                        }
 		                        break;
-		                    case (int)SGMsgType.S2C_APPLY_QUEST_RETURN:
+		                    case (int)MsgType.S2C_APPLY_QUEST_RETURN:
 		                        NetMsg.S2CApplyQuestReturnData apply_data = s.Deserialize(ms, null, typeof(NetMsg.S2CApplyQuestReturnData)) as NetMsg.S2CApplyQuestReturnData;
 		                        ret_data.Add(apply_data.ret);
 		                        ret_data.Add(apply_data.questid);
-		                        if (apply_data.ret == S2CApplyQuestReturnData.RET.SUCCESS)
+		                        if (apply_data.ret == S2CApplyQuestReturnData.RET.Success)
 		                        {
 		                            // Init resets the current quest before the samples are added.
 		                            // DictSample.Add throws on a duplicate sample id.
@@ -451,7 +450,7 @@ namespace CalleRa
 		                            m_CurQuestInfo.Init(-1);
 		                        }
 		                        break;
-		                    case (int)SGMsgType.S2C_QUEST_RESULT:
+		                    case (int)MsgType.S2C_BASE_QUEST_REWARD:
 		                        NetMsg.S2CBaseQuestRewardData questResult_data = s.Deserialize(ms, null, typeof(NetMsg.S2CBaseQuestRewardData)) as NetMsg.S2CBaseQuestRewardData;
 		                        // Only a CEASEFIRE result is passed on to the callbacks. The
 		                        // current quest is cleared for every result.
@@ -459,7 +458,7 @@ namespace CalleRa
 		                            ret_data.Add(questResult_data);
 		                        m_CurQuestInfo.Init(-1);
 		                        break;
-		                    case (int)SGMsgType.S2C_LOAD_CURRENT_QUEST_RETURN:
+		                    case (int)MsgType.S2C_LOAD_CURRENT_QUEST:
 		                        NetMsg.S2CLoadCurrentQuestReturnData loadcurrentquest_data = s.Deserialize(ms, null, typeof(NetMsg.S2CLoadCurrentQuestReturnData)) as NetMsg.S2CLoadCurrentQuestReturnData;
 		                        ret_data.Add(loadcurrentquest_data.questid);
 		                        m_CurQuestInfo.Init(loadcurrentquest_data.questid);
@@ -473,14 +472,14 @@ namespace CalleRa
 		                        break;
 		                    #endregion
 		                    #region 寻访
-		                    case (int)SGMsgType.S2C_GAMBLE_RETURN:
+		                    case (int)MsgType.S2C_GAMBLE_CARD_RETURN:
 		                        NetMsg.S2CGambleReturnData gamble_data = s.Deserialize(ms, null, typeof(NetMsg.S2CGambleReturnData)) as NetMsg.S2CGambleReturnData;
 		                        ret_data.Add(gamble_data.ret);
 		                        ret_data.Add(gamble_data.card_instid);
 		                        break;
 		                    #endregion
 		                    #region CLG玩法
-		                    case (int)SGMsgType.S2C_SYNC_CLGBOSS_INFO:
+		                    case (int)MsgType.S2C_BOSS_CLG_SYNC:
 		                        NetMsg.S2CSyncCLGBossData clg_boss_data = s.Deserialize(ms, null, typeof(NetMsg.S2CSyncCLGBossData)) as NetMsg.S2CSyncCLGBossData;
 		                        ret_data.Add(clg_boss_data.ret);
 		                        // A ret of 0 means the boss data is valid. On any other value only
@@ -495,17 +494,17 @@ namespace CalleRa
 		                            m_BossClgData.SetDateTime(Kit.JaveTimeToNetTicksUTC(clg_boss_data.time));
 		                        }
 		                        break;
-		                    case (int)SGMsgType.S2C_BOSS_ENTER_RTN:
+		                    case (int)MsgType.S2C_BOSS_CLG_ENTER_RTN:
 		                        NetMsg.S2CBossCLGEnterRtnData clg_enter_data = s.Deserialize(ms, null, typeof(NetMsg.S2CBossCLGEnterRtnData)) as NetMsg.S2CBossCLGEnterRtnData;
 		                        ret_data.Add(clg_enter_data.ret);
 		                        break;
-		                    case (int)SGMsgType.S2C_BOSS_RESULT:
+		                    case (int)MsgType.S2C_BOSS_CLG_RESULT:
 		                        NetMsg.S2CBossCLGResultData clg_bossresult_data = s.Deserialize(ms, null, typeof(NetMsg.S2CBossCLGResultData)) as NetMsg.S2CBossCLGResultData;
 		                        ret_data.Add(clg_bossresult_data);
 		                        break; 
 		                    #endregion
 		                    #region 单人PVP
-		                    case (int)SGMsgType.S2C_DAILYACTIVITIES:
+		                    case (int)MsgType.S2C_SYNC_DAILY_ACTIVITIES:
 		                        NetMsg.S2CSyncDailyActivitiesData activity_data = s.Deserialize(ms, null, typeof(NetMsg.S2CSyncDailyActivitiesData)) as NetMsg.S2CSyncDailyActivitiesData;
 		                        for (int i = 0; i < activity_data.activities.Count; i++)
 		                        {
@@ -515,7 +514,7 @@ namespace CalleRa
 		                            m_DailyActivity.UpdateActivities(activity_data.activities[i].nActivityID_id, activity_data.activities[i].nCount, Kit.JaveTimeToNetTicksUTC(activity_data.activities[i].updateTime));
 		                        }
 		                        break;
-		                    case (int)SGMsgType.S2C_PVP_SINGLE_SYNC_ENEMYDATA:
+		                    case (int)MsgType.S2C_PVP_SINGLE_SYNC_ENEMY:
 		                        NetMsg.S2CPVPSingleSyncEnemyData singlepvpdata = s.Deserialize(ms, null, typeof(NetMsg.S2CPVPSingleSyncEnemyData)) as NetMsg.S2CPVPSingleSyncEnemyData;
 		                        // Reports only the enemy count. The enemies themselves replace
 		                        // m_listEnemy completely.
@@ -527,14 +526,14 @@ namespace CalleRa
 		 
 		                        }
 		                        break;
-		                    case (int)SGMsgType.S2C_PVP_SINGLE_SYNC_RESULTDATA:
+		                    case (int)MsgType.S2C_PVP_SINGLE_SYNC_RESULT:
 		                        NetMsg.S2CPVPSingleSyncResultData singlepvpresult = s.Deserialize(ms, null, typeof(NetMsg.S2CPVPSingleSyncResultData)) as NetMsg.S2CPVPSingleSyncResultData;
 		                        ret_data.Add(singlepvpresult);
 		                        break;
 		                    #endregion
 		 
 		#region 建筑
-		                    case (int)SGMsgType.S2C_LOAD_BUILDING:
+		                    case (int)MsgType.S2C_LOAD_BUILDING:
 		                        NetMsg.S2CLoadBuildingData building_data = s.Deserialize(ms, null, typeof(NetMsg.S2CLoadBuildingData)) as NetMsg.S2CLoadBuildingData;
 		                        foreach (NetMsg.S2CLoadBuildingData.Building b in building_data.buildings)
 		                        {
@@ -544,7 +543,7 @@ namespace CalleRa
 		                            m_dictBuilding.Add(b.instance_id, new BuildingData(b.instance_id, b.building_id, b.product_num,b.pos, Kit.JavaTimeToNetTimeUTC(b.last_update)));
 		                        }
 		                        break;
-		                    case (int)SGMsgType.S2C_SYNC_PRODUCT:
+		                    case (int)MsgType.S2C_SYNC_PRODUCT:
 		                        NetMsg.S2CSyncProductData product_data = s.Deserialize(ms, null, typeof(NetMsg.S2CSyncProductData)) as NetMsg.S2CSyncProductData;
 		 
 		                        // Updates for unknown buildings are ignored and nothing is
@@ -565,10 +564,10 @@ namespace CalleRa
 		                            m_dictBuilding[product_data.instance_id].LastUpdate = Kit.JavaTimeToNetTimeUTC(product_data.last_update);
 		                        }
 		                        break;
-		                    case (int)SGMsgType.S2C_UPGRADE_BUILDING_RETURN:
+		                    case (int)MsgType.S2C_UPGRADE_BUILDING_RETURN:
 		                        NetMsg.S2CUpgradeBuildingReturnData upgradebuilding = s.Deserialize(ms, null, typeof(NetMsg.S2CUpgradeBuildingReturnData)) as NetMsg.S2CUpgradeBuildingReturnData;
 		                        ret_data.Add(upgradebuilding.ret);
-		                        if (upgradebuilding.ret == S2CUpgradeBuildingReturnData.RET.SUCCESS)
+		                        if (upgradebuilding.ret == S2CUpgradeBuildingReturnData.RET.RET_succ)
 		                        {
 		                            if(m_dictBuilding.ContainsKey( upgradebuilding.instance_id))
 		                            {
@@ -589,43 +588,43 @@ namespace CalleRa
 		 
 		#region 灵兽
 		 
-		                    case (int)SGMsgType.S2C_LOAD_PET:
+		                    case (int)MsgType.S2C_LOAD_PET:
 		                        NetMsg.S2CLoadPetData load_loadpet = s.Deserialize(ms, null, typeof(NetMsg.S2CLoadPetData)) as NetMsg.S2CLoadPetData;
 		                        // Replaces the whole pet state. The feed and play handlers below
 		                        // assume this has already run, since m_petData is dereferenced.
 		                        m_petData = new PetData(load_loadpet.level, load_loadpet.happiness, load_loadpet.exp,
 		                            Kit.JavaTimeToNetTimeUTC(load_loadpet.last_play),Kit.JavaTimeToNetTimeUTC(load_loadpet.last_hunt));
 		                        break;
-		                    case (int)SGMsgType.S2C_FEEDPET_RETURN:
+		                    case (int)MsgType.S2C_FEED_PET_RETURN:
 		                        NetMsg.S2CFeedPetReturnData feed_ret = s.Deserialize(ms, null, typeof(NetMsg.S2CFeedPetReturnData)) as NetMsg.S2CFeedPetReturnData;
-		                        if (feed_ret.ret == S2CFeedPetReturnData.RET.SUCCESS)
+		                        if (feed_ret.ret == S2CFeedPetReturnData.RET.PetOK)
 		                        {
 		                            m_petData.Exp = feed_ret.exp;
 		                            m_petData.Level = feed_ret.level;
 		                        }
 		                        ret_data.Add(feed_ret.ret);
 		                        break;
-		                    case (int)SGMsgType.S2C_PLAYWITHPET_RETURN:
+		                    case (int)MsgType.S2C_PLAY_WITH_PET_RETURN:
 		                        NetMsg.S2CPlayWithPetReturnData play_ret = s.Deserialize(ms, null, typeof(NetMsg.S2CPlayWithPetReturnData)) as NetMsg.S2CPlayWithPetReturnData;
-		                        if (play_ret.ret == S2CPlayWithPetReturnData.RET.SUCCESS)
+		                        if (play_ret.ret == S2CPlayWithPetReturnData.RET.RET_OK)
 		                        {
 		                            m_petData.Happiness = play_ret.happiness;
 		                            m_petData.LastPlay = Kit.JavaTimeToNetTimeUTC(play_ret.last_play);
 		                        }
 		                        ret_data.Add(play_ret.ret);
 		                        break;
-		                    case (int)SGMsgType.S2C_PETHUNT_RETURN:
+		                    case (int)MsgType.S2C_PET_HUNT_RETURN:
 		                        NetMsg.S2CPetHuntReturnData hunt_ret = s.Deserialize(ms, null, typeof(NetMsg.S2CPetHuntReturnData)) as NetMsg.S2CPetHuntReturnData;
 		                        ret_data.Add(hunt_ret);
 		                        break;
 		#endregion
 		 
 		#region  摇钱树
-		                    case (int)SGMsgType.S2C_SYNC_GOLDTREE:
+		                    case (int)MsgType.S2C_SYNC_GOLD_TREE:
 		                        NetMsg.S2CSyncGoldTreeData sync_goldtree = s.Deserialize(ms, null, typeof(NetMsg.S2CSyncGoldTreeData)) as NetMsg.S2CSyncGoldTreeData;
 		                        m_goldTree = new GoldTree(sync_goldtree.count, Kit.JavaTimeToNetTimeUTC(sync_goldtree.last_update));
 		                        break;
-		                    case (int)SGMsgType.S2C_SHAKE_GOLDTREE_RETURN:
+		                    case (int)MsgType.S2C_SHAKE_GOLD_TREE_RETURN:
 		                        NetMsg.S2CShakeGoldTreeReturnData shake_goldtree_ret = s.Deserialize(ms, null, typeof(NetMsg.S2CShakeGoldTreeReturnData)) as NetMsg.S2CShakeGoldTreeReturnData;
 		                        ret_data.Add(shake_goldtree_ret.ret);
 		                        ret_data.Add(shake_goldtree_ret.gold);
@@ -633,14 +632,14 @@ namespace CalleRa
 		#endregion
 		 
 		#region  英雄分布
-		                    case (int)SGMsgType.S2C_LOAD_FORM:
+		                    case (int)MsgType.S2C_LOAD_FORM:
 		                        NetMsg.S2CLoadFormData load_form = s.Deserialize(ms, null, typeof(NetMsg.S2CLoadFormData)) as NetMsg.S2CLoadFormData;
 		                        foreach (NetMsg.S2CLoadFormData.Form f in load_form.forms)
 		                        {
 		                            m_dictForm.Add(f.form_id, new FormData(f.form_id, f.enable));
 		                        }
 		                        break;
-		                    case (int)SGMsgType.S2C_ENABLE_FORM_RETURN:
+		                    case (int)MsgType.S2C_ENABLE_FORM_RETURN:
 		                        NetMsg.S2CEnableFormReturnData enable_form = s.Deserialize(ms, null, typeof(NetMsg.S2CEnableFormReturnData)) as NetMsg.S2CEnableFormReturnData;
 		                        if (m_dictForm.ContainsKey(enable_form.form_id))
 		                        {
@@ -658,7 +657,7 @@ namespace CalleRa
 		                            ret_data.Add(m_dictForm[enable_form.form_id]);
 		                        }
 		                        break;
-		                    case (int)SGMsgType.S2C_UPGRADE_FORM_RETURN:
+		                    case (int)MsgType.S2C_UPGRADE_FORM_RETURN:
 		                        NetMsg.S2CUpgradeFormReturnData upgrade_form = s.Deserialize(ms, null, typeof(NetMsg.S2CUpgradeFormReturnData)) as NetMsg.S2CUpgradeFormReturnData;
 		                        ret_data.Add(upgrade_form.ret);
 		                        if (upgrade_form.ret == S2CUpgradeFormReturnData.RET.SUCCESS)
@@ -676,7 +675,7 @@ namespace CalleRa
 		                        break;
 		#endregion
 		#region 防御塔
-		                    case (int)SGMsgType.S2C_LOAD_DEFENCE:
+		                    case (int)MsgType.S2C_LOAD_DEFENCE:
 		                        NetMsg.S2CLoadDefenceData load_defence = s.Deserialize(ms, null, typeof(NetMsg.S2CLoadDefenceData)) as NetMsg.S2CLoadDefenceData;
 		                        foreach (NetMsg.S2CLoadDefenceData.Defence fd in load_defence.defences)
 		                        {
@@ -684,7 +683,7 @@ namespace CalleRa
 		                            m_dictDefence.Add(fd.defence_id, new DefenceData(fd.defence_id, fd.pos));
 		                        }
 		                        break;
-		                    case (int)SGMsgType.S2C_UPGRADE_DEFENCE_RETURN:
+		                    case (int)MsgType.S2C_UPGRADE_DEFENCE_RETURN:
 		                        NetMsg.S2CUpgradeDefenceReturnData upgrade_defence = s.Deserialize(ms, null, typeof(NetMsg.S2CUpgradeDefenceReturnData)) as NetMsg.S2CUpgradeDefenceReturnData;
 		                        ret_data.Add(upgrade_defence.ret);
 		                        if (upgrade_defence.ret == S2CUpgradeDefenceReturnData.RET.SUCCESS)
@@ -702,37 +701,37 @@ namespace CalleRa
 		                        break;
 		#endregion
 		#region 上阵卡牌
-		                    case (int)SGMsgType.S2C_PUT_DEFENCE_RETURN:
+		                    case (int)MsgType.S2C_PUT_DEFENCE_RETURN:
 		                        NetMsg.S2CPutDefenceReturnData put_defence = s.Deserialize(ms, null, typeof(NetMsg.S2CPutDefenceReturnData)) as NetMsg.S2CPutDefenceReturnData;
 		                        ret_data.Add(put_defence.ret);
 		                        break;
 		#endregion
 		#region 城池侦查战斗
-		                    case (int)SGMsgType.S2C_SEARCH_CITY_RETURN:
+		                    case (int)MsgType.S2C_SEARCH_CITY_RETURN:
 		                        NetMsg.S2CSearchCityReturnData search_city = s.Deserialize(ms, null, typeof(NetMsg.S2CSearchCityReturnData)) as NetMsg.S2CSearchCityReturnData;
 		                        ret_data.Add(search_city.players);
 		                        break;
-		                    case (int)SGMsgType.S2C_VIEW_CITY_RETURN:
+		                    case (int)MsgType.S2C_PREVIEW_CITY_RETURN:
 		                        NetMsg.S2CPreviewCityReturnData view_city = s.Deserialize(ms, null, typeof(NetMsg.S2CPreviewCityReturnData)) as NetMsg.S2CPreviewCityReturnData;
 		                        ret_data.Add(view_city.defences);
 		                        break;
-		                    case (int)SGMsgType.S2C_ATTACK_CITY_RETURN:
+		                    case (int)MsgType.S2C_APPLY_ATTACK_RETURN:
 		                        NetMsg.S2CApplyAttackReturnData attack_apply = s.Deserialize(ms, null, typeof(NetMsg.S2CApplyAttackReturnData)) as NetMsg.S2CApplyAttackReturnData;
 		                        SetCurrentForm(attack_apply.form_instance);
 		                        ret_data.Add(attack_apply.ret);
 		                        ret_data.Add(attack_apply.defences);
 		                        break;
-		                    case (int)SGMsgType.S2C_ATTACK_CITY_RESULT:
+		                    case (int)MsgType.S2C_ATTACK_RESULT_RETURN:
 		                        NetMsg.S2CAttackResultReturnData attack_result = s.Deserialize(ms, null, typeof(NetMsg.S2CAttackResultReturnData)) as NetMsg.S2CAttackResultReturnData;
 		                        ret_data.Add(attack_result.products);
 		                        ret_data.Add(attack_result.exp);
 		                        break;
-		                    case (int)SGMsgType.S2C_DEFENCE_RECORD:
+		                    case (int)MsgType.S2C_DEFENCE_RECORD:
 		                        NetMsg.S2CDefenceRecordData attack_record = s.Deserialize(ms, null, typeof(NetMsg.S2CDefenceRecordData)) as NetMsg.S2CDefenceRecordData;
 		                        ret_data.Add(attack_record.records);
 		                        break;
 		#endregion
-		                    case (int)SGMsgType.S2C_PUT_CARD_RETURN:
+		                    case (int)MsgType.S2C_PUT_CARD_RETURN:
 		                        NetMsg.S2CPutCardReturnData put_ard = s.Deserialize(ms, null, typeof(NetMsg.S2CPutCardReturnData)) as NetMsg.S2CPutCardReturnData;
 		                        ret_data.Add(put_ard.ret);
 		                        ret_data.Add(put_ard.card_instid);
@@ -746,7 +745,7 @@ namespace CalleRa
 		                        }
 		                        break;
 		 
-		                    case (int)SGMsgType.S2C_MAIL_DELETE_RETURN:
+		                    case (int)MsgType.S2C_MAIL_DELETE_RETURN:
 		                        NetMsg.S2CMailDeleteReturnData delete_mail = s.Deserialize(ms, null, typeof(NetMsg.S2CMailDeleteReturnData)) as NetMsg.S2CMailDeleteReturnData;
 		                        ret_data.Add(delete_mail.n64MailID);
 		                        ret_data.Add(delete_mail.nErrorCode);
@@ -758,13 +757,13 @@ namespace CalleRa
 		                        }
 		                        break;
 		                    
-		                    case (int)SGMsgType.S2C_MAIL_FETCH_RETURN:
+		                    case (int)MsgType.S2C_MAIL_FETCH_RETURN:
 		                        NetMsg.S2CMailFetchReturnData fetch_mail = s.Deserialize(ms, null, typeof(NetMsg.S2CMailFetchReturnData)) as NetMsg.S2CMailFetchReturnData;
 		                        ret_data.Add(fetch_mail.n64MailID);
 		                        ret_data.Add(fetch_mail.nRetCode);
 		                        break;
 		 
-		                    case (int)SGMsgType.S2C_MAIL_SYNC:
+		                    case (int)MsgType.S2C_MAIL_SYNC_TO_CLIENT:
 		                        NetMsg.S2CMailSyncData sync_mail = s.Deserialize(ms, null, typeof(NetMsg.S2CMailSyncData)) as NetMsg.S2CMailSyncData;
 		                        Mail mail = new Mail();
 		                        mail.m_n64MailID = sync_mail.n64MailID;
@@ -785,19 +784,19 @@ namespace CalleRa
 		                        mail.m_strTime = sync_mail.strTime;
 		                        m_mailBox.UpdateMail(mail);
 		                        break;
-		                    case (int)SGMsgType.S2C_LOAD_GAME_RETURN:
+		                    case (int)MsgType.S2C_LOAD_GAME_RETURN:
 		                        break;
-		                    case (int)SGMsgType.S2C_APPLYLEVELPRESENT_RETURN:
+		                    case (int)MsgType.S2C_APPLY_LEVEL_PRESENT_RTN:
 		                        NetMsg.S2CApplyLevelPresentRtnData levelpresent = s.Deserialize(ms, null, typeof(NetMsg.S2CApplyLevelPresentRtnData)) as NetMsg.S2CApplyLevelPresentRtnData;
 		                        if(levelpresent.ret > 0)
 		                            m_PlayerExtra.RewardQueryLevel = levelpresent.targetlevel;
 		                        break;
-		                    case (int)SGMsgType.S2C_APPLYLOGINPRESENT_RETURN:
+		                    case (int)MsgType.S2C_APPLY_LOGIN_PRESENT_RTN:
 		                        NetMsg.S2CApplyLoginPresentRtnData loginpresent = s.Deserialize(ms, null, typeof(NetMsg.S2CApplyLoginPresentRtnData)) as NetMsg.S2CApplyLoginPresentRtnData;
 		                        if(loginpresent.ret > 0)
 		                            m_PlayerExtra.LoginRewardValid = false;
 		                        break;
-		                    case (int)SGMsgType.S2C_APPLYCONSUMEGAMBLE_RETURN:
+		                    case (int)MsgType.S2C_APPLY_CONSUME_GAMBLE_RTN:
 		                        NetMsg.S2CApplyConsumeGambleRtnData consumegamble = s.Deserialize(ms, null, typeof(NetMsg.S2CApplyConsumeGambleRtnData)) as NetMsg.S2CApplyConsumeGambleRtnData;
 		                        // Counted for every return, whatever the ret value is.
 		                        m_PlayerExtra.GambleCount+=1;
@@ -806,12 +805,12 @@ namespace CalleRa
 		                        ret_data.Add(consumegamble.value);
 		                        ret_data.Add(consumegamble.card_instid);
 		                        break;
-		                    case (int)SGMsgType.S2C_GAMBLEAGAIN_RETURN:
+		                    case (int)MsgType.S2C_GAMBLEAGAIN_RETURN:
 		                        // This message has no payload to read. A single 1 signals to the
 		                        // callbacks that it arrived.
 		                        ret_data.Add(1);
 		                        break;
-		                    case (int)SGMsgType.S2C_MULTI_GAMBLE_RETURN:
+		                    case (int)MsgType.S2C_MULTI_GAMBLE_RTN:
 		                        NetMsg.S2CMultiGambleRtnData multiGamble = s.Deserialize(ms, null, typeof(NetMsg.S2CMultiGambleRtnData)) as NetMsg.S2CMultiGambleRtnData;
 		                        ret_data.Add(multiGamble.ret);
 		                        for(int i =0; i < multiGamble.card_instid.Count;i++)
@@ -819,23 +818,23 @@ namespace CalleRa
 		                            ret_data.Add(multiGamble.card_instid[i]);
 		                        }
 		                        break;
-		                    case (int)SGMsgType.S2C_SYNC_SHOP_BEGIN:
+		                    case (int)MsgType.S2C_SYNC_SHOP_BEGIN:
 		                        NetMsg.S2CSyncShopBeginData shopbegin = s.Deserialize(ms, null, typeof(NetMsg.S2CSyncShopBeginData)) as NetMsg.S2CSyncShopBeginData;
 		                        m_shop.ReceiveBeginSync(shopbegin.nCount);
 		                        break;
-		                    case (int)SGMsgType.S2C_SYNC_SHOP:
+		                    case (int)MsgType.S2C_SYNC_SHOP_DATA:
 		                        NetMsg.S2CSyncShopData shop = s.Deserialize(ms, null, typeof(NetMsg.S2CSyncShopData)) as NetMsg.S2CSyncShopData;
 		                        m_shop.ReceiveAdjustItem(shop.nID, shop.nPrice_Param, shop.nOP_Param);
 		                        break;
 		                    
-		                    case (int)SGMsgType.S2C_BUY_SHOP_ITEM_RETURN:
+		                    case (int)MsgType.S2C_BUY_SHOP_ITEM_RETURN:
 		                        NetMsg.S2CBuyShopItemReturnData buyshopitem = s.Deserialize(ms, null, typeof(NetMsg.S2CBuyShopItemReturnData)) as NetMsg.S2CBuyShopItemReturnData;
 		                        ret_data.Add(buyshopitem.nID);
 		                        ret_data.Add(buyshopitem.nErrorCode);
 		                        break;
 		                    
 		#region 排行榜
-		                    case (int)SGMsgType.S2C_QUERYLEADERBOARD_RETURN:
+		                    case (int)MsgType.S2C_QUERY_LEADER_BOARD_RTN:
 		                        NetMsg.S2CQueryLeaderBoardRtnData QueryData = s.Deserialize(ms, null, typeof(NetMsg.S2CQueryLeaderBoardRtnData)) as NetMsg.S2CQueryLeaderBoardRtnData;
 		                        // Every query result is filed under BT_POWER, regardless of which
 		                        // board was asked for.
@@ -850,7 +849,7 @@ namespace CalleRa
 		                        // against this to throttle re-queries.
 		                        m_LeaderBoardSyncTicks = System.DateTime.Now.Ticks;
 		                        break;
-		                    case (int)SGMsgType.S2C_APPLY_POWERPRESENT_RETURN:
+		                    case (int)MsgType.S2C_APPLY_POWER_PRESENT_RTN:
 		                        NetMsg.S2CApplyPowerPresentRtnData applypowerpresent_data = s.Deserialize(ms, null, typeof(NetMsg.S2CApplyPowerPresentRtnData)) as NetMsg.S2CApplyPowerPresentRtnData;
 		                        if(applypowerpresent_data.ret >0)
 		                            m_PlayerExtra.PowerRewardValid = false;
@@ -858,23 +857,23 @@ namespace CalleRa
 		#endregion
 		 
 		#region 好友系统
-		                    case (int)SGMsgType.S2C_ADDFRIEND_NOTIFY:
+		                    case (int)MsgType.S2C_ADD_FRIEND_NOTIFY:
 		                        NetMsg.S2CAddFriendNotifyData addfriend_notify_data = s.Deserialize(ms, null, typeof(NetMsg.S2CAddFriendNotifyData)) as NetMsg.S2CAddFriendNotifyData;
 		                        m_friend.AddToRequestMap(addfriend_notify_data);
 		                        ret_data.Add(addfriend_notify_data.m_srcName);
 		                        break;
-		                    case (int)SGMsgType.S2C_ADDFRIEND_RETURN:
+		                    case (int)MsgType.S2C_ADD_FRIEND_RETURN:
 		                        NetMsg.S2CAddFriendReturnData addfriend_return_data = s.Deserialize(ms, null, typeof(NetMsg.S2CAddFriendReturnData)) as NetMsg.S2CAddFriendReturnData;
 		                        ret_data.Add(addfriend_return_data.m_nErrorCode);
 		                        ret_data.Add(addfriend_return_data.m_ndesDBID);
 		                        break;
-		                    case (int)SGMsgType.S2C_ACCEPT_ADDFRIEND_NOTIFY:
+		                    case (int)MsgType.S2C_ACCEPT_ADD_FRIEND_NOTIFY:
 		                        NetMsg.S2CAcceptAddFriendNotifyData acceptFriend_notify_data = s.Deserialize(ms, null, typeof(NetMsg.S2CAcceptAddFriendNotifyData)) as NetMsg.S2CAcceptAddFriendNotifyData;
 		                        m_friend.AddToFriendMap(acceptFriend_notify_data.m_strName, acceptFriend_notify_data.m_nLevel, acceptFriend_notify_data.m_nDBID, acceptFriend_notify_data.m_nIconID);
 		                        ret_data.Add(acceptFriend_notify_data.m_strName);
 		                        ret_data.Add(acceptFriend_notify_data.m_nDBID);
 		                        break;
-		                    case (int)SGMsgType.S2C_ACCEPT_ADDFRIEND_RETURN:
+		                    case (int)MsgType.S2C_ACCEPT_ADD_FRIEND_RETURN:
 		                        NetMsg.S2CAcceptAddFriendReturnData acceptFriend_return_data = s.Deserialize(ms, null, typeof(NetMsg.S2CAcceptAddFriendReturnData)) as NetMsg.S2CAcceptAddFriendReturnData;
 		                        if(acceptFriend_return_data.m_nErrorCode == 0)
 		                        {
@@ -887,7 +886,7 @@ namespace CalleRa
 		                        ret_data.Add(acceptFriend_return_data.level);
 		                        ret_data.Add(acceptFriend_return_data.dbid);
 		                        break;
-		                    case (int)SGMsgType.S2C_LOADFRIEND_RETURN:
+		                    case (int)MsgType.S2C_LOAD_FRIEND_RETURN:
 		                        NetMsg.S2CLoadFriendReturnData loadFriend_return_data = s.Deserialize(ms, null, typeof(NetMsg.S2CLoadFriendReturnData)) as NetMsg.S2CLoadFriendReturnData;
 		                        // Friends arrive one per message. Index 0 of a non-empty list
 		                        // starts a fresh map, and the last one is signalled with a 1.
@@ -901,7 +900,7 @@ namespace CalleRa
 		                            ret_data.Add(1);
 		                        }
 		                        break;
-		                    case (int)SGMsgType.S2C_FINDFRIEND_RETURN:
+		                    case (int)MsgType.S2C_FIND_FRIEND_RETURN:
 		                        NetMsg.S2CFindFriendReturnData findFriend_return_data = s.Deserialize(ms, null, typeof(NetMsg.S2CFindFriendReturnData)) as NetMsg.S2CFindFriendReturnData;
 		                        // A totalCount of 0 or -1 means no results, and the callbacks
 		                        // receive that totalCount.
@@ -922,13 +921,13 @@ namespace CalleRa
 		                            ret_data.Add(findFriend_return_data.totalCount);
 		                        }
 		                        break;
-		                    case (int)SGMsgType.S2C_BEDELETE_FRIEND_NOTIFY:
+		                    case (int)MsgType.S2C_BE_DELETE_FRIEND_NOTIFY:
 		                        NetMsg.S2CBeDeleteFriendNotifyData beDeleteFriend_return_data = s.Deserialize(ms, null, typeof(NetMsg.S2CBeDeleteFriendNotifyData)) as NetMsg.S2CBeDeleteFriendNotifyData;
 		                        m_friend.DeleteFromFriendMap(beDeleteFriend_return_data.DBID);
 		                        ret_data.Add(beDeleteFriend_return_data.strName);
 		                        ret_data.Add(beDeleteFriend_return_data.DBID);
 		                        break;
-		                    case (int)SGMsgType.S2C_LOADPLAYERINFO_RETURN:
+		                    case (int)MsgType.S2C_LOAD_PLAYER_HEROINFO_RETURN:
 		                        NetMsg.S2CLoadPlayerHeroInfoReturnData loadPlayerInfo_return_data = s.Deserialize(ms, null, typeof(NetMsg.S2CLoadPlayerHeroInfoReturnData)) as NetMsg.S2CLoadPlayerHeroInfoReturnData;
 		                        // A maxCount of 0 reports null and stops early. Otherwise index 0
 		                        // starts a new PlayerHeroInfo and the last index reports it.
@@ -955,11 +954,11 @@ namespace CalleRa
 		                            ret_data.Add(m_playerheroinfo);
 		                        }
 		                        break;
-		                    case (int)SGMsgType.S2C_LOADFRIENDGIFT_COUNT_RETURN:
+		                    case (int)MsgType.S2C_LOAD_FRIEND_GIFT_COUNT_RETURN:
 		                        NetMsg.S2CLoadFriendGiftCountReturnData loadFriendGiftCount_return_data = s.Deserialize(ms, null, typeof(NetMsg.S2CLoadFriendGiftCountReturnData)) as NetMsg.S2CLoadFriendGiftCountReturnData;
 		                        m_friend.LoadFriendGiftCountReturn(loadFriendGiftCount_return_data);
 		                        break;
-		                    case (int)SGMsgType.S2C_LOADFRIENDGIFT_RETURN:
+		                    case (int)MsgType.S2C_LOAD_FRIEND_GIFT_RETURN:
 		                        NetMsg.S2CLoadFriendGiftReturnData loadFriendGift_return_data = s.Deserialize(ms, null, typeof(NetMsg.S2CLoadFriendGiftReturnData)) as NetMsg.S2CLoadFriendGiftReturnData;
 		                        m_friend.LoadFriendGiftReturn(loadFriendGift_return_data);
 		                        // A single 0 tells the callbacks that the gift list is complete,
@@ -969,12 +968,12 @@ namespace CalleRa
 		                            ret_data.Add(0);
 		                        }
 		                        break;
-		                    case (int)SGMsgType.S2C_SENDFRIENDGIFT_RETURN:
+		                    case (int)MsgType.S2C_SEND_FRIEND_GIFT_RETURN:
 		                        NetMsg.S2CSendFriendGiftReturnData sendFriendGift_return_data = s.Deserialize(ms, null, typeof(NetMsg.S2CSendFriendGiftReturnData)) as NetMsg.S2CSendFriendGiftReturnData;
 		                        m_friend.SaveFriendGiftReturn(sendFriendGift_return_data);                      
 		                        ret_data.Add(sendFriendGift_return_data.errorcode);
 		                        break;
-		                    case (int)SGMsgType.S2C_ACCEPTFRIENDGIFT_RETURN:
+		                    case (int)MsgType.S2C_ACCEPT_FRIEND_GIFT_RETURN:
 		                        NetMsg.S2CAcceptFriendGiftReturnData acceptFriendGift_return_data = s.Deserialize(ms, null, typeof(NetMsg.S2CAcceptFriendGiftReturnData)) as NetMsg.S2CAcceptFriendGiftReturnData;
 		                        m_friend.AcceptFriendGiftReturn(acceptFriendGift_return_data);
 		                        ret_data.Add(acceptFriendGift_return_data.errorcode);
@@ -982,18 +981,18 @@ namespace CalleRa
 		#endregion
 		 
 		#region 战报升级
-		                    case (int)SGMsgType.S2C_BROADCAST_BULLETIN:
+		                    case (int)MsgType.S2C_BROADCAST_BULLETIN:
 		                        NetMsg.S2CBroadcastBulletinData boardcastBulletin_return_data = s.Deserialize(ms, null, typeof(NetMsg.S2CBroadcastBulletinData)) as NetMsg.S2CBroadcastBulletinData;
 		                        m_BulletinList = boardcastBulletin_return_data.group;
 		                        break;
-		                    case (int)SGMsgType.S2C_BROADCAST_QUICKMSG:
+		                    case (int)MsgType.S2C_BROADCAST_QUICKMSG:
 		                        NetMsg.S2CBroadcastQuickMsgData boardcastQuickMsg_return_data = s.Deserialize(ms, null, typeof(NetMsg.S2CBroadcastQuickMsgData)) as NetMsg.S2CBroadcastQuickMsgData;
 		                        // The check is <= 20, so the queue can reach 21 entries. After
 		                        // that, further messages are dropped, not rotated in.
 		                        if (m_QuickBroadMsgCache.Count <= 20)
 		                            m_QuickBroadMsgCache.Enqueue(boardcastQuickMsg_return_data.text);
 		                        break;
-		                    case (int)SGMsgType.S2C_GETVIP_DAILY_REWARD_RETURN:
+		                    case (int)MsgType.S2C_GET_VIP_DAILY_REWARD_RETURN:
 		                        NetMsg.S2CGetVipDailyRewardReturnData getVipDailyReward_return_data = s.Deserialize(ms, null, typeof(NetMsg.S2CGetVipDailyRewardReturnData)) as NetMsg.S2CGetVipDailyRewardReturnData;
 		                        ret_data.Add(getVipDailyReward_return_data.ret);
 		                        ret_data.Add(getVipDailyReward_return_data.gold);
@@ -1001,19 +1000,19 @@ namespace CalleRa
 		                    
 		#endregion
 		 
-		                    case (int)SGMsgType.S2C_TIMEOUT:
+		                    case (int)MsgType.S2C_TIME_OUT:
 		                        NetMsg.S2CTimeOutData timeOut = s.Deserialize(ms, null, typeof(NetMsg.S2CTimeOutData)) as NetMsg.S2CTimeOutData;
 		                        ret_data.Add(timeOut.ret);
 		                        break;
 		 
-		                    case (int)SGMsgType.S2C_SYNC_SERVERTIME:
+		                    case (int)MsgType.S2C_SYNC_SERVERTIME:
 		                        NetMsg.S2CSyncServerTimeData sync_time = s.Deserialize(ms, null, typeof(NetMsg.S2CSyncServerTimeData)) as NetMsg.S2CSyncServerTimeData;
 		                        Kit.SetServerTime(sync_time.count);
 		                        break;
 		 
-		                    case (int)SGMsgType.S2C_STUDY_RETURN:
+		                    case (int)MsgType.S2C_STUDY_RETURN:
 		                        NetMsg.S2CStudyReturnData studyret = s.Deserialize(ms, null, typeof(NetMsg.S2CStudyReturnData)) as NetMsg.S2CStudyReturnData;
-		                        if (studyret.ret == S2CStudyReturnData.RET.SUCCESS)
+		                        if (studyret.ret == S2CStudyReturnData.RET.STUDY_SUCCESS)
 		                        {
 		                            // A study_time of -1 means no study is running and is stored
 		                            // as null. Otherwise the Java epoch time is converted to a
@@ -1032,7 +1031,7 @@ namespace CalleRa
 		                        }
 		                        ret_data.Add(studyret.ret);
 		                        break;
-		                    case (int)SGMsgType.S2C_EXCHANGEMONEY_RTN:
+		                    case (int)MsgType.S2C_EXCHANGE_MONEY_RTN:
 		                        NetMsg.S2CExchangeMoneyRtnData exemoney = s.Deserialize(ms, null, typeof(NetMsg.S2CExchangeMoneyRtnData)) as NetMsg.S2CExchangeMoneyRtnData;
 		                        // The null check guards against a failed cast from Deserialize.
 		                        if (null != exemoney)

@@ -5,7 +5,6 @@ using System.Collections;
 using DataSource;
 using UnityEngine;
 using NetMsg;
-using NetMsgClient;
 using ProtoBuf;
 
 namespace CalleRa
@@ -61,7 +60,7 @@ namespace CalleRa
                 {
                     C2SLoginData data = new C2SLoginData();
                     data.uid = this.Uid;
-                    _SendData(data, (int)NetDefine.parse_name.LOGIN_REQUEST, true);
+                    _SendData(data, (int)MsgType.C2S_LOGIN, true);
                     return true;
                 }
                 else
@@ -78,7 +77,7 @@ namespace CalleRa
                 // Offline, the request goes through the same _SendData call with no address check.
                 C2SLoginData data = new C2SLoginData();
                 data.uid = this.Uid;
-                _SendData(data, (int)NetDefine.parse_name.LOGIN_REQUEST, true);
+                _SendData(data, (int)MsgType.C2S_LOGIN, true);
                 return true;
             }
         }
@@ -98,21 +97,21 @@ namespace CalleRa
             data.name = name;
             data.card_id = nCardID;
             data.channel = CDataMngr.GetConfig().Channel;
-            _SendData(data, (int)NetDefine.parse_name.NEW_PLAYER_REQUEST);
+            _SendData(data, (int)MsgType.C2S_CREATE_PLAYER);
         }
 
         public void DeletePlayer()
         {
             if (!m_bInitialized) return;
             C2SDeletePlayerData data = new C2SDeletePlayerData();
-            _SendData(data, (int)NetDefine.parse_name.PLAYER_DELETE_REQUEST);
+            _SendData(data, (int)MsgType.C2S_DELETE_PLAYER);
         }
 
         public void Resume()
         {
             if (!m_bInitialized) return;
             C2SResumeData data = new C2SResumeData();
-            _SendData(data, (int)NetDefine.parse_name.PLAYER_RESUME_REQUEST);
+            _SendData(data, (int)MsgType.C2S_RESUME);
         }
 
         /// <summary>
@@ -126,7 +125,7 @@ namespace CalleRa
             {
                 C2SExitData data = new C2SExitData();
                 data.ret = 1;
-                _SendData(data, (int)NetDefine.parse_name.PLAYER_EXIT_REQUEST);
+                _SendData(data, (int)MsgType.C2S_EXIT);
             }
         }
 
@@ -137,7 +136,7 @@ namespace CalleRa
             {
                 C2SExitData data = new C2SExitData();
                 data.ret = 1;
-                _SendData(data, (int)NetDefine.parse_name.PLAYER_EXIT_REQUEST);
+                _SendData(data, (int)MsgType.C2S_EXIT);
             }
             else
             {
@@ -193,7 +192,7 @@ namespace CalleRa
             bool bExistMain = false;
             foreach (CardData card in m_dictCards.Values)
             {
-                if (card.RawData.m_nType == CardDataType.CDT_HERO && card.EquipPos != -1)
+                if (card.RawData.m_nType == CardDataType.CDT_ROLE && card.EquipPos != -1)
                 {
                     bExistMain = true;
                     break;
@@ -206,13 +205,13 @@ namespace CalleRa
             {
                 returnData.ret = S2CApplyQuestReturnData.RET.NoHero;
                 returnData.questid = nQuestID;
-                ClientSendData(returnData, (int)NetDefine.parse_name.S2C_APPLY_QUEST_RETURN);
+                ClientSendData(returnData, (int)MsgType.S2C_APPLY_QUEST_RETURN);
                 return 4;
             }
 
             C2SApplyQuestData questData = new C2SApplyQuestData();
             questData.quest_id = nQuestID;
-            _SendData(questData, (int)NetDefine.parse_name.C2S_APPLY_QUEST);
+            _SendData(questData, (int)MsgType.C2S_APPLY_QUEST);
 
             return 0;
         }
@@ -227,7 +226,7 @@ namespace CalleRa
             else
                 data.time = time;
             data.exflag = exFlag;
-            _SendData(data, (int)NetDefine.parse_name.C2S_END_QUEST);
+            _SendData(data, (int)MsgType.C2S_END_QUEST);
         }
 
         /// <summary>
@@ -277,7 +276,7 @@ namespace CalleRa
             bool bExistMain = false;
             foreach (CardData card in m_dictCards.Values)
             {
-                if (card.RawData.m_nType == CardDataType.CDT_HERO && card.EquipPos != -1)
+                if (card.RawData.m_nType == CardDataType.CDT_ROLE && card.EquipPos != -1)
                 {
                     bExistMain = true;
                     break;
@@ -288,13 +287,13 @@ namespace CalleRa
             {
                 returnData.ret = S2CApplyQuestReturnData.RET.NoHero;
                 returnData.questid = nQuestID;
-                ClientSendData(returnData, (int)NetDefine.parse_name.S2C_APPLY_QUEST_RETURN);
+                ClientSendData(returnData, (int)MsgType.S2C_APPLY_QUEST_RETURN);
                 return 4;
             }
 
             C2SSweepQuestData questData = new C2SSweepQuestData();
             questData.quest_id = nQuestID;
-            _SendData(questData, (int)NetDefine.parse_name.C2S_COMMIT_SWEEP);
+            _SendData(questData, (int)MsgType.C2S_SWEEP_QUEST);
 
             return 0;
         }
@@ -309,14 +308,14 @@ namespace CalleRa
             {
                 data.paylist.Add(cost);
             }
-            _SendData(data, (int)NetDefine.parse_name.C2S_UPGRADE_CARD);
+            _SendData(data, (int)MsgType.C2S_UPGRADE_CARD);
 
             return 0;
         }
 
         public bool IsFreeGambleEnable()
         {
-            DailyActivity.ActivityData data = m_DailyActivity.GetActivityData((int)ActivityDefine.GAMBLE_FREE);
+            DailyActivity.ActivityData data = m_DailyActivity.GetActivityData((int)ActivityDefine.AD_FREE_GAMBLE);
             if (data != null && data.m_nActivityCount == 0)
             {
                 return true;
@@ -330,12 +329,12 @@ namespace CalleRa
             if (!m_bInitialized) return 1;
 
             C2SGambleData data = new C2SGambleData();
-            // An undefined gamble type falls back to BRONZE instead of being rejected.
+            // An undefined gamble type falls back to GT_GOLD instead of being rejected.
             if (Enum.IsDefined(typeof(GambleType), (GambleType)nType))
                 data.gamble_type = nType;
             else
-                data.gamble_type = (int)GambleType.BRONZE;
-            _SendData(data, (int)NetDefine.parse_name.C2S_GAMBLE);
+                data.gamble_type = (int)GambleType.GT_GOLD;
+            _SendData(data, (int)MsgType.C2S_GAMBLE_CARD);
 
             return 0;
         }
@@ -360,7 +359,7 @@ namespace CalleRa
                     m_dictCards[pos.card_instid].EquipPos = pos.card_pos;
             }
             
-            _SendData(data, (int)NetDefine.parse_name.PUT_CARD_REQUEST);
+            _SendData(data, (int)MsgType.C2S_PUT_CARD);
         }
 
         // Boss Clg
@@ -368,7 +367,7 @@ namespace CalleRa
         {
             if (!m_bInitialized) return;
             C2SBossCLGQueryData data = new C2SBossCLGQueryData();
-            _SendData(data, (int)NetDefine.parse_name.S2C_BOSS_CLG_STATUS);
+            _SendData(data, (int)MsgType.C2S_BOSS_CLG_QUERY);
         }
 
         /// <summary>
@@ -390,7 +389,7 @@ namespace CalleRa
             }
 
             C2SBossCLGRefreshData data = new C2SBossCLGRefreshData();
-            _SendData(data, (int)NetDefine.parse_name.S2C_BOSS_CLG_REFRESH);
+            _SendData(data, (int)MsgType.C2S_BOSS_CLG_REFRESH);
 
             return 0;
         }
@@ -398,17 +397,17 @@ namespace CalleRa
         // check before challenge 
         public int CheckBossCLGValid(int nPos)
         {
-            DailyActivity.ActivityData data = m_DailyActivity.GetActivityData((int)ActivityDefine.BOSS);
+            DailyActivity.ActivityData data = m_DailyActivity.GetActivityData((int)ActivityDefine.AD_BOSSCLGCOUNT);
             if (data == null)
             {
                 // Creates a zero-count BOSS activity entry on first use, so the count check below
                 // never reads null.
-                m_DailyActivity.UpdateActivities((int)ActivityDefine.BOSS, 0, System.DateTime.Now.Ticks);
-                data = m_DailyActivity.GetActivityData((int)ActivityDefine.BOSS);
+                m_DailyActivity.UpdateActivities((int)ActivityDefine.AD_BOSSCLGCOUNT, 0, System.DateTime.Now.Ticks);
+                data = m_DailyActivity.GetActivityData((int)ActivityDefine.AD_BOSSCLGCOUNT);
             }
 
             // vip count check
-            if (data.m_nActivityCount >= (DataDefine.BOSS_CHALLENGE_LIMIT + m_PlayerData.VipActivityCount(ActivityDefine.BOSS)))
+            if (data.m_nActivityCount >= (DataDefine.BOSS_CHALLENGE_LIMIT + m_PlayerData.VipActivityCount(ActivityDefine.AD_BOSSCLGCOUNT)))
             {
                 return -1;
             }
@@ -447,7 +446,7 @@ namespace CalleRa
 
             C2SBossCLGEnterData data = new C2SBossCLGEnterData();
             data.pos = nPos;
-            _SendData(data, (int)NetDefine.parse_name.S2C_BOSS_CLG_ENTER);
+            _SendData(data, (int)MsgType.C2S_BOSS_CLG_ENTER);
             return 0;
         }
 
@@ -458,7 +457,7 @@ namespace CalleRa
             C2SBossCLGApplyData data = new C2SBossCLGApplyData();
             data.pos = nPos;
             data.result = nResult;
-            _SendData(data, (int)NetDefine.parse_name.S2C_BOSS_CLG_APPLY);
+            _SendData(data, (int)MsgType.C2S_BOSS_CLG_APPLY);
 
             return 0;
         }
@@ -500,7 +499,7 @@ namespace CalleRa
 
             C2SPVPSingleQueryEnemyData data = new C2SPVPSingleQueryEnemyData();
             data.score = score;
-            _SendData(data, (int)NetDefine.parse_name.S2C_PVP_QUERY_ENEMY);
+            _SendData(data, (int)MsgType.C2S_PVP_SINGLE_QUERY_ENEMY);
         }
 
         public void DoSinglePVPBattle(string name, int score)
@@ -509,7 +508,7 @@ namespace CalleRa
             C2SPVPSingleFightData data = new C2SPVPSingleFightData();
             data.name = name;
             data.score = score;
-            _SendData(data, (int)NetDefine.parse_name.S2C_PVP_SINGLE_FIGHT);
+            _SendData(data, (int)MsgType.C2S_PVP_SINGLE_FIGHT);
         }
 
         // UI_KingDom Methods
@@ -518,7 +517,7 @@ namespace CalleRa
             if (!m_bInitialized) return 1;
             C2SUpgradeBuildingData data = new C2SUpgradeBuildingData();
             data.instance_id = nBuildID;
-            _SendData(data, (int)NetDefine.parse_name.C2S_UPGRADE_BUILDING);
+            _SendData(data, (int)MsgType.C2S_UPGRADE_BUILDING);
             return 0;
         }
 
@@ -527,7 +526,7 @@ namespace CalleRa
             if (!m_bInitialized) return 1;
             C2SGainProductData data = new C2SGainProductData();
             data.instance_id = nBuildID;
-            _SendData(data, (int)NetDefine.parse_name.C2S_GAIN_PRODUCT);
+            _SendData(data, (int)MsgType.C2S_GAIN_PRODUCT);
             return 0;
         }
 
@@ -535,7 +534,7 @@ namespace CalleRa
         {
             if (!m_bInitialized) return 1;
             C2SPetHuntData data = new C2SPetHuntData();
-            _SendData(data, (int)NetDefine.parse_name.C2S_PET_HUNT);
+            _SendData(data, (int)MsgType.C2S_PET_HUNT);
             return 0;
         }
 
@@ -543,7 +542,7 @@ namespace CalleRa
         {
             if (!m_bInitialized) return 1;
             C2SFeedPetData data = new C2SFeedPetData();
-            _SendData(data, (int)NetDefine.parse_name.C2S_FEED_PET);
+            _SendData(data, (int)MsgType.C2S_FEED_PET);
             return 0;
         }
 
@@ -551,7 +550,7 @@ namespace CalleRa
         {
             if (!m_bInitialized) return 1;
             C2SPlayWithPetData data = new C2SPlayWithPetData();
-            _SendData(data, (int)NetDefine.parse_name.C2S_PLAY_WITH_PET);
+            _SendData(data, (int)MsgType.C2S_PLAY_WITH_PET);
             return 0;
         }
 
@@ -559,7 +558,7 @@ namespace CalleRa
         {
             if (!m_bInitialized) return 1;
             C2SShakeGoldTreeData data = new C2SShakeGoldTreeData();
-            _SendData(data, (int)NetDefine.parse_name.C2S_PROD_GOLD_TREE);
+            _SendData(data, (int)MsgType.C2S_SHAKE_GOLD_TREE);
             return 0;
         }
 
@@ -574,7 +573,7 @@ namespace CalleRa
             // BitArray.CopyTo needs a byte array at least this long or it throws.
             data.guide = new byte[((m_PlayerData.Guide.Length - 1) / 8 + 1)];
             m_PlayerData.Guide.CopyTo(data.guide, 0);
-            _SendData(data, (int)NetDefine.parse_name.SET_GUIDE_REQUEST);
+            _SendData(data, (int)MsgType.C2S_SET_GUIDE);
         }
         
         public void SyncGuide()
@@ -585,7 +584,7 @@ namespace CalleRa
             // bits needs 3.
             data.guide = new byte[((m_PlayerData.Guide.Length - 1) / 8 + 1)];
             m_PlayerData.Guide.CopyTo(data.guide, 0);
-            _SendData(data, (int)NetDefine.parse_name.SET_GUIDE_REQUEST);
+            _SendData(data, (int)MsgType.C2S_SET_GUIDE);
         }
 
         // Presents
@@ -618,7 +617,7 @@ namespace CalleRa
                 return false;
 
             C2SApplyLevelPresentData reqData = new C2SApplyLevelPresentData();
-            _SendData(reqData, (int)NetDefine.parse_name.S2C_APPLY_LEVELPRESENT);
+            _SendData(reqData, (int)MsgType.C2S_APPLY_LEVEL_PRESENT);
 
             return true;
         }
@@ -642,7 +641,7 @@ namespace CalleRa
                 return false;
 
             C2SApplyLoginPresentData reqData = new C2SApplyLoginPresentData();
-            _SendData(reqData, (int)NetDefine.parse_name.S2C_APPLY_LOGINPRESENT);
+            _SendData(reqData, (int)MsgType.C2S_APPLY_LOGIN_PRESENT);
 
             return true;
         }
@@ -661,7 +660,7 @@ namespace CalleRa
                 return false;
 
             C2SApplyConsumeGambleData data = new C2SApplyConsumeGambleData();
-            _SendData(data, (int)NetDefine.parse_name.S2C_APPLY_CONSUMEGAMBLE);
+            _SendData(data, (int)MsgType.C2S_APPLY_CONSUME_GAMBLE);
 
             return true;
         }
@@ -674,7 +673,7 @@ namespace CalleRa
 
             C2SSellCardData data = new C2SSellCardData();
             data.cardinstID = nInstID;
-            _SendData(data, (int)NetDefine.parse_name.S2C_SELLCARD);
+            _SendData(data, (int)MsgType.C2S_SELL_CARD);
             return 0;
         }
 
@@ -692,9 +691,9 @@ namespace CalleRa
             if (Enum.IsDefined(typeof(GambleType), (GambleType)nType))
                 data.gamble_type = nType;
             else
-                data.gamble_type = (int)GambleType.BRONZE;
+                data.gamble_type = (int)GambleType.GT_GOLD;
             data.gamble_count = nCount;
-            _SendData(data, (int)NetDefine.parse_name.S2C_MULTI_GAMBLE);
+            _SendData(data, (int)MsgType.C2S_MULTI_GAMBLE);
 
             return 0;
         }
@@ -712,7 +711,7 @@ namespace CalleRa
             {
                 C2SGMCmdData data = new C2SGMCmdData();
                 data.param.Add("ResetPlayerData");
-                _SendData(data, (int)NetDefine.parse_name.S2C_GM_CMD);
+                _SendData(data, (int)MsgType.C2S_GM_CMD);
             }
             else
             {
@@ -743,7 +742,7 @@ namespace CalleRa
             {
                 C2SGMCmdData data = new C2SGMCmdData();
                 data.param.Add("ResetCardData");
-                _SendData(data, (int)NetDefine.parse_name.S2C_GM_CMD);
+                _SendData(data, (int)MsgType.C2S_GM_CMD);
             }
             else
             {
@@ -764,7 +763,7 @@ namespace CalleRa
             {
                 C2SGMCmdData data = new C2SGMCmdData();
                 data.param.Add("ResetQuestData");
-                _SendData(data, (int)NetDefine.parse_name.S2C_GM_CMD);
+                _SendData(data, (int)MsgType.C2S_GM_CMD);
             }
             else
             {
@@ -780,7 +779,7 @@ namespace CalleRa
             {
                 C2SGMCmdData data = new C2SGMCmdData();
                 data.param.Add("ResetHomeData");
-                _SendData(data, (int)NetDefine.parse_name.S2C_GM_CMD);
+                _SendData(data, (int)MsgType.C2S_GM_CMD);
             }
             else
             {
@@ -807,7 +806,7 @@ namespace CalleRa
             {
                 C2SGMCmdData data = new C2SGMCmdData();
                 data.param.Add("ResetOtherData");
-                _SendData(data, (int)NetDefine.parse_name.S2C_GM_CMD);
+                _SendData(data, (int)MsgType.C2S_GM_CMD);
             }
             else
             {
@@ -832,7 +831,7 @@ namespace CalleRa
             {
                 C2SGMCmdData data = new C2SGMCmdData();
                 data.param.Add("ResetToLightEQUIP");
-                _SendData(data, (int)NetDefine.parse_name.S2C_GM_CMD);
+                _SendData(data, (int)MsgType.C2S_GM_CMD);
             }
             else
             {
@@ -865,7 +864,7 @@ namespace CalleRa
             {
                 C2SGMCmdData data = new C2SGMCmdData();
                 data.param.Add("ResetToHighEQUIP");
-                _SendData(data, (int)NetDefine.parse_name.S2C_GM_CMD);
+                _SendData(data, (int)MsgType.C2S_GM_CMD);
             }
             else
             {
@@ -894,7 +893,7 @@ namespace CalleRa
              {
                 C2SGMCmdData data = new C2SGMCmdData();
                 data.param.Add("LevelUp");
-                _SendData(data, (int)NetDefine.parse_name.S2C_GM_CMD);
+                _SendData(data, (int)MsgType.C2S_GM_CMD);
             }
             else
             {
@@ -918,7 +917,7 @@ namespace CalleRa
             {
                 C2SGMCmdData data = new C2SGMCmdData();
                 data.param.Add("RestoreAll");
-                _SendData(data, (int)NetDefine.parse_name.S2C_GM_CMD);
+                _SendData(data, (int)MsgType.C2S_GM_CMD);
             }
             else
             {
@@ -938,7 +937,7 @@ namespace CalleRa
             {
                 C2SGMCmdData data = new C2SGMCmdData();
                 data.param.Add("UnlockQuest");
-                _SendData(data, (int)NetDefine.parse_name.S2C_GM_CMD);
+                _SendData(data, (int)MsgType.C2S_GM_CMD);
             }
             else
             {
@@ -965,7 +964,7 @@ namespace CalleRa
             {
                 C2SGMCmdData data = new C2SGMCmdData();
                 data.param.Add("ShowMeTheMoney");
-                _SendData(data, (int)NetDefine.parse_name.S2C_GM_CMD);
+                _SendData(data, (int)MsgType.C2S_GM_CMD);
             }
             else
             {
@@ -988,7 +987,7 @@ namespace CalleRa
                 C2SGMCmdData data = new C2SGMCmdData();
                 for (int n = 0; n < strList.Length; n++)
                     data.param.Add(strList[n]);
-                _SendData(data, (int)NetDefine.parse_name.S2C_GM_CMD);
+                _SendData(data, (int)MsgType.C2S_GM_CMD);
             }
         }
         #endregion
@@ -1014,7 +1013,7 @@ namespace CalleRa
 
             C2SMailFetchData data = new C2SMailFetchData();
             data.n64MailID = mailID;
-            _SendData(data, (int)NetDefine.parse_name.C2S_MAIL_FETCH);
+            _SendData(data, (int)MsgType.C2S_MAIL_FETCH);
 
             return 0;
         }
@@ -1028,7 +1027,7 @@ namespace CalleRa
 
             C2SMailDeleteData data = new C2SMailDeleteData();
             data.n64MailID = mailID;
-            _SendData(data, (int)NetDefine.parse_name.C2S_MAIL_DELETE);
+            _SendData(data, (int)MsgType.C2S_MAIL_DELETE);
 
             return 0;
         }
@@ -1061,17 +1060,17 @@ namespace CalleRa
             // gold balance.
             switch (data.m_nMoneyType)
             {
-                case ShopMoneyType.USE_GOLD:
+                case ShopMoneyType.SMN_GOLD:
                     {
                         nPlayerCurMoney = m_PlayerData.Money;
                     }
                     break;
-                case ShopMoneyType.USE_RUNE:
+                case ShopMoneyType.SMN_RMB:
                     {
                         nPlayerCurMoney = m_PlayerData.Rune;
                     }
                     break;
-                case ShopMoneyType.USE_PVPSCORE:
+                case ShopMoneyType.SMN_PVP_MEDAL:
                     {
                         nPlayerCurMoney = m_PlayerData.PVPMoney;
                     }
@@ -1088,7 +1087,7 @@ namespace CalleRa
             C2SBuyShopItemData reqData = new C2SBuyShopItemData();
             reqData.nID = nID;
             reqData.nCount = nCount;
-            _SendData(reqData, (int)NetDefine.parse_name.S2C_BUYSHOPITEM);
+            _SendData(reqData, (int)MsgType.C2S_BUY_SHOP_ITEM);
             return 0;
         }
 
@@ -1101,8 +1100,7 @@ namespace CalleRa
         {
             C2SChoosePlayerIconData reqData = new C2SChoosePlayerIconData();
             reqData.iconid = nIconID;
-            // Sends a raw message ID instead of a named parse_name value.
-            _SendData(reqData, 306);
+            _SendData(reqData, (int)MsgType.C2S_CHOOSE_ICON);
             return true;
         }
 
@@ -1118,14 +1116,14 @@ namespace CalleRa
             }
             C2SQueryLeaderBoardData reqData = new C2SQueryLeaderBoardData();
             reqData.type = nType;
-            _SendData(reqData, (int)NetDefine.parse_name.S2C_LEADERBOARD);
+            _SendData(reqData, (int)MsgType.C2S_QUERY_LEADER_BOARD);
             return true;
         }
 
         public bool ApplyPowerPresent()
         {
             C2SApplyPowerPresentData reqData = new C2SApplyPowerPresentData();
-            _SendData(reqData, (int)NetDefine.parse_name.S2C_APPLY_POWMER);
+            _SendData(reqData, (int)MsgType.C2S_APPLY_POWER_PRESENT);
             return true;
         }
 
@@ -1136,7 +1134,7 @@ namespace CalleRa
             if (!m_bInitialized) return 1;
             C2SEnableFormData data = new C2SEnableFormData();
             data.form_id = nFormID;
-            _SendData(data, (int)NetDefine.parse_name.S2C_ENABLE_FORM);
+            _SendData(data, (int)MsgType.C2S_ENABLE_FORM);
             return 0;
         }
 
@@ -1145,7 +1143,7 @@ namespace CalleRa
             if (!m_bInitialized) return 1;
             C2SUpgradeFormData data = new C2SUpgradeFormData();
             data.form_id = nFormID;
-            _SendData(data, (int)NetDefine.parse_name.S2C_UPGRADE_FORM);
+            _SendData(data, (int)MsgType.C2S_UPGRADE_FORM);
             return 0;
         }
 
@@ -1155,7 +1153,7 @@ namespace CalleRa
 
             C2SUpgradeDefenceData data = new C2SUpgradeDefenceData();
             data.defence_id = nDefenceID;
-            _SendData(data, (int)NetDefine.parse_name.S2C_UPGRADE_DEFENCE);
+            _SendData(data, (int)MsgType.C2S_UPGRADE_DEFENCE);
             return 0;
         }
 
@@ -1171,7 +1169,7 @@ namespace CalleRa
                 defence.pos = pair.Value;
                 data.defences.Add(defence);
             }
-            _SendData(data, (int)NetDefine.parse_name.S2C_PUT_DEFENCE);
+            _SendData(data, (int)MsgType.C2S_PUT_DEFENCE);
             return 0;
         }
 
@@ -1180,7 +1178,7 @@ namespace CalleRa
             if (!m_bInitialized) return 1;
 
             C2SSearchCityData data = new C2SSearchCityData();
-            _SendData(data, (int)NetDefine.parse_name.S2C_SEARCH_CITY);
+            _SendData(data, (int)MsgType.C2S_SEARCH_CITY);
             return 0;
         }
 
@@ -1190,7 +1188,7 @@ namespace CalleRa
 
             C2SPreviewCityData data = new C2SPreviewCityData();
             data.player_id = nPlayerID;
-            _SendData(data, (int)NetDefine.parse_name.S2C_PREVIEW_CITY);
+            _SendData(data, (int)MsgType.C2S_PREVIEW_CITY);
             return 0;
         }
 
@@ -1200,7 +1198,7 @@ namespace CalleRa
 
             C2SApplyAttackData data = new C2SApplyAttackData();
             data.player_id = nPlayerID;
-            _SendData(data, (int)NetDefine.parse_name.S2C_APPLY_ATTACK);
+            _SendData(data, (int)MsgType.C2S_APPLY_ATTACK);
 
             return 0;
         }
@@ -1218,7 +1216,7 @@ namespace CalleRa
                 product.num = pair.Value;
                 data.products.Add(product);
             }
-            _SendData(data, (int)NetDefine.parse_name.S2C_ATTACK_RESULT);
+            _SendData(data, (int)MsgType.C2S_ATTACK_RESULT);
             return 0;
         }
 
@@ -1227,13 +1225,13 @@ namespace CalleRa
         {
             NetMsg.C2SAddFriendData sendData = new C2SAddFriendData();
             sendData.m_desDBID = nDBID;
-            _SendData(sendData, (int)NetDefine.parse_name.S2C_ADDFRIEND);
+            _SendData(sendData, (int)MsgType.C2S_ADD_FRIEND);
         }
         public void UI_Friend_AcceptRequest(int nDBID)
         {
             NetMsg.C2SAcceptAddFriendData sendData = new NetMsg.C2SAcceptAddFriendData();
             sendData.m_ndesDBID = nDBID;
-            _SendData(sendData, (int)NetDefine.parse_name.S2C_ACCEPT_ADDFRIEND);
+            _SendData(sendData, (int)MsgType.C2S_ACCEPT_ADD_FRIEND);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace CalleRa
         {
             NetMsg.C2SIgnoreAddFriendData sendmsg = new NetMsg.C2SIgnoreAddFriendData();
             sendmsg.m_ndesDBID = nDBID;
-            _SendData(sendmsg, NetMsgID.C2SIgnoreAddFriendID);
+            _SendData(sendmsg, (int)MsgType.C2S_IGNORE_ADD_FRIEND);
             // The pending request is removed locally right after sending, without waiting for a
             // server reply.
             m_friend.DeleteFromFriendRequestMap(nDBID);
@@ -25,7 +25,7 @@ namespace CalleRa
         {
             NetMsg.C2SDeleteFriendData sendmsg = new NetMsg.C2SDeleteFriendData();
             sendmsg.m_desDBID = nDBID;
-            _SendData(sendmsg,NetMsgID.C2SDeleteFriendID);
+            _SendData(sendmsg,(int)MsgType.C2S_DELETE_FRIEND);
             // The friend is removed locally right after sending, without waiting for a server
             // reply.
             m_friend.DeleteFromFriendMap(nDBID);
@@ -51,7 +51,7 @@ namespace CalleRa
         {
             NetMsg.C2SNameFindFriendData sendmsg = new NetMsg.C2SNameFindFriendData();
             sendmsg.strName = strName;
-            _SendData(sendmsg, NetMsgID.C2SNameFindFriendID);
+            _SendData(sendmsg, (int)MsgType.C2S_NAME_FIND_FRIEND);
         }
 
         public void Friend_Random_Find()
@@ -59,7 +59,7 @@ namespace CalleRa
             NetMsg.C2SRandomFindFriendData sendmsg = new NetMsg.C2SRandomFindFriendData();
             // Random search sends no target, so the id field is left at 0.
             sendmsg.nDBID = 0;
-            _SendData(sendmsg, NetMsgID.C2SRandomFindFriendID);
+            _SendData(sendmsg, (int)MsgType.C2S_RANDOM_FIND_FRIEND);
         }
         
         public List<FriendInfo> UI_GetFindResult()
@@ -71,7 +71,7 @@ namespace CalleRa
         {
             NetMsg.C2SLoadPlayerHeroInfoData msg = new C2SLoadPlayerHeroInfoData();
             msg.DBID = nDBID;
-            _SendData(msg, NetMsgID.C2SLoadPlayerHeroInfoID);
+            _SendData(msg, (int)MsgType.C2S_LOAD_PLAYER_HEROINFO);
         }
 
         public int SendFriendGift(int nDesDBID)
@@ -85,7 +85,7 @@ namespace CalleRa
 
             NetMsg.C2SSendFriendGiftData msg = new NetMsg.C2SSendFriendGiftData();
             msg.desDBID = nDesDBID;
-            _SendData(msg, NetMsgID.C2SSendFriendGiftID);
+            _SendData(msg, (int)MsgType.C2S_SEND_FRIEND_GIFT);
             return (int)DataSource.FRIENDS_ERROR_CODE.FRIEND_SUCESS;
         }
 
@@ -100,7 +100,7 @@ namespace CalleRa
             
             NetMsg.C2SAcceptFriendGiftData msg = new NetMsg.C2SAcceptFriendGiftData();
             msg.srcDBID = nSrcDBID;
-            _SendData(msg, NetMsgID.C2SAcceptFriendGiftID);
+            _SendData(msg, (int)MsgType.C2S_ACCEPT_FRIEND_GIFT);
             return (int)DataSource.FRIENDS_ERROR_CODE.FRIEND_SUCESS;
         }
         
@@ -137,7 +137,7 @@ namespace CalleRa
             }
 
             NetMsg.C2SGetVipDaliyRewardData msg = new NetMsg.C2SGetVipDaliyRewardData();
-            _SendData(msg, NetMsgID.C2SGetVipDaliyRewardID);
+            _SendData(msg, (int)MsgType.C2S_GET_VIP_DALIY_REWARD);
 
             return (int)DataSource.VIP_ERROR_CODE.VIP_SUCESS;
         }
@@ -150,7 +150,7 @@ namespace CalleRa
             }
             NetMsg.C2SPayData sendmsg = new NetMsg.C2SPayData();
             sendmsg.id = value;
-            _SendData(sendmsg, NetMsgID.C2SPayID);
+            _SendData(sendmsg, (int)MsgType.C2S_PAY);
         }
 
         #endregion
@@ -164,7 +164,7 @@ namespace CalleRa
             }
             NetMsg.C2SStudyData sendmsg = new NetMsg.C2SStudyData();
             sendmsg.option = option;
-            _SendData(sendmsg, NetMsgID.C2SStudyID);
+            _SendData(sendmsg, (int)MsgType.C2S_STUDY);
         }
         #endregion
 
@@ -178,17 +178,17 @@ namespace CalleRa
             }
 
             //判断次数
-            DailyActivity.ActivityData exchangMoneyData = m_DailyActivity.GetActivityData((int)DataSource.ACTIVITY.EXCHANG_MONEY);
+            DailyActivity.ActivityData exchangMoneyData = m_DailyActivity.GetActivityData((int)DataSource.ActivityDefine.AD_EXCHANGE_MONEY);
             if (exchangMoneyData == null)
             {
                 // A missing record is seeded with count 0 so the read after it returns data
                 // instead of null.
-                m_DailyActivity.UpdateActivities((int)DataSource.ACTIVITY.EXCHANG_MONEY, 0, System.DateTime.Now.Ticks);
-                exchangMoneyData = m_DailyActivity.GetActivityData((int)DataSource.ACTIVITY.EXCHANG_MONEY);
+                m_DailyActivity.UpdateActivities((int)DataSource.ActivityDefine.AD_EXCHANGE_MONEY, 0, System.DateTime.Now.Ticks);
+                exchangMoneyData = m_DailyActivity.GetActivityData((int)DataSource.ActivityDefine.AD_EXCHANGE_MONEY);
             }
             // The limit is a base count plus a VIP bonus for this activity; with no record yet, a
             // zero-count entry was created above so the count starts at 0.
-            if (exchangMoneyData.m_nActivityCount >= DataSource.DataDefine.EXCHANGE_MONEY_BASE_LIMIT + m_PlayerData.VipActivityCount((DataSource.ActivityDefine)DataSource.ACTIVITY.EXCHANG_MONEY))
+            if (exchangMoneyData.m_nActivityCount >= DataSource.DataDefine.EXCHANGE_MONEY_BASE_LIMIT + m_PlayerData.VipActivityCount(DataSource.ActivityDefine.AD_EXCHANGE_MONEY))
             {
                 return (int)DataSource.EXCHANGE_ERROR_CODE.EXCHG_ERROR_TIMES;
             }
@@ -204,7 +204,7 @@ namespace CalleRa
             NetMsg.C2SExchangeMoneyData msg = new NetMsg.C2SExchangeMoneyData();
             // The request carries no amount; the server decides the exchange from its own count.
             msg.ret = 1;
-            _SendData(msg, NetMsgID.C2SExchangeMoneyID);
+            _SendData(msg, (int)MsgType.C2S_EXCHANGE_MONEY);
             return (int)DataSource.EXCHANGE_ERROR_CODE.EXCHG_SUCESS;
         }
         #endregion
@@ -368,7 +368,7 @@ namespace CalleRa
             if (petdata == null)
             {
                 msg.ret = NetMsg.S2CFeedPetReturnData.RET.PetUpgradeMax;
-                ClientSendData(msg, NetMsgID.S2CFeedPetReturnID);
+                ClientSendData(msg, (int)MsgType.S2C_FEED_PET_RETURN);
             }
             else
             {
@@ -379,7 +379,7 @@ namespace CalleRa
                 if (nProductId == 0)
                 {
                     msg.ret = NetMsg.S2CFeedPetReturnData.RET.PetNoProductEnough;
-                    ClientSendData(msg, NetMsgID.S2CFeedPetReturnID);
+                    ClientSendData(msg, (int)MsgType.S2C_FEED_PET_RETURN);
                 }
                 else
                 {
@@ -397,7 +397,7 @@ namespace CalleRa
                     msg.exp = pet.Exp;
                     msg.level = pet.Level;
                     //同步客户端,
-                    ClientSendData(msg, NetMsgID.S2CFeedPetReturnID);
+                    ClientSendData(msg, (int)MsgType.S2C_FEED_PET_RETURN);
                 }
             }
         }
@@ -438,7 +438,7 @@ namespace CalleRa
             if (m_petData.Happiness >= DataSource.DataDefine.PET_HAPPINESS_MAX)
             {
                 msg.ret = NetMsg.S2CPlayWithPetReturnData.RET.PetHappinessMax;
-                ClientSendData(msg, NetMsgID.S2CPlayWithPetReturnID);
+                ClientSendData(msg, (int)MsgType.S2C_PLAY_WITH_PET_RETURN);
             }
             else
             {
@@ -452,11 +452,11 @@ namespace CalleRa
                 // Happiness is clamped to the maximum after adding a fixed step.
                 if (m_petData.Happiness > DataSource.DataDefine.PET_HAPPINESS_MAX)
                     m_petData.Happiness = DataSource.DataDefine.PET_HAPPINESS_MAX;
-                msg.ret = NetMsg.S2CPlayWithPetReturnData.RET.PetOK;
+                msg.ret = NetMsg.S2CPlayWithPetReturnData.RET.RET_OK;
                 msg.happiness = m_petData.Happiness;
                 msg.last_play = Kit.NetTimeToJavaTimeUTC(Kit.ServerTime());
                 
-                ClientSendData(msg, NetMsgID.S2CPlayWithPetReturnID);
+                ClientSendData(msg, (int)MsgType.S2C_PLAY_WITH_PET_RETURN);
             }
         }
 
@@ -539,11 +539,11 @@ namespace CalleRa
             //金钱同步
             NetMsg.S2CSyncPlayerData msggold = new S2CSyncPlayerData();
             NetMsg.Attr attrgold = new Attr();
-            attrgold.type = (int)DataSource.PLAYER_ATTR.GOLD;
+            attrgold.type = (int)DataSource.CharAttrType.CAT_MONEY;
             // The sync sends the new absolute gold total, not the amount gained.
             attrgold.value = m_PlayerData.Money + msg.gold;
             msggold.attr.Add(attrgold);
-            ClientSendData(msggold, NetMsgID.S2CSyncPlayerDataID);
+            ClientSendData(msggold, (int)MsgType.S2C_SYNC_PLAYER);
 
             //卡牌添加
             NetMsg.S2CAddCardData cardsg = new NetMsg.S2CAddCardData();
@@ -567,9 +567,9 @@ namespace CalleRa
                 cd.level = cs.level;
                 msg.cards.Add(cd);
             }
-            ClientSendData(cardsg, NetMsgID.S2CAddCardDataID);
+            ClientSendData(cardsg, (int)MsgType.S2C_ADD_CARD);
 
-            ClientSendData(msg, NetMsgID.S2CPetHuntReturnID);
+            ClientSendData(msg, (int)MsgType.S2C_PET_HUNT_RETURN);
         }
 
         public bool HuntIsEnable()
@@ -627,7 +627,7 @@ namespace CalleRa
                 if (m_PlayerData.Money < pay)
                 {
                     msg.ret = NetMsg.S2CUpgradeCardReturnData.RET.CARD_NO_MONEY;
-                    ClientSendData(msg, NetMsgID.S2CUpgradeCardReturnID);
+                    ClientSendData(msg, (int)MsgType.S2C_UPGRADE_CARD_RETURN);
                     return;
                 }
                 //重复的卡片
@@ -669,11 +669,11 @@ namespace CalleRa
                 //扣钱
                 NetMsg.S2CSyncPlayerData moneymsg = new S2CSyncPlayerData();
                 NetMsg.Attr attrgold = new Attr();
-                attrgold.type = (int)DataSource.PLAYER_ATTR.GOLD;
+                attrgold.type = (int)DataSource.CharAttrType.CAT_MONEY;
                 attrgold.value = m_PlayerData.Money - pay;
                 moneymsg.attr.Add(attrgold);
                 // Gold is sent as the new absolute total after paying.
-                ClientSendData(moneymsg, NetMsgID.S2CSyncPlayerDataID);
+                ClientSendData(moneymsg, (int)MsgType.S2C_SYNC_PLAYER);
 
                 //扣除用于充能的卡牌
                 NetMsg.S2CDeleteCardData msgDeleteCard = new NetMsg.S2CDeleteCardData();
@@ -681,17 +681,17 @@ namespace CalleRa
                 {
                     msgDeleteCard.cards.Add(i);
                 }
-                ClientSendData(msgDeleteCard, NetMsgID.S2CDeleteCardDataID);
+                ClientSendData(msgDeleteCard, (int)MsgType.S2C_DELETE_CARD);
 
                 //增加经验
                 AddCardExp(card, exp);
 
 
                 //返回成功
-                msg.ret = NetMsg.S2CUpgradeCardReturnData.RET.CARD_OK;
+                msg.ret = NetMsg.S2CUpgradeCardReturnData.RET.RET_succ;
                 msg.level = card.Level;
                 msg.exp = card.Exp;
-                ClientSendData(msg, NetMsgID.S2CUpgradeCardReturnID);
+                ClientSendData(msg, (int)MsgType.S2C_UPGRADE_CARD_RETURN);
                 return;
             }
             //满级1级，升2级
@@ -705,7 +705,7 @@ namespace CalleRa
                 if (m_PlayerData.Money < pay)
                 {
                     msg.ret = NetMsg.S2CUpgradeCardReturnData.RET.CARD_NO_MONEY;
-                    ClientSendData(msg, NetMsgID.S2CUpgradeCardReturnID);
+                    ClientSendData(msg, (int)MsgType.S2C_UPGRADE_CARD_RETURN);
                     return;
                 }
                 //重复的卡片
@@ -738,7 +738,7 @@ namespace CalleRa
                 if (paylist.Count < NumToUpgradeLevel2(card))
                 {
                     msg.ret = NetMsg.S2CUpgradeCardReturnData.RET.CARD_GENERAL_NO_ENOUGH;
-                    ClientSendData(msg, NetMsgID.S2CUpgradeCardReturnID);
+                    ClientSendData(msg, (int)MsgType.S2C_UPGRADE_CARD_RETURN);
                     return;
                 }
 
@@ -747,10 +747,10 @@ namespace CalleRa
                 //扣钱
                 NetMsg.S2CSyncPlayerData moneymsg = new S2CSyncPlayerData();
                 NetMsg.Attr attrgold = new Attr();
-                attrgold.type = (int)DataSource.PLAYER_ATTR.GOLD;
+                attrgold.type = (int)DataSource.CharAttrType.CAT_MONEY;
                 attrgold.value = m_PlayerData.Money - pay;
                 moneymsg.attr.Add(attrgold);
-                ClientSendData(moneymsg, NetMsgID.S2CSyncPlayerDataID);
+                ClientSendData(moneymsg, (int)MsgType.S2C_SYNC_PLAYER);
 
                 //扣除用于充能的卡牌
                 NetMsg.S2CDeleteCardData msgDeleteCard = new NetMsg.S2CDeleteCardData();
@@ -758,23 +758,23 @@ namespace CalleRa
                 {
                     msgDeleteCard.cards.Add(i);
                 }
-                ClientSendData(msgDeleteCard, NetMsgID.S2CDeleteCardDataID);
+                ClientSendData(msgDeleteCard, (int)MsgType.S2C_DELETE_CARD);
 
                 //升级
                 card.Level2 += 1;
 
                 //返回成功
-                msg.ret = NetMsg.S2CUpgradeCardReturnData.RET.CARD_OK;
+                msg.ret = NetMsg.S2CUpgradeCardReturnData.RET.RET_succ;
                 msg.level2 = card.Level2;
-                ClientSendData(msg, NetMsgID.S2CUpgradeCardReturnID);
+                ClientSendData(msg, (int)MsgType.S2C_UPGRADE_CARD_RETURN);
                 return;
             }
             //满级
             else
             {
                 NetMsg.S2CUpgradeCardReturnData msg = new NetMsg.S2CUpgradeCardReturnData();
-                msg.ret = NetMsg.S2CUpgradeCardReturnData.RET.CARD_LEVEL2_LIMIT;
-                ClientSendData(msg, NetMsgID.S2CUpgradeCardReturnID);
+                msg.ret = NetMsg.S2CUpgradeCardReturnData.RET.RET_failed_limit_level;
+                ClientSendData(msg, (int)MsgType.S2C_UPGRADE_CARD_RETURN);
                 return;
             }
         }
@@ -860,7 +860,7 @@ namespace CalleRa
                 {
                     NetMsg.S2CGambleReturnData msg = new NetMsg.S2CGambleReturnData();
                     msg.ret = NetMsg.S2CGambleReturnData.RET.CARD_GENERAL_NO_ENOUGH;
-                    ClientSendData(msg, NetMsgID.S2CGambleReturnID);
+                    ClientSendData(msg, (int)MsgType.S2C_GAMBLE_CARD_RETURN);
                     return;
                 }
 
@@ -872,10 +872,10 @@ namespace CalleRa
                     //金钱同步
                     NetMsg.S2CSyncPlayerData msggold = new S2CSyncPlayerData();
                     NetMsg.Attr attrgold = new Attr();
-                    attrgold.type = (int)DataSource.PLAYER_ATTR.GOLD;
+                    attrgold.type = (int)DataSource.CharAttrType.CAT_MONEY;
                     attrgold.value = m_PlayerData.Money - DataSource.DataDefine.CARD_GAMBLE_COST_1;
                     msggold.attr.Add(attrgold);
-                    ClientSendData(msggold, NetMsgID.S2CSyncPlayerDataID);
+                    ClientSendData(msggold, (int)MsgType.S2C_SYNC_PLAYER);
 
                     DataSource.SampleItemResult item = results[0];
                     NetMsg.S2CAddCardData cardsg = new NetMsg.S2CAddCardData();
@@ -889,13 +889,13 @@ namespace CalleRa
                     cs.bind = false;
                     cs.pos = -1;
                     cardsg.cards.Add(cs);
-                    ClientSendData(cardsg, NetMsgID.S2CAddCardDataID);
+                    ClientSendData(cardsg, (int)MsgType.S2C_ADD_CARD);
                     NetMsg.S2CGambleReturnData msg = new NetMsg.S2CGambleReturnData();
                     msg.ret = NetMsg.S2CGambleReturnData.RET.CARD_OK;
                     msg.card_instid = cs.instance_id;
                     
                    
-                    ClientSendData(msg, NetMsgID.S2CGambleReturnID);
+                    ClientSendData(msg, (int)MsgType.S2C_GAMBLE_CARD_RETURN);
                 }
             }
             else if (nType == 2)
@@ -908,7 +908,7 @@ namespace CalleRa
                     {
                         NetMsg.S2CGambleReturnData msgfail = new NetMsg.S2CGambleReturnData();
                         msgfail.ret = NetMsg.S2CGambleReturnData.RET.CARD_GENERAL_NO_ENOUGH;
-                        ClientSendData(msgfail, NetMsgID.S2CGambleReturnID);
+                        ClientSendData(msgfail, (int)MsgType.S2C_GAMBLE_CARD_RETURN);
                         return;
                     }
                 }
@@ -922,14 +922,14 @@ namespace CalleRa
                     {
                         NetMsg.S2CSyncPlayerData msggold = new S2CSyncPlayerData();
                         NetMsg.Attr attrgold = new Attr();
-                        attrgold.type = (int)DataSource.PLAYER_ATTR.RUNE;
+                        attrgold.type = (int)DataSource.CharAttrType.CAT_RMB;
                         attrgold.value = m_PlayerData.Rune - DataSource.DataDefine.CARD_GAMBLE_COST_2;
                         msggold.attr.Add(attrgold);
-                        ClientSendData(msggold, NetMsgID.S2CSyncPlayerDataID);
+                        ClientSendData(msggold, (int)MsgType.S2C_SYNC_PLAYER);
                     }
                     else
                     {
-                        m_DailyActivity.UpdateActivities((int)DataSource.ACTIVITY.NOISE_GAMBLE, 1, System.DateTime.Now.Ticks);
+                        m_DailyActivity.UpdateActivities((int)DataSource.ActivityDefine.AD_FREE_GAMBLE, 1, System.DateTime.Now.Ticks);
                     }
 
                     DataSource.SampleItemResult item = results[0];
@@ -944,12 +944,12 @@ namespace CalleRa
                     cs.bind = false;
                     cs.pos = -1;
                     cardsg.cards.Add(cs);
-                    ClientSendData(cardsg, NetMsgID.S2CAddCardDataID);
+                    ClientSendData(cardsg, (int)MsgType.S2C_ADD_CARD);
                     NetMsg.S2CGambleReturnData msg = new NetMsg.S2CGambleReturnData();
                     msg.ret = NetMsg.S2CGambleReturnData.RET.CARD_OK;
                     msg.card_instid = cs.instance_id;
 
-                    ClientSendData(msg, NetMsgID.S2CGambleReturnID);
+                    ClientSendData(msg, (int)MsgType.S2C_GAMBLE_CARD_RETURN);
                 }
             }
             else
@@ -957,7 +957,7 @@ namespace CalleRa
                 //非法的抽牌类型
                 NetMsg.S2CGambleReturnData msg = new NetMsg.S2CGambleReturnData();
                 msg.ret = NetMsg.S2CGambleReturnData.RET.CARD_WRONG_ITEM;
-                ClientSendData(msg, NetMsgID.S2CGambleReturnID);
+                ClientSendData(msg, (int)MsgType.S2C_GAMBLE_CARD_RETURN);
             }
 
         }
@@ -1000,21 +1000,21 @@ namespace CalleRa
             //金钱同步
             NetMsg.S2CSyncPlayerData msggold = new S2CSyncPlayerData();
             NetMsg.Attr attrgold = new Attr();
-            attrgold.type = (int)DataSource.PLAYER_ATTR.GOLD;
+            attrgold.type = (int)DataSource.CharAttrType.CAT_MONEY;
             // Selling pays the card's listed price, sent as the new absolute gold total.
             attrgold.value = m_PlayerData.Money + (int)card.RawData.m_nPrice;
             msggold.attr.Add(attrgold);
-            ClientSendData(msggold, NetMsgID.S2CSyncPlayerDataID);
+            ClientSendData(msggold, (int)MsgType.S2C_SYNC_PLAYER);
 
             //卡牌扣除
             NetMsg.S2CDeleteCardData delmsg = new NetMsg.S2CDeleteCardData();
             delmsg.cards.Add(nInstID);
-            ClientSendData(delmsg, NetMsgID.S2CDeleteCardDataID);
+            ClientSendData(delmsg, (int)MsgType.S2C_DELETE_CARD);
 
             //返回卖卡结果
             NetMsg.S2CSellCardRtnData sendback1 = new NetMsg.S2CSellCardRtnData();
             sendback1.ret = 1;
-            ClientSendData(sendback1, NetMsgID.S2CSellCardRtnID);
+            ClientSendData(sendback1, (int)MsgType.S2C_SELL_CARD_RTN);
         }
 #endregion
     }

@@ -240,13 +240,13 @@ namespace CalleRa
             if (File.Exists(DataPath + dataPlayer))
             {
                 ClientLoadData();
-                msg.ret = S2CLoginReturnData.RET.LG_SUCCESS;
-                ClientSendData(msg, 10002);
+                msg.ret = S2CLoginReturnData.RET.SUC;
+                ClientSendData(msg, (int)MsgType.S2C_LOGIN_RETURN);
             }
             else
             {
                 msg.ret = S2CLoginReturnData.RET.CREATE_NEW_PLAYER;
-                ClientSendData(msg, 10002);
+                ClientSendData(msg, (int)MsgType.S2C_LOGIN_RETURN);
             }
         }
 
@@ -258,12 +258,12 @@ namespace CalleRa
         {
             var resp = new S2CCreatePlayerReturnData();
             resp.ret = S2CCreatePlayerReturnData.RET.CREATE_SUCCESS;
-            ClientSendData(resp, 10004);
+            ClientSendData(resp, (int)MsgType.S2C_CREATE_PLAYER_RETURN);
 
             ClientInitData(strName, nCardID);
             var msg = new S2CLoginReturnData();
-            msg.ret = S2CLoginReturnData.RET.LG_SUCCESS;
-            ClientSendData(msg, 10002);
+            msg.ret = S2CLoginReturnData.RET.SUC;
+            ClientSendData(msg, (int)MsgType.S2C_LOGIN_RETURN);
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using NetMsg;
 using ProtoBuf;
-using NetMsgClient;
 using DataSource;
 
 namespace CalleRa
@@ -32,7 +31,7 @@ namespace CalleRa
             if (nextConfig == null)
             {
                 returnData.ret = S2CUpgradeBuildingReturnData.RET.LEVEL_LIMIT;
-                ClientSendData(returnData, NetDataType.BUILDING_UPGRADE);
+                ClientSendData(returnData, (int)MsgType.S2C_UPGRADE_BUILDING_RETURN);
                 return;
             }
 
@@ -43,7 +42,7 @@ namespace CalleRa
                 if (Convert.ToInt32(building.RawData.m_hashUpgradeConsume[product]) > GetProductNum(product))
                 {
                     returnData.ret = S2CUpgradeBuildingReturnData.RET.PRODUCT_NOT_ENOUGH;
-                    ClientSendData(returnData, NetDataType.BUILDING_UPGRADE);
+                    ClientSendData(returnData, (int)MsgType.S2C_UPGRADE_BUILDING_RETURN);
                     return;
                 }
             }
@@ -69,12 +68,12 @@ namespace CalleRa
                 building.ProductNum = GetProductNum(building);
                 building.LastUpdate = Kit.ServerTime();
             }
-            returnData.ret = S2CUpgradeBuildingReturnData.RET.NOERROR;
+            returnData.ret = S2CUpgradeBuildingReturnData.RET.RET_succ;
             // The building's own data is not changed here. The reply only carries instance_id and
             // new_building_id.
             returnData.instance_id = building.InstanceID;
             returnData.new_building_id = nextConfig.m_nID;
-            ClientSendData(returnData, NetDataType.BUILDING_UPGRADE);
+            ClientSendData(returnData, (int)MsgType.S2C_UPGRADE_BUILDING_RETURN);
         }
 
 		// S2C: NetMsg::S2CSyncProductData
@@ -134,7 +133,7 @@ namespace CalleRa
             retData.instance_id = building.InstanceID;
             retData.product_num = building.ProductNum;
             retData.last_update = Kit.NetTimeToJavaTimeUTC(building.LastUpdate);
-            ClientSendData(retData, NetDataType.PRODUCT_SYNC);
+            ClientSendData(retData, (int)MsgType.S2C_SYNC_PRODUCT);
         }
 
         /// <summary>
@@ -331,7 +330,7 @@ namespace CalleRa
             retData.instance_id = building.InstanceID;
             retData.product_num = building.ProductNum;
             retData.last_update = Kit.NetTimeToJavaTimeUTC(building.LastUpdate);
-            ClientSendData(retData, NetDataType.PRODUCT_SYNC);
+            ClientSendData(retData, (int)MsgType.S2C_SYNC_PRODUCT);
             return havenum;
         }
 
@@ -349,7 +348,7 @@ namespace CalleRa
             if (nextConfig == null)
             {
                 returnData.ret = S2CUpgradeFormReturnData.RET.LEVEL_LIMIT;
-                ClientSendData(returnData, NetDataType.FORM_UPGRADE);
+                ClientSendData(returnData, (int)MsgType.S2C_UPGRADE_FORM_RETURN);
                 return;
             }
 
@@ -358,14 +357,14 @@ namespace CalleRa
             if (m_PlayerData.Money < form.RawData.m_nConsumeMoney)
             {
                 returnData.ret = S2CUpgradeFormReturnData.RET.MONEY_NOT_ENOUGH;
-                ClientSendData(returnData, NetDataType.FORM_UPGRADE);
+                ClientSendData(returnData, (int)MsgType.S2C_UPGRADE_FORM_RETURN);
                 return;
             }
 
             if (m_PlayerData.Rune < form.RawData.m_nConsumeRmb)
             {
                 returnData.ret = S2CUpgradeFormReturnData.RET.RUNE_NOT_ENOUGH;
-                ClientSendData(returnData, NetDataType.FORM_UPGRADE);
+                ClientSendData(returnData, (int)MsgType.S2C_UPGRADE_FORM_RETURN);
                 return;
             }
 
@@ -375,7 +374,7 @@ namespace CalleRa
             if (form.RawData.m_nConsumeMoney>0)
             {
                 Attr attr0 = new Attr();
-                attr0.type = (int)PlayerDefine.Money;
+                attr0.type = (int)CharAttrType.CAT_MONEY;
                 attr0.value = m_PlayerData.Money - form.RawData.m_nConsumeMoney;
                 retData.attr.Add(attr0);
             }
@@ -383,16 +382,16 @@ namespace CalleRa
             if (form.RawData.m_nConsumeRmb > 0)
             {
                 Attr attr0 = new Attr();
-                attr0.type = (int)PlayerDefine.Rune;
+                attr0.type = (int)CharAttrType.CAT_RMB;
                 attr0.value = m_PlayerData.Rune - form.RawData.m_nConsumeRmb;
                 retData.attr.Add(attr0);
             }
 
-            ClientSendData(retData, NetDataType.PLAYER_DETAIL);
-            returnData.ret = S2CUpgradeFormReturnData.RET.NOERROR;
+            ClientSendData(retData, (int)MsgType.S2C_SYNC_PLAYER);
+            returnData.ret = S2CUpgradeFormReturnData.RET.SUCCESS;
             returnData.form_id = form.FormID;
             returnData.new_form_id = nextConfig.m_nID;
-            ClientSendData(returnData, NetDataType.FORM_UPGRADE);
+            ClientSendData(returnData, (int)MsgType.S2C_UPGRADE_FORM_RETURN);
 		}
 		
 		// S2C: NetMsg::S2CEnableFormReturnData
@@ -409,7 +408,7 @@ namespace CalleRa
             S2CEnableFormReturnData returnData = new S2CEnableFormReturnData();
             returnData.form_id = nFormID;
             returnData.enable = enable;
-            ClientSendData(returnData, NetDataType.FORM_ENABLE);
+            ClientSendData(returnData, (int)MsgType.S2C_ENABLE_FORM_RETURN);
 		}
 
 	    /// <summary>
@@ -483,25 +482,25 @@ namespace CalleRa
                 return;
             }
 
-            if (pd.Exp < roleLevelData.m_nExpLimit)
+            if (pd.Exp < (long)roleLevelData.m_nExpLimit)
             {
                 return;
             }
 
             // The level's limit is subtracted rather than Exp being reset, so surplus experience
             // carries into the next level.
-            pd.Exp -= roleLevelData.m_nExpLimit;
+            pd.Exp -= (long)roleLevelData.m_nExpLimit;
             ++pd.Level;
 
             S2CLevelUpRewardData synData = new S2CLevelUpRewardData();
             synData.level = pd.Level;
             foreach (QuestRewardType type in pd.RawData.m_hashReward.Keys)
             {
-                if (type == QuestRewardType.REWARD_CARD)
+                if (type == QuestRewardType.QRT_SAMPLE)
                 {
                     S2CAddCardData ret = new S2CAddCardData();
                     List<SampleItemResult> simplingRet = new List<SampleItemResult>();
-                    SampleAdapter.MakeSample((int)pd.RawData.m_hashReward[type], simplingRet);
+                    SampleAdapter.MakeSample(Convert.ToInt32(pd.RawData.m_hashReward[type]), simplingRet);
                     foreach (var result in simplingRet)
                     {
                         NetMsg.Reward retReward = new NetMsg.Reward();
@@ -522,50 +521,39 @@ namespace CalleRa
                         ret.cards.Add(card);
                     }
 
-                    ClientSendData(ret, NetDataType.CARD_ADD);
+                    ClientSendData(ret, (int)MsgType.S2C_ADD_CARD);
                 }
                 else
                 {
                     int nRewardNum = Convert.ToInt32(pd.RawData.m_hashReward[type]);
                     switch (type)
                     {
-                        case QuestRewardType.REWARD_EXP:
-                            // A REWARD_EXP reward adds to Exp before the recursive call at the
+                        case QuestRewardType.QRT_EXP:
+                            // A QRT_EXP reward adds to Exp before the recursive call at the
                             // end, so it can trigger a further level-up.
                             pd.Exp += nRewardNum;
                             break;
-                        case QuestRewardType.REWARD_MINE:
+                        case QuestRewardType.QRT_GOLD:
                             pd.Money += nRewardNum;
                             break;
-                        case QuestRewardType.REWARD_GEM:
+                        case QuestRewardType.QRT_RMB:
                             pd.Rune += nRewardNum;
                             break;
-                        case QuestRewardType.REWARD_STAMINA:
+                        case QuestRewardType.QRT_STAMINE:
                             pd.Stamine += nRewardNum;
                             break;
-                        case QuestRewardType.REWARD_ENERGE:
+                        case QuestRewardType.QRT_ENERGY:
                             pd.Energy += nRewardNum;
                             break;
-                        case QuestRewardType.REWARD_WAR_POINT:             // no longer using
-                        case QuestRewardType.REWARD_TITLE:                 // no longer using
-                        case QuestRewardType.REWARD_HISTORY_EXPLORE:       // no longer using
-                        case QuestRewardType.REWARD_CHRISTMAS:             // no longer using
-                        case QuestRewardType.REWARD_ACTIVITY_WAR:          // no longer using
-                        case QuestRewardType.REWARD_ACTIVITY_WAR_BIG:      // no longer using
-                        case QuestRewardType.REWARD_CPU_COMBAT_NUM:        // no longer using
-                            break;
-                        case QuestRewardType.REWARD_PVP:
+                        case QuestRewardType.QRT_PVP_SCORE:
                             pd.PVPMoney += nRewardNum;
                             break;
-                        case QuestRewardType.REWARD_CPU_COMBAT_POINT_NUM:  // no longer using
-                        case QuestRewardType.REWARD_CPU_COMBAT_GEM_NUM:    // no longer using
-                            break;
-                        case QuestRewardType.REWARD_MAX_STAMINA:
+                        case QuestRewardType.QRT_STAMINE_2:
                             // The new maximum is based on the current stamina, not on the old
                             // maximum.
                             pd.StamineNoLimit = pd.Stamine + nRewardNum;
                             break;
-                        case QuestRewardType.REWARD_MAX_ENERGY:
+                        case QuestRewardType.QRT_ENERGY_2:
                             pd.EnergyNoLimit = pd.Energy + nRewardNum;
                             break;
                     }
@@ -577,7 +565,7 @@ namespace CalleRa
                 }
             }
 
-            ClientSendData(synData, NetDataType.LEVELUP_REWARD_SYNC);
+            ClientSendData(synData, (int)MsgType.S2C_LEVEL_UP_REWARD);
 
             _ClientAddExp(pd);
         }
@@ -587,47 +575,47 @@ namespace CalleRa
         {
             S2CSyncPlayerData retData = new S2CSyncPlayerData();
             Attr attr0 = new Attr();
-            attr0.type = (int)PlayerDefine.Level;
+            attr0.type = (int)CharAttrType.CAT_LEVEL;
             attr0.value = pd.Level;
             retData.attr.Add(attr0);
 
             Attr attr1 = new Attr();
-            attr1.type = (int)PlayerDefine.Exp;
+            attr1.type = (int)CharAttrType.CAT_EXP;
             // Exp is cast to int for the message, so values outside int range would not survive.
             attr1.value = (int)pd.Exp;
             retData.attr.Add(attr1);
 
             Attr attr2 = new Attr();
-            attr2.type = (int)PlayerDefine.Stamine;
+            attr2.type = (int)CharAttrType.CAT_STAMINE;
             attr2.value = pd.Stamine;
             retData.attr.Add(attr2);
 
             Attr attr3 = new Attr();
-            attr3.type = (int)PlayerDefine.Energy;
+            attr3.type = (int)CharAttrType.CAT_ENERGY;
             attr3.value = pd.Energy;
             retData.attr.Add(attr3);
 
             Attr attr4 = new Attr();
-            attr4.type = (int)PlayerDefine.Money;
+            attr4.type = (int)CharAttrType.CAT_MONEY;
             attr4.value = pd.Money;
             retData.attr.Add(attr4);
 
             Attr attr5 = new Attr();
-            attr5.type = (int)PlayerDefine.Rune;
+            attr5.type = (int)CharAttrType.CAT_RMB;
             attr5.value = pd.Rune;
             retData.attr.Add(attr5);
 
             Attr attr6 = new Attr();
-            attr6.type = (int)PlayerDefine.BAG_SIZE;
+            attr6.type = (int)CharAttrType.CAT_BAGSIZE;
             attr6.value = pd.BagSize;
             retData.attr.Add(attr6);
 
             Attr attr7 = new Attr();
-            attr7.type = (int)PlayerDefine.PVP_MONEY;
+            attr7.type = (int)CharAttrType.CAT_PVPMONEY;
             attr7.value = pd.PVPMoney;
             retData.attr.Add(attr7);
 
-            ClientSendData(retData, NetDataType.PLAYER_DETAIL);
+            ClientSendData(retData, (int)MsgType.S2C_SYNC_PLAYER);
         }
 
 		// S2C: NetMsg::S2CSyncCLGBossData
@@ -639,7 +627,7 @@ namespace CalleRa
             {
                 // error level
                 retMsg.ret = -1;
-                ClientSendData(retMsg, NetDataType.BOSS_CLG_ANSWER);
+                ClientSendData(retMsg, (int)MsgType.S2C_BOSS_CLG_SYNC);
                 return;
             }
 
@@ -664,7 +652,7 @@ namespace CalleRa
                 retMsg.time = Kit.NetTimeToJavaTimeUTC(m_BossClgData.LastTime);
             }
 
-            ClientSendData(retMsg, NetDataType.BOSS_CLG_ANSWER);
+            ClientSendData(retMsg, (int)MsgType.S2C_BOSS_CLG_SYNC);
         }
         
 		// S2C: NetMsg::S2CSyncCLGBossData
@@ -689,14 +677,14 @@ namespace CalleRa
                 InitBossClgData(true, retMsg);
                 S2CSyncPlayerData retData = new S2CSyncPlayerData();
                 Attr attr1 = new Attr();
-                attr1.type = (int)PlayerDefine.Energy;
+                attr1.type = (int)CharAttrType.CAT_ENERGY;
                 attr1.value = m_PlayerData.Energy;
                 retData.attr.Add(attr1);
 
-                ClientSendData(retData, NetDataType.PLAYER_DETAIL);
+                ClientSendData(retData, (int)MsgType.S2C_SYNC_PLAYER);
             }
 
-            ClientSendData(retMsg, NetDataType.BOSS_CLG_ANSWER);
+            ClientSendData(retMsg, (int)MsgType.S2C_BOSS_CLG_SYNC);
         }
 
 		// S2C: NetMsg::S2CBossCLGEnterRtnData
@@ -704,7 +692,7 @@ namespace CalleRa
         {
             S2CBossCLGEnterRtnData retMsg = new S2CBossCLGEnterRtnData();
             retMsg.ret = 0;
-            ClientSendData(retMsg, NetDataType.BOSS_CLG_ENTER_ANSWER);
+            ClientSendData(retMsg, (int)MsgType.S2C_BOSS_CLG_ENTER_RTN);
         }
 
 		// S2C: NetMsg::S2CBossCLGResultData
@@ -712,21 +700,21 @@ namespace CalleRa
         {
             if(nResult==0) return;
             S2CBossCLGResultData retMsg = new S2CBossCLGResultData();
-            DailyActivity.ActivityData activityData = m_DailyActivity.GetActivityData((int)ActivityDefine.CLG_BOSS);
+            DailyActivity.ActivityData activityData = m_DailyActivity.GetActivityData((int)ActivityDefine.AD_BOSSCLGCOUNT);
             if (activityData == null)
             {
-                m_DailyActivity.UpdateActivities((int)ActivityDefine.CLG_BOSS, 0, DateTime.Now.Ticks);
-                activityData = m_DailyActivity.GetActivityData((int)ActivityDefine.CLG_BOSS);
+                m_DailyActivity.UpdateActivities((int)ActivityDefine.AD_BOSSCLGCOUNT, 0, DateTime.Now.Ticks);
+                activityData = m_DailyActivity.GetActivityData((int)ActivityDefine.AD_BOSSCLGCOUNT);
             }
 
             // The daily limit is the base count plus the VIP bonus for this activity.
-            if ((activityData.m_nActivityCount >= (DataDefine.BOSS_CHALLENGE_LIMIT + m_PlayerData.VipActivityCount(ActivityDefine.CLG_BOSS))))
+            if ((activityData.m_nActivityCount >= (DataDefine.BOSS_CHALLENGE_LIMIT + m_PlayerData.VipActivityCount(ActivityDefine.AD_BOSSCLGCOUNT))))
             {
                 // no activity
                 retMsg.ret = -1;
                 retMsg.money = 0;
                 retMsg.exp = 0;
-                ClientSendData(retMsg, NetDataType.BOSS_CLG_RETURN);
+                ClientSendData(retMsg, (int)MsgType.S2C_BOSS_CLG_RESULT);
                 return;
             }
 
@@ -736,7 +724,7 @@ namespace CalleRa
                 retMsg.ret = -2;
                 retMsg.money = 0;
                 retMsg.exp = 0;
-                ClientSendData(retMsg, NetDataType.BOSS_CLG_RETURN);
+                ClientSendData(retMsg, (int)MsgType.S2C_BOSS_CLG_RESULT);
                 return;
             }
 
@@ -754,7 +742,7 @@ namespace CalleRa
                 retMsg.ret = -3;
                 retMsg.money = 0;
                 retMsg.exp = 0;
-                ClientSendData(retMsg, NetDataType.BOSS_CLG_RETURN);
+                ClientSendData(retMsg, (int)MsgType.S2C_BOSS_CLG_RESULT);
                 return;
             }
 
@@ -764,7 +752,7 @@ namespace CalleRa
                 retMsg.ret = -4;
                 retMsg.money = 0;
                 retMsg.exp = 0;
-                ClientSendData(retMsg, NetDataType.BOSS_CLG_RETURN);
+                ClientSendData(retMsg, (int)MsgType.S2C_BOSS_CLG_RESULT);
                 return;
             }
 
@@ -801,7 +789,7 @@ namespace CalleRa
                             card1.bind = false;
                             card1.pos = -1;
                             cardData.cards.Add(card1);
-                            ClientSendData(cardData, NetDataType.CARD_ADD);
+                            ClientSendData(cardData, (int)MsgType.S2C_ADD_CARD);
 
                             retMsg.card_ids.Add(card1.instance_id);
                         }
@@ -811,14 +799,14 @@ namespace CalleRa
 
             // The result is sent before money and experience are applied, so level-up messages
             // follow it.
-            ClientSendData(retMsg, NetDataType.BOSS_CLG_RETURN);
+            ClientSendData(retMsg, (int)MsgType.S2C_BOSS_CLG_RESULT);
             m_PlayerData.Money += retMsg.money;
             ClientAddExp(m_PlayerData, retMsg.exp);
             ClientSyncAllPlayerData(m_PlayerData);
 
             // increase the activity count
             activityData.m_nActivityCount++;
-            m_DailyActivity.UpdateActivities((int)ActivityDefine.CLG_BOSS, activityData.m_nActivityCount, DateTime.Now.Ticks);
+            m_DailyActivity.UpdateActivities((int)ActivityDefine.AD_BOSSCLGCOUNT, activityData.m_nActivityCount, DateTime.Now.Ticks);
 
             S2CSyncDailyActivitiesData synData = new S2CSyncDailyActivitiesData();
             S2CSyncDailyActivitiesData.Activity retActivity = new S2CSyncDailyActivitiesData.Activity();
@@ -826,7 +814,7 @@ namespace CalleRa
             retActivity.nCount = activityData.m_nActivityCount;
             retActivity.updateTime = Kit.NetTickToJavaTimeUTC(activityData.m_lActivityTimeStamp);
             synData.activities.Add(retActivity);
-            ClientSendData(synData, NetDataType.ACTIVITY_SYNC);
+            ClientSendData(synData, (int)MsgType.S2C_SYNC_DAILY_ACTIVITIES);
 
             // Once every boss is cleared (Flag 0), QueryBossChallenge rolls a new set. Otherwise
             // the current state is sent again.
@@ -849,7 +837,7 @@ namespace CalleRa
                 retMsg2.boss_level = m_BossClgData.Level;
                 retMsg2.validflag = m_BossClgData.Flag;
                 retMsg2.time = Kit.NetTimeToJavaTimeUTC(m_BossClgData.LastTime);
-                ClientSendData(retMsg2, NetDataType.BOSS_CLG_ANSWER);
+                ClientSendData(retMsg2, (int)MsgType.S2C_BOSS_CLG_SYNC);
             }
         }
 
@@ -901,7 +889,7 @@ namespace CalleRa
                 }
             }
 
-            ClientSendData(retMsg, NetDataType.PVP_SINGLE_SYNC_ENEMY);
+            ClientSendData(retMsg, (int)MsgType.S2C_PVP_SINGLE_SYNC_ENEMY);
         }
 
         public void DoSinglePVPFight(string name, int score)
@@ -947,7 +935,7 @@ namespace CalleRa
             {
                 S2CSyncPlayerData syncPlayerData = new S2CSyncPlayerData();
                 Attr attr1 = new Attr();
-                attr1.type = (int)PlayerDefine.Stamine;
+                attr1.type = (int)CharAttrType.CAT_STAMINE;
                 attr1.value = m_PlayerData.Stamine - DataDefine.PVP_STAMINE_CONSUME;
                 syncPlayerData.attr.Add(attr1);
                 
@@ -958,26 +946,26 @@ namespace CalleRa
                 int reward = (int)((m_PlayerData.Level + 100) * 0.7f * extraRate) + 65;
                 retMsg.reward = reward;
                 Attr attr2 = new Attr();
-                attr2.type = (int)PlayerDefine.PVP_MONEY;
+                attr2.type = (int)CharAttrType.CAT_PVPMONEY;
                 attr2.value = m_PlayerData.PVPMoney + reward;
                 syncPlayerData.attr.Add(attr2);
 
-                ClientSendData(syncPlayerData, NetDataType.PLAYER_DETAIL);
+                ClientSendData(syncPlayerData, (int)MsgType.S2C_SYNC_PLAYER);
             }
             else if (retMsg.ret == 0)
             {
                 S2CSyncPlayerData syncPlayerData = new S2CSyncPlayerData();
                 Attr attr1 = new Attr();
-                attr1.type = (int)PlayerDefine.Stamine;
+                attr1.type = (int)CharAttrType.CAT_STAMINE;
                 attr1.value = m_PlayerData.Stamine - DataDefine.PVP_STAMINE_CONSUME;
                 syncPlayerData.attr.Add(attr1);
 
-                ClientSendData(syncPlayerData, NetDataType.PLAYER_DETAIL);
+                ClientSendData(syncPlayerData, (int)MsgType.S2C_SYNC_PLAYER);
 
                 retMsg.reward = 0;
             }
 
-            ClientSendData(retMsg, NetDataType.PVP_SINGLE_SYNC_RESULT);
+            ClientSendData(retMsg, (int)MsgType.S2C_PVP_SINGLE_SYNC_RESULT);
         }
 
         // S2C: NetMsg::S2CShakeGoldTreeReturnData
@@ -985,11 +973,11 @@ namespace CalleRa
         {
             GoldTree goldTree = m_goldTree.Clone();
             S2CShakeGoldTreeReturnData returnData = new S2CShakeGoldTreeReturnData();
-            DailyActivity.ActivityData activityData = m_DailyActivity.GetActivityData((int)ActivityDefine.GOLD_TREE);
+            DailyActivity.ActivityData activityData = m_DailyActivity.GetActivityData((int)ActivityDefine.AD_GOLD_TREE);
             if (activityData == null)
             {
-                m_DailyActivity.UpdateActivities((int)ActivityDefine.GOLD_TREE, 0, Kit.ServerTime().Ticks);
-                activityData = m_DailyActivity.GetActivityData((int)ActivityDefine.GOLD_TREE);
+                m_DailyActivity.UpdateActivities((int)ActivityDefine.AD_GOLD_TREE, 0, Kit.ServerTime().Ticks);
+                activityData = m_DailyActivity.GetActivityData((int)ActivityDefine.AD_GOLD_TREE);
             }
 
             // Days are compared by DayOfYear only, so the same day number in another year counts
@@ -998,8 +986,8 @@ namespace CalleRa
             {
                 if (activityData.m_nActivityCount >= DataDefine.GOLD_TREE_MAX_COUNT)
                 {
-                    returnData.ret = S2CShakeGoldTreeReturnData.RET.REFUSE;
-                    ClientSendData(returnData, NetDataType.SHAKE_GOLD_TREE);
+                    returnData.ret = S2CShakeGoldTreeReturnData.RET.SHAKE_FAILED;
+                    ClientSendData(returnData, (int)MsgType.S2C_SHAKE_GOLD_TREE_RETURN);
                     return; // failed
                 }
             }
@@ -1013,14 +1001,14 @@ namespace CalleRa
             int gold = DataDefine.GOLD_TREE_NUM_PARAM1 * m_PlayerData.Level + DataDefine.GOLD_TREE_NUM_PARAM2;
             S2CSyncPlayerData retData = new S2CSyncPlayerData();
             Attr attr0 = new Attr();
-            attr0.type = (int)PlayerDefine.Money;
+            attr0.type = (int)CharAttrType.CAT_MONEY;
             attr0.value = m_PlayerData.Money + gold;
             retData.attr.Add(attr0);
-            ClientSendData(retData, NetDataType.PLAYER_DETAIL);
+            ClientSendData(retData, (int)MsgType.S2C_SYNC_PLAYER);
 
             // increase the activity count
             activityData.m_nActivityCount++;
-            m_DailyActivity.UpdateActivities((int)ActivityDefine.GOLD_TREE, activityData.m_nActivityCount, Kit.ServerTime().Ticks);
+            m_DailyActivity.UpdateActivities((int)ActivityDefine.AD_GOLD_TREE, activityData.m_nActivityCount, Kit.ServerTime().Ticks);
 
             S2CSyncDailyActivitiesData synData = new S2CSyncDailyActivitiesData();
             S2CSyncDailyActivitiesData.Activity retActivity = new S2CSyncDailyActivitiesData.Activity();
@@ -1028,11 +1016,11 @@ namespace CalleRa
             retActivity.nCount = activityData.m_nActivityCount;
             retActivity.updateTime = Kit.NetTickToJavaTimeUTC(activityData.m_lActivityTimeStamp);
             synData.activities.Add(retActivity);
-            ClientSendData(synData, NetDataType.ACTIVITY_SYNC);
+            ClientSendData(synData, (int)MsgType.S2C_SYNC_DAILY_ACTIVITIES);
 
-            returnData.ret = S2CShakeGoldTreeReturnData.RET.NOERROR;
+            returnData.ret = S2CShakeGoldTreeReturnData.RET.SHAKE_SUCCESS;
             returnData.gold = gold;
-            ClientSendData(returnData, NetDataType.SHAKE_GOLD_TREE);
+            ClientSendData(returnData, (int)MsgType.S2C_SHAKE_GOLD_TREE_RETURN);
         }
 
         private void ClientSetGuide(byte[] flag)
