@@ -107,7 +107,9 @@ namespace NetMsg
             [ProtoEnum(Name = @"QR_SUCCESS", Value = 1)]
             QR_SUCCESS = 1,
             [ProtoEnum(Name = @"QR_FAILED", Value = 2)]
-            QR_FAILED = 2
+            QR_FAILED = 2,
+            [ProtoEnum(Name = @"CEASEFIRE", Value = 3)]
+            CEASEFIRE = 3
         }
   
     }

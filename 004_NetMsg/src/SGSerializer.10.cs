@@ -482,6 +482,12 @@ public sealed partial class SGSerializer : TypeModel {
 		case global::NetMsg.S2CUpgradeBuildingReturnData.RET.RET_failed_ready:
 			ProtoWriter.WriteInt32(2, writer);
 			break;
+		case global::NetMsg.S2CUpgradeBuildingReturnData.RET.LEVEL_LIMIT:
+			ProtoWriter.WriteInt32(3, writer);
+			break;
+		case global::NetMsg.S2CUpgradeBuildingReturnData.RET.PRODUCT_NOT_ENOUGH:
+			ProtoWriter.WriteInt32(4, writer);
+			break;
 		default:
 			ProtoWriter.ThrowEnumException(writer, ret);
 			break;
@@ -524,7 +530,7 @@ public sealed partial class SGSerializer : TypeModel {
 				}
 				global::NetMsg.S2CUpgradeBuildingReturnData s2CUpgradeBuildingReturnData = obj;
 				int num2 = reader.ReadInt32();
-				// Codes outside 0 to 2 throw, so an unknown result code rejects the whole message
+				// Codes outside 0 to 4 throw, so an unknown result code rejects the whole message
 				// rather than being stored.
 				switch (num2)
 				{
@@ -536,6 +542,12 @@ public sealed partial class SGSerializer : TypeModel {
 					break;
 				case 2:
 					rET = global::NetMsg.S2CUpgradeBuildingReturnData.RET.RET_failed_ready;
+					break;
+				case 3:
+					rET = global::NetMsg.S2CUpgradeBuildingReturnData.RET.LEVEL_LIMIT;
+					break;
+				case 4:
+					rET = global::NetMsg.S2CUpgradeBuildingReturnData.RET.PRODUCT_NOT_ENOUGH;
 					break;
 				default:
 					reader.ThrowEnumException(typeof(global::NetMsg.S2CUpgradeBuildingReturnData.RET), num2);
@@ -599,6 +611,12 @@ public sealed partial class SGSerializer : TypeModel {
 		case global::NetMsg.S2CUpgradeBuildingReturnData.RET.RET_failed_ready:
 			ProtoWriter.WriteInt32(2, writer);
 			break;
+		case global::NetMsg.S2CUpgradeBuildingReturnData.RET.LEVEL_LIMIT:
+			ProtoWriter.WriteInt32(3, writer);
+			break;
+		case global::NetMsg.S2CUpgradeBuildingReturnData.RET.PRODUCT_NOT_ENOUGH:
+			ProtoWriter.WriteInt32(4, writer);
+			break;
 		default:
 			ProtoWriter.ThrowEnumException(writer, obj);
 			break;
@@ -622,6 +640,12 @@ public sealed partial class SGSerializer : TypeModel {
 			return result;
 		case 2:
 			result = global::NetMsg.S2CUpgradeBuildingReturnData.RET.RET_failed_ready;
+			return result;
+		case 3:
+			result = global::NetMsg.S2CUpgradeBuildingReturnData.RET.LEVEL_LIMIT;
+			return result;
+		case 4:
+			result = global::NetMsg.S2CUpgradeBuildingReturnData.RET.PRODUCT_NOT_ENOUGH;
 			return result;
 		}
 		reader.ThrowEnumException(typeof(global::NetMsg.S2CUpgradeBuildingReturnData.RET), num);
@@ -655,6 +679,12 @@ public sealed partial class SGSerializer : TypeModel {
 			break;
 		case global::NetMsg.S2CUpgradeCardReturnData.RET.RET_failed_limit_level:
 			ProtoWriter.WriteInt32(4, writer);
+			break;
+		case global::NetMsg.S2CUpgradeCardReturnData.RET.CARD_NO_MONEY:
+			ProtoWriter.WriteInt32(5, writer);
+			break;
+		case global::NetMsg.S2CUpgradeCardReturnData.RET.CARD_GENERAL_NO_ENOUGH:
+			ProtoWriter.WriteInt32(6, writer);
 			break;
 		default:
 			ProtoWriter.ThrowEnumException(writer, ret);
@@ -707,7 +737,7 @@ public sealed partial class SGSerializer : TypeModel {
 				}
 				global::NetMsg.S2CUpgradeCardReturnData s2CUpgradeCardReturnData = obj;
 				int num2 = reader.ReadInt32();
-				// Codes outside 0 to 4 throw, so an unknown result code rejects the whole message
+				// Codes outside 0 to 6 throw, so an unknown result code rejects the whole message
 				// rather than being stored.
 				switch (num2)
 				{
@@ -725,6 +755,12 @@ public sealed partial class SGSerializer : TypeModel {
 					break;
 				case 4:
 					rET = global::NetMsg.S2CUpgradeCardReturnData.RET.RET_failed_limit_level;
+					break;
+				case 5:
+					rET = global::NetMsg.S2CUpgradeCardReturnData.RET.CARD_NO_MONEY;
+					break;
+				case 6:
+					rET = global::NetMsg.S2CUpgradeCardReturnData.RET.CARD_GENERAL_NO_ENOUGH;
 					break;
 				default:
 					reader.ThrowEnumException(typeof(global::NetMsg.S2CUpgradeCardReturnData.RET), num2);
@@ -811,6 +847,12 @@ public sealed partial class SGSerializer : TypeModel {
 		case global::NetMsg.S2CUpgradeCardReturnData.RET.RET_failed_limit_level:
 			ProtoWriter.WriteInt32(4, writer);
 			break;
+		case global::NetMsg.S2CUpgradeCardReturnData.RET.CARD_NO_MONEY:
+			ProtoWriter.WriteInt32(5, writer);
+			break;
+		case global::NetMsg.S2CUpgradeCardReturnData.RET.CARD_GENERAL_NO_ENOUGH:
+			ProtoWriter.WriteInt32(6, writer);
+			break;
 		default:
 			ProtoWriter.ThrowEnumException(writer, obj);
 			break;
@@ -840,6 +882,12 @@ public sealed partial class SGSerializer : TypeModel {
 			return result;
 		case 4:
 			result = global::NetMsg.S2CUpgradeCardReturnData.RET.RET_failed_limit_level;
+			return result;
+		case 5:
+			result = global::NetMsg.S2CUpgradeCardReturnData.RET.CARD_NO_MONEY;
+			return result;
+		case 6:
+			result = global::NetMsg.S2CUpgradeCardReturnData.RET.CARD_GENERAL_NO_ENOUGH;
 			return result;
 		}
 		reader.ThrowEnumException(typeof(global::NetMsg.S2CUpgradeCardReturnData.RET), num);

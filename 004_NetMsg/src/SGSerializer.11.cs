@@ -155,6 +155,9 @@ public sealed partial class SGSerializer : TypeModel
             case global::NetMsg.S2CUpgradeFormReturnData.RET.ALREADY_UPGRADE: ProtoWriter.WriteInt32((int)global::NetMsg.S2CUpgradeFormReturnData.RET.ALREADY_UPGRADE, dest); break;
             case global::NetMsg.S2CUpgradeFormReturnData.RET.SCIENCE: ProtoWriter.WriteInt32((int)global::NetMsg.S2CUpgradeFormReturnData.RET.SCIENCE, dest); break;
             case global::NetMsg.S2CUpgradeFormReturnData.RET.FORM: ProtoWriter.WriteInt32((int)global::NetMsg.S2CUpgradeFormReturnData.RET.FORM, dest); break;
+            case global::NetMsg.S2CUpgradeFormReturnData.RET.LEVEL_LIMIT: ProtoWriter.WriteInt32((int)global::NetMsg.S2CUpgradeFormReturnData.RET.LEVEL_LIMIT, dest); break;
+            case global::NetMsg.S2CUpgradeFormReturnData.RET.MONEY_NOT_ENOUGH: ProtoWriter.WriteInt32((int)global::NetMsg.S2CUpgradeFormReturnData.RET.MONEY_NOT_ENOUGH, dest); break;
+            case global::NetMsg.S2CUpgradeFormReturnData.RET.RUNE_NOT_ENOUGH: ProtoWriter.WriteInt32((int)global::NetMsg.S2CUpgradeFormReturnData.RET.RUNE_NOT_ENOUGH, dest); break;
             default: ProtoWriter.ThrowEnumException(dest, obj.ret); break;
         }
         int field;
@@ -195,6 +198,9 @@ public sealed partial class SGSerializer : TypeModel
                         case (int)global::NetMsg.S2CUpgradeFormReturnData.RET.ALREADY_UPGRADE: obj.ret = (global::NetMsg.S2CUpgradeFormReturnData.RET)global::NetMsg.S2CUpgradeFormReturnData.RET.ALREADY_UPGRADE; break;
                         case (int)global::NetMsg.S2CUpgradeFormReturnData.RET.SCIENCE: obj.ret = (global::NetMsg.S2CUpgradeFormReturnData.RET)global::NetMsg.S2CUpgradeFormReturnData.RET.SCIENCE; break;
                         case (int)global::NetMsg.S2CUpgradeFormReturnData.RET.FORM: obj.ret = (global::NetMsg.S2CUpgradeFormReturnData.RET)global::NetMsg.S2CUpgradeFormReturnData.RET.FORM; break;
+                        case (int)global::NetMsg.S2CUpgradeFormReturnData.RET.LEVEL_LIMIT: obj.ret = (global::NetMsg.S2CUpgradeFormReturnData.RET)global::NetMsg.S2CUpgradeFormReturnData.RET.LEVEL_LIMIT; break;
+                        case (int)global::NetMsg.S2CUpgradeFormReturnData.RET.MONEY_NOT_ENOUGH: obj.ret = (global::NetMsg.S2CUpgradeFormReturnData.RET)global::NetMsg.S2CUpgradeFormReturnData.RET.MONEY_NOT_ENOUGH; break;
+                        case (int)global::NetMsg.S2CUpgradeFormReturnData.RET.RUNE_NOT_ENOUGH: obj.ret = (global::NetMsg.S2CUpgradeFormReturnData.RET)global::NetMsg.S2CUpgradeFormReturnData.RET.RUNE_NOT_ENOUGH; break;
                         // An unknown outcome code aborts the whole read, even if the remaining
                         // fields are valid.
                         default: source.ThrowEnumException(typeof(global::NetMsg.S2CUpgradeFormReturnData.RET), val); break;
@@ -245,6 +251,9 @@ public sealed partial class SGSerializer : TypeModel
             case global::NetMsg.S2CUpgradeFormReturnData.RET.ALREADY_UPGRADE: ProtoWriter.WriteInt32((int)global::NetMsg.S2CUpgradeFormReturnData.RET.ALREADY_UPGRADE, dest); break;
             case global::NetMsg.S2CUpgradeFormReturnData.RET.SCIENCE: ProtoWriter.WriteInt32((int)global::NetMsg.S2CUpgradeFormReturnData.RET.SCIENCE, dest); break;
             case global::NetMsg.S2CUpgradeFormReturnData.RET.FORM: ProtoWriter.WriteInt32((int)global::NetMsg.S2CUpgradeFormReturnData.RET.FORM, dest); break;
+            case global::NetMsg.S2CUpgradeFormReturnData.RET.LEVEL_LIMIT: ProtoWriter.WriteInt32((int)global::NetMsg.S2CUpgradeFormReturnData.RET.LEVEL_LIMIT, dest); break;
+            case global::NetMsg.S2CUpgradeFormReturnData.RET.MONEY_NOT_ENOUGH: ProtoWriter.WriteInt32((int)global::NetMsg.S2CUpgradeFormReturnData.RET.MONEY_NOT_ENOUGH, dest); break;
+            case global::NetMsg.S2CUpgradeFormReturnData.RET.RUNE_NOT_ENOUGH: ProtoWriter.WriteInt32((int)global::NetMsg.S2CUpgradeFormReturnData.RET.RUNE_NOT_ENOUGH, dest); break;
             default: ProtoWriter.ThrowEnumException(dest, obj); break;
         }
     }
@@ -260,6 +269,9 @@ public sealed partial class SGSerializer : TypeModel
             case (int)global::NetMsg.S2CUpgradeFormReturnData.RET.ALREADY_UPGRADE: return (global::NetMsg.S2CUpgradeFormReturnData.RET)global::NetMsg.S2CUpgradeFormReturnData.RET.ALREADY_UPGRADE; 
             case (int)global::NetMsg.S2CUpgradeFormReturnData.RET.SCIENCE: return (global::NetMsg.S2CUpgradeFormReturnData.RET)global::NetMsg.S2CUpgradeFormReturnData.RET.SCIENCE; 
             case (int)global::NetMsg.S2CUpgradeFormReturnData.RET.FORM: return (global::NetMsg.S2CUpgradeFormReturnData.RET)global::NetMsg.S2CUpgradeFormReturnData.RET.FORM; 
+            case (int)global::NetMsg.S2CUpgradeFormReturnData.RET.LEVEL_LIMIT: return (global::NetMsg.S2CUpgradeFormReturnData.RET)global::NetMsg.S2CUpgradeFormReturnData.RET.LEVEL_LIMIT; 
+            case (int)global::NetMsg.S2CUpgradeFormReturnData.RET.MONEY_NOT_ENOUGH: return (global::NetMsg.S2CUpgradeFormReturnData.RET)global::NetMsg.S2CUpgradeFormReturnData.RET.MONEY_NOT_ENOUGH; 
+            case (int)global::NetMsg.S2CUpgradeFormReturnData.RET.RUNE_NOT_ENOUGH: return (global::NetMsg.S2CUpgradeFormReturnData.RET)global::NetMsg.S2CUpgradeFormReturnData.RET.RUNE_NOT_ENOUGH; 
             default: source.ThrowEnumException(typeof(global::NetMsg.S2CUpgradeFormReturnData.RET), val); return (global::NetMsg.S2CUpgradeFormReturnData.RET)default(global::NetMsg.S2CUpgradeFormReturnData.RET);
         }
     }

@@ -566,28 +566,32 @@ public sealed partial class SGSerializer : TypeModel
 				// merged into it, and fields absent from the input keep their old values.
 				if (instance == null)
 				{
-					instance = (global::NetMsg.Reward)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.Reward(), source));
+					instance = new global::NetMsg.Reward();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				instance.kind = source.ReadInt32();
 				break;
 			case 2:
 				if (instance == null)
 				{
-					instance = (global::NetMsg.Reward)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.Reward(), source));
+					instance = new global::NetMsg.Reward();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				instance.num = source.ReadInt32();
 				break;
 			case 3:
 				if (instance == null)
 				{
-					instance = (global::NetMsg.Reward)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.Reward(), source));
+					instance = new global::NetMsg.Reward();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				instance.grade = source.ReadInt32();
 				break;
 			case 4:
 				if (instance == null)
 				{
-					instance = (global::NetMsg.Reward)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.Reward(), source));
+					instance = new global::NetMsg.Reward();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				instance.level = source.ReadInt32();
 				break;
@@ -596,7 +600,8 @@ public sealed partial class SGSerializer : TypeModel
 			default:
 				if (instance == null)
 				{
-					instance = (global::NetMsg.Reward)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.Reward(), source));
+					instance = new global::NetMsg.Reward();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				source.AppendExtensionData(instance);
 				break;
@@ -606,7 +611,8 @@ public sealed partial class SGSerializer : TypeModel
 		// message that had no fields.
 		if (instance == null)
 		{
-			instance = (global::NetMsg.Reward)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.Reward(), source));
+			instance = new global::NetMsg.Reward();
+			global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -639,7 +645,8 @@ public sealed partial class SGSerializer : TypeModel
 			{
 				if (instance == null)
 				{
-					instance = (global::NetMsg.S2CAbandonCityReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAbandonCityReturnData(), source));
+					instance = new global::NetMsg.S2CAbandonCityReturnData();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				instance.CityID = source.ReadInt32();
 			}
@@ -647,7 +654,8 @@ public sealed partial class SGSerializer : TypeModel
 			{
 				if (instance == null)
 				{
-					instance = (global::NetMsg.S2CAbandonCityReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAbandonCityReturnData(), source));
+					instance = new global::NetMsg.S2CAbandonCityReturnData();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				source.AppendExtensionData(instance);
 			}
@@ -655,7 +663,8 @@ public sealed partial class SGSerializer : TypeModel
 		// An empty payload gives an object whose CityID is whatever a new instance holds.
 		if (instance == null)
 		{
-			instance = (global::NetMsg.S2CAbandonCityReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAbandonCityReturnData(), source));
+			instance = new global::NetMsg.S2CAbandonCityReturnData();
+			global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -701,7 +710,8 @@ public sealed partial class SGSerializer : TypeModel
 			{
 				if (instance == null)
 				{
-					instance = (global::NetMsg.S2CAcceptAddFriendNotifyData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendNotifyData(), source));
+					instance = new global::NetMsg.S2CAcceptAddFriendNotifyData();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				// The name is assigned only when non-null, so an existing value on a passed-in
 				// instance is not overwritten with null.
@@ -715,28 +725,32 @@ public sealed partial class SGSerializer : TypeModel
 			case 2:
 				if (instance == null)
 				{
-					instance = (global::NetMsg.S2CAcceptAddFriendNotifyData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendNotifyData(), source));
+					instance = new global::NetMsg.S2CAcceptAddFriendNotifyData();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				instance.m_nDBID = source.ReadInt32();
 				break;
 			case 3:
 				if (instance == null)
 				{
-					instance = (global::NetMsg.S2CAcceptAddFriendNotifyData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendNotifyData(), source));
+					instance = new global::NetMsg.S2CAcceptAddFriendNotifyData();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				instance.m_nLevel = source.ReadInt32();
 				break;
 			case 4:
 				if (instance == null)
 				{
-					instance = (global::NetMsg.S2CAcceptAddFriendNotifyData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendNotifyData(), source));
+					instance = new global::NetMsg.S2CAcceptAddFriendNotifyData();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				instance.m_nIconID = source.ReadInt32();
 				break;
 			default:
 				if (instance == null)
 				{
-					instance = (global::NetMsg.S2CAcceptAddFriendNotifyData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendNotifyData(), source));
+					instance = new global::NetMsg.S2CAcceptAddFriendNotifyData();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				source.AppendExtensionData(instance);
 				break;
@@ -744,7 +758,8 @@ public sealed partial class SGSerializer : TypeModel
 		}
 		if (instance == null)
 		{
-			instance = (global::NetMsg.S2CAcceptAddFriendNotifyData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendNotifyData(), source));
+			instance = new global::NetMsg.S2CAcceptAddFriendNotifyData();
+			global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -792,7 +807,8 @@ public sealed partial class SGSerializer : TypeModel
 			case 1:
 				if (instance == null)
 				{
-					instance = (global::NetMsg.S2CAcceptAddFriendReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendReturnData(), source));
+					instance = new global::NetMsg.S2CAcceptAddFriendReturnData();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				instance.m_nErrorCode = source.ReadInt32();
 				break;
@@ -800,7 +816,8 @@ public sealed partial class SGSerializer : TypeModel
 			{
 				if (instance == null)
 				{
-					instance = (global::NetMsg.S2CAcceptAddFriendReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendReturnData(), source));
+					instance = new global::NetMsg.S2CAcceptAddFriendReturnData();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				// A non-null string replaces friendName. Otherwise the current value is kept.
 				global::System.String @string = source.ReadString();
@@ -813,28 +830,32 @@ public sealed partial class SGSerializer : TypeModel
 			case 3:
 				if (instance == null)
 				{
-					instance = (global::NetMsg.S2CAcceptAddFriendReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendReturnData(), source));
+					instance = new global::NetMsg.S2CAcceptAddFriendReturnData();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				instance.dbid = source.ReadInt32();
 				break;
 			case 4:
 				if (instance == null)
 				{
-					instance = (global::NetMsg.S2CAcceptAddFriendReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendReturnData(), source));
+					instance = new global::NetMsg.S2CAcceptAddFriendReturnData();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				instance.level = source.ReadInt32();
 				break;
 			case 5:
 				if (instance == null)
 				{
-					instance = (global::NetMsg.S2CAcceptAddFriendReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendReturnData(), source));
+					instance = new global::NetMsg.S2CAcceptAddFriendReturnData();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				instance.m_nIconID = source.ReadInt32();
 				break;
 			default:
 				if (instance == null)
 				{
-					instance = (global::NetMsg.S2CAcceptAddFriendReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendReturnData(), source));
+					instance = new global::NetMsg.S2CAcceptAddFriendReturnData();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				source.AppendExtensionData(instance);
 				break;
@@ -842,7 +863,8 @@ public sealed partial class SGSerializer : TypeModel
 		}
 		if (instance == null)
 		{
-			instance = (global::NetMsg.S2CAcceptAddFriendReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptAddFriendReturnData(), source));
+			instance = new global::NetMsg.S2CAcceptAddFriendReturnData();
+			global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -884,28 +906,32 @@ public sealed partial class SGSerializer : TypeModel
 			case 1:
 				if (instance == null)
 				{
-					instance = (global::NetMsg.S2CAcceptFriendGiftReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptFriendGiftReturnData(), source));
+					instance = new global::NetMsg.S2CAcceptFriendGiftReturnData();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				instance.errorcode = source.ReadInt32();
 				break;
 			case 2:
 				if (instance == null)
 				{
-					instance = (global::NetMsg.S2CAcceptFriendGiftReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptFriendGiftReturnData(), source));
+					instance = new global::NetMsg.S2CAcceptFriendGiftReturnData();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				instance.srcDBID = source.ReadInt32();
 				break;
 			case 3:
 				if (instance == null)
 				{
-					instance = (global::NetMsg.S2CAcceptFriendGiftReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptFriendGiftReturnData(), source));
+					instance = new global::NetMsg.S2CAcceptFriendGiftReturnData();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				instance.recvcount = source.ReadInt32();
 				break;
 			default:
 				if (instance == null)
 				{
-					instance = (global::NetMsg.S2CAcceptFriendGiftReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptFriendGiftReturnData(), source));
+					instance = new global::NetMsg.S2CAcceptFriendGiftReturnData();
+					global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				source.AppendExtensionData(instance);
 				break;
@@ -913,7 +939,8 @@ public sealed partial class SGSerializer : TypeModel
 		}
 		if (instance == null)
 		{
-			instance = (global::NetMsg.S2CAcceptFriendGiftReturnData)(global::ProtoBuf.ProtoReader.NoteObject(new global::NetMsg.S2CAcceptFriendGiftReturnData(), source));
+			instance = new global::NetMsg.S2CAcceptFriendGiftReturnData();
+			global::ProtoBuf.ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}

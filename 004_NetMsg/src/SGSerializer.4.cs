@@ -359,7 +359,7 @@ public sealed partial class SGSerializer : TypeModel
 	private static void Write(NetMsg.S2CLoadCardData __pbn__obj, ProtoWriter __pbn__writer)
 	{
 		if(((object)__pbn__obj).GetType() != typeof(NetMsg.S2CLoadCardData)) ThrowUnexpectedSubtype(typeof(NetMsg.S2CLoadCardData), ((object)__pbn__obj).GetType());
-		// ret accepts four members. Any other value throws on write, and any other number throws
+		// ret accepts six members. Any other value throws on write, and any other number throws
 		// on read.
 		NetMsg.S2CLoadCardData.RET __pb__NetMsg_S2CLoadCardDataret = __pbn__obj.ret;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, __pbn__writer);
@@ -376,6 +376,12 @@ public sealed partial class SGSerializer : TypeModel
 				break;
 			case NetMsg.S2CLoadCardData.RET.Other:
 				ProtoWriter.WriteInt32((int)NetMsg.S2CLoadCardData.RET.Other, __pbn__writer);
+				break;
+			case NetMsg.S2CLoadCardData.RET.BEGIN:
+				ProtoWriter.WriteInt32((int)NetMsg.S2CLoadCardData.RET.BEGIN, __pbn__writer);
+				break;
+			case NetMsg.S2CLoadCardData.RET.WORKING:
+				ProtoWriter.WriteInt32((int)NetMsg.S2CLoadCardData.RET.WORKING, __pbn__writer);
 				break;
 			default:
 				ProtoWriter.ThrowEnumException(__pbn__writer, __pb__NetMsg_S2CLoadCardDataret);
@@ -421,6 +427,12 @@ public sealed partial class SGSerializer : TypeModel
 						break;
 					case (int)NetMsg.S2CLoadCardData.RET.Other:
 						__pb__NetMsg_S2CLoadCardDataret = NetMsg.S2CLoadCardData.RET.Other;
+						break;
+					case (int)NetMsg.S2CLoadCardData.RET.BEGIN:
+						__pb__NetMsg_S2CLoadCardDataret = NetMsg.S2CLoadCardData.RET.BEGIN;
+						break;
+					case (int)NetMsg.S2CLoadCardData.RET.WORKING:
+						__pb__NetMsg_S2CLoadCardDataret = NetMsg.S2CLoadCardData.RET.WORKING;
 						break;
 					default:
 						__pbn__reader.ThrowEnumException(typeof(NetMsg.S2CLoadCardData.RET), retValue);
@@ -471,6 +483,12 @@ public sealed partial class SGSerializer : TypeModel
 			case NetMsg.S2CLoadCardData.RET.Other:
 				ProtoWriter.WriteInt32((int)NetMsg.S2CLoadCardData.RET.Other, __pbn__writer);
 				break;
+			case NetMsg.S2CLoadCardData.RET.BEGIN:
+				ProtoWriter.WriteInt32((int)NetMsg.S2CLoadCardData.RET.BEGIN, __pbn__writer);
+				break;
+			case NetMsg.S2CLoadCardData.RET.WORKING:
+				ProtoWriter.WriteInt32((int)NetMsg.S2CLoadCardData.RET.WORKING, __pbn__writer);
+				break;
 			default:
 				ProtoWriter.ThrowEnumException(__pbn__writer, __pbn__netMsg);
 				break;
@@ -493,6 +511,12 @@ public sealed partial class SGSerializer : TypeModel
 				break;
 			case (int)NetMsg.S2CLoadCardData.RET.Other:
 				val = NetMsg.S2CLoadCardData.RET.Other;
+				break;
+			case (int)NetMsg.S2CLoadCardData.RET.BEGIN:
+				val = NetMsg.S2CLoadCardData.RET.BEGIN;
+				break;
+			case (int)NetMsg.S2CLoadCardData.RET.WORKING:
+				val = NetMsg.S2CLoadCardData.RET.WORKING;
 				break;
 			default:
 				__pbn__reader.ThrowEnumException(typeof(NetMsg.S2CLoadCardData.RET), retValue);

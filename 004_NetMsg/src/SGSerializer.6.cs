@@ -588,8 +588,8 @@ public sealed partial class SGSerializer : TypeModel
 	}
 
 	/// <summary>
-	/// RET is written under field 1 as ERR→0 and SUC→1. Any other value, such as one cast from an
-	/// int, throws instead of sending an unknown code.
+	/// RET is written under field 1 as ERR→0, SUC→1 and CREATE_NEW_PLAYER→2. Any other value, such
+	/// as one cast from an int, throws instead of sending an unknown code.
 	/// </summary>
 	private static void Write(S2CLoginReturnData a, ProtoWriter b)
 	{
@@ -607,6 +607,10 @@ public sealed partial class SGSerializer : TypeModel
 		else if (ret == S2CLoginReturnData.RET.SUC)
 		{
 			ProtoWriter.WriteInt32(1, b);
+		}
+		else if (ret == S2CLoginReturnData.RET.CREATE_NEW_PLAYER)
+		{
+			ProtoWriter.WriteInt32(2, b);
 		}
 		else
 		{
@@ -638,8 +642,8 @@ public sealed partial class SGSerializer : TypeModel
 				}
 				S2CLoginReturnData.RET ret;
 				int value = b.ReadInt32();
-				// 0 and 1 are the only accepted values. Anything else throws rather than mapping
-				// to a default.
+				// 0, 1 and 2 are the only accepted values. Anything else throws rather than
+				// mapping to a default.
 				switch (value)
 				{
 				case 0:
@@ -647,6 +651,9 @@ public sealed partial class SGSerializer : TypeModel
 					break;
 				case 1:
 					ret = S2CLoginReturnData.RET.SUC;
+					break;
+				case 2:
+					ret = S2CLoginReturnData.RET.CREATE_NEW_PLAYER;
 					break;
 				default:
 					b.ThrowEnumException(typeof(S2CLoginReturnData.RET), value);
@@ -681,6 +688,10 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ProtoWriter.WriteInt32(1, b);
 		}
+		else if (a == S2CLoginReturnData.RET.CREATE_NEW_PLAYER)
+		{
+			ProtoWriter.WriteInt32(2, b);
+		}
 		else
 		{
 			ProtoWriter.ThrowEnumException(b, a);
@@ -701,6 +712,9 @@ public sealed partial class SGSerializer : TypeModel
 			break;
 		case 1:
 			result = S2CLoginReturnData.RET.SUC;
+			break;
+		case 2:
+			result = S2CLoginReturnData.RET.CREATE_NEW_PLAYER;
 			break;
 		default:
 			b.ThrowEnumException(typeof(S2CLoginReturnData.RET), value);

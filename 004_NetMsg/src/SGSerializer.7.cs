@@ -956,14 +956,17 @@ public sealed partial class SGSerializer : TypeModel
         }
         NetMsg.S2CPlayWithPetReturnData.RET ret = a.ret;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        // ret is always written, SUCCESS included, even though its wire value is 0.
+        // ret is always written, RET_OK included, even though its wire value is 0.
         switch (ret)
         {
-            case NetMsg.S2CPlayWithPetReturnData.RET.SUCCESS:
+            case NetMsg.S2CPlayWithPetReturnData.RET.RET_OK:
                 ProtoWriter.WriteInt32(0, b);
                 break;
-            case NetMsg.S2CPlayWithPetReturnData.RET.FAIL:
+            case NetMsg.S2CPlayWithPetReturnData.RET.RET_COOLDOWN:
                 ProtoWriter.WriteInt32(1, b);
+                break;
+            case NetMsg.S2CPlayWithPetReturnData.RET.PetHappinessMax:
+                ProtoWriter.WriteInt32(2, b);
                 break;
             default:
                 ProtoWriter.ThrowEnumException(b, ret);

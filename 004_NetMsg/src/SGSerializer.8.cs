@@ -40,6 +40,11 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel
                             _ret = global::NetMsg.S2CPlayWithPetReturnData.RET.RET_COOLDOWN;
                             break;
                         }
+                        case 2: // PetHappinessMax
+                        {
+                            _ret = global::NetMsg.S2CPlayWithPetReturnData.RET.PetHappinessMax;
+                            break;
+                        }
                         default:
                         {
                             // ThrowEnumException throws, so an unknown number stops the whole read
@@ -98,6 +103,11 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
             }
+            case global::NetMsg.S2CPlayWithPetReturnData.RET.PetHappinessMax:
+            {
+                global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
+                break;
+            }
             default:
             {
                 // An enum value with no wire number throws here instead of writing a number the
@@ -114,6 +124,7 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel
         {
             case 0: return global::NetMsg.S2CPlayWithPetReturnData.RET.RET_OK;
             case 1: return global::NetMsg.S2CPlayWithPetReturnData.RET.RET_COOLDOWN;
+            case 2: return global::NetMsg.S2CPlayWithPetReturnData.RET.PetHappinessMax;
             // The return after ThrowEnumException exists only to satisfy the compiler. The
             // incoming value parameter is never used.
             default: source.ThrowEnumException(typeof(global::NetMsg.S2CPlayWithPetReturnData.RET), enumValue); return default(global::NetMsg.S2CPlayWithPetReturnData.RET);
@@ -268,6 +279,11 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
             }
+            case global::NetMsg.S2CPutCardReturnData.RET.FAIL:
+            {
+                global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
+                break;
+            }
             default:
             {
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, field);
@@ -292,7 +308,7 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }
     /// <summary>
-    /// Reads a card placement reply. Field 1 must be one of the four known RET numbers; 2 is
+    /// Reads a card placement reply. Field 1 must be one of the five known RET numbers; 2 is
     /// card_instid and 3 is card_pos.
     /// </summary>
     private static global::NetMsg.S2CPutCardReturnData Read(global::NetMsg.S2CPutCardReturnData value, global::ProtoBuf.ProtoReader source)
@@ -328,6 +344,11 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel
                         case 3: // RET_ERROR_OTHER
                         {
                             _ret = global::NetMsg.S2CPutCardReturnData.RET.RET_ERROR_OTHER;
+                            break;
+                        }
+                        case 4: // FAIL
+                        {
+                            _ret = global::NetMsg.S2CPutCardReturnData.RET.FAIL;
                             break;
                         }
                         default:
@@ -387,6 +408,11 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
             }
+            case global::NetMsg.S2CPutCardReturnData.RET.FAIL:
+            {
+                global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
+                break;
+            }
             default:
             {
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
@@ -403,6 +429,7 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel
             case 1: return global::NetMsg.S2CPutCardReturnData.RET.RET_ERROR_NO_ENOUGH_TOKEN;
             case 2: return global::NetMsg.S2CPutCardReturnData.RET.RET_ERROR_FULL;
             case 3: return global::NetMsg.S2CPutCardReturnData.RET.RET_ERROR_OTHER;
+            case 4: return global::NetMsg.S2CPutCardReturnData.RET.FAIL;
             default: source.ThrowEnumException(typeof(global::NetMsg.S2CPutCardReturnData.RET), enumValue); return default(global::NetMsg.S2CPutCardReturnData.RET);
         }
     }
@@ -697,5 +724,87 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(v5, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
+    }
+    /// <summary>
+    /// Reads a PvP result: ret, name, level, score, the card ids of field 5 and reward.
+    /// </summary>
+    private static global::NetMsg.S2CPVPSingleSyncResultData Read(global::NetMsg.S2CPVPSingleSyncResultData value, global::ProtoBuf.ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (value == null) { value = new global::NetMsg.S2CPVPSingleSyncResultData(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
+                    value.ret = source.ReadInt32();
+                    break;
+                }
+                case 2:
+                {
+                    if (value == null) { value = new global::NetMsg.S2CPVPSingleSyncResultData(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
+                    string text = source.ReadString();
+                    if (text != null)
+                    {
+                        value.name = text;
+                    }
+                    break;
+                }
+                case 3:
+                {
+                    if (value == null) { value = new global::NetMsg.S2CPVPSingleSyncResultData(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
+                    value.level = source.ReadInt32();
+                    break;
+                }
+                case 4:
+                {
+                    if (value == null) { value = new global::NetMsg.S2CPVPSingleSyncResultData(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
+                    value.score = source.ReadInt32();
+                    break;
+                }
+                case 5:
+                {
+                    if (value == null) { value = new global::NetMsg.S2CPVPSingleSyncResultData(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
+                    global::System.Collections.Generic.List<int> cards_id = value.cards_id;
+                    if (cards_id == null) cards_id = new global::System.Collections.Generic.List<int>();
+                    // Write sends one header per id, but a packed block (WireType.String) is
+                    // accepted too.
+                    if (source.WireType != global::ProtoBuf.WireType.String)
+                    {
+                        int _num = source.FieldNumber;
+                        do
+                        {
+                            cards_id.Add(source.ReadInt32());
+                        }
+                        while (source.TryReadFieldHeader(_num));
+                    }
+                    else
+                    {
+                        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
+                        {
+                            cards_id.Add(source.ReadInt32());
+                        }
+                        global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+                    }
+                    break;
+                }
+                case 6:
+                {
+                    if (value == null) { value = new global::NetMsg.S2CPVPSingleSyncResultData(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
+                    value.reward = source.ReadInt32();
+                    break;
+                }
+                default:
+                {
+                    if (value == null) { value = new global::NetMsg.S2CPVPSingleSyncResultData(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
+                    source.AppendExtensionData(value);
+                    break;
+                }
+            }
+        }
+        if (value == null) { value = new global::NetMsg.S2CPVPSingleSyncResultData(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
+        return value;
     }
 }

@@ -2,6 +2,31 @@ using scg = global::System.Collections.Generic;
 using pbms = ProtoBuf.Meta;
 public sealed partial class SGSerializer : pbms::TypeModel {
 	/// <summary>
+	/// Writes ret as field 1 and gold as field 2, both on every call; the RET numbers are the ones
+	/// the reader below maps back.
+	/// </summary>
+	private static void Write(global::NetMsg.S2CShakeGoldTreeReturnData obj, global::ProtoBuf.ProtoWriter dest) {
+		if (((object)obj).GetType() != typeof(global::NetMsg.S2CShakeGoldTreeReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CShakeGoldTreeReturnData),((object)obj).GetType());
+		global::NetMsg.S2CShakeGoldTreeReturnData.RET __schema_property_0 = obj.ret;
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+		switch (__schema_property_0) {
+	case global::NetMsg.S2CShakeGoldTreeReturnData.RET.SHAKE_SUCCESS: {
+		global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
+		break; }
+	case global::NetMsg.S2CShakeGoldTreeReturnData.RET.SHAKE_FAILED: {
+		global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
+		break; }
+	default: {
+		global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, __schema_property_0);
+		break; }
+		}
+		int __schema_property_1 = obj.gold;
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt32(__schema_property_1, dest);
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
+	}
+
+	/// <summary>
 	/// Builds or fills a S2CShakeGoldTreeReturnData from the reader. When obj is null, the first
 	/// field read creates the instance, so a caller can pass null and still get a result. Fields
 	/// missing from the input keep their current or default values.

@@ -23,6 +23,9 @@
                 case global::NetMsg.S2CApplyQuestReturnData.RET.Failed:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.Failed, b);
                     break;
+                case global::NetMsg.S2CApplyQuestReturnData.RET.NoHero:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.NoHero, b);
+                    break;
                 default:
                     // The header for field 1 is already written when this throws, so the output is
                     // left with a tag and no value. An out-of-range ret makes the whole message
@@ -99,8 +102,11 @@
                             case (int)global::NetMsg.S2CApplyQuestReturnData.RET.Failed:
                                 d = global::NetMsg.S2CApplyQuestReturnData.RET.Failed;
                                 break;
+                            case (int)global::NetMsg.S2CApplyQuestReturnData.RET.NoHero:
+                                d = global::NetMsg.S2CApplyQuestReturnData.RET.NoHero;
+                                break;
                             default:
-                                // Any number outside the five RET members throws here instead of
+                                // Any number outside the six RET members throws here instead of
                                 // being kept. A value added on the sending side therefore fails
                                 // the whole message on a reader that lacks it.
                                 b.ThrowEnumException(typeof(global::NetMsg.S2CApplyQuestReturnData.RET), c);
@@ -194,6 +200,9 @@
                 case global::NetMsg.S2CApplyQuestReturnData.RET.Failed:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.Failed, b);
                     break;
+                case global::NetMsg.S2CApplyQuestReturnData.RET.NoHero:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.NoHero, b);
+                    break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
                     break;
@@ -222,6 +231,9 @@
                     break;
                 case (int)global::NetMsg.S2CApplyQuestReturnData.RET.Failed:
                     d = global::NetMsg.S2CApplyQuestReturnData.RET.Failed;
+                    break;
+                case (int)global::NetMsg.S2CApplyQuestReturnData.RET.NoHero:
+                    d = global::NetMsg.S2CApplyQuestReturnData.RET.NoHero;
                     break;
                 default:
                     b.ThrowEnumException(typeof(global::NetMsg.S2CApplyQuestReturnData.RET), c);
@@ -431,11 +443,14 @@
             global::NetMsg.S2CBaseQuestRewardData.QuestResult n = a.result;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
             switch(n) {
-                case global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success, b);
+                case global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS, b);
                     break;
-                case global::NetMsg.S2CBaseQuestRewardData.QuestResult.Fail:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.Fail, b);
+                case global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED, b);
+                    break;
+                case global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE, b);
                     break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(b, n);
@@ -512,15 +527,18 @@
                         global::NetMsg.S2CBaseQuestRewardData u = a;
                         c = b.ReadInt32();
                         switch(c) {
-                            case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success:
-                                h = global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success;
+                            case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS:
+                                h = global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS;
                                 break;
-                            case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.Fail:
-                                h = global::NetMsg.S2CBaseQuestRewardData.QuestResult.Fail;
+                            case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED:
+                                h = global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED;
+                                break;
+                            case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE:
+                                h = global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE;
                                 break;
                             default:
-                                // Only Success and Fail are accepted; any other number fails the
-                                // whole message.
+                                // Only QR_SUCCESS, QR_FAILED and CEASEFIRE are accepted; any other
+                                // number fails the whole message.
                                 b.ThrowEnumException(typeof(global::NetMsg.S2CBaseQuestRewardData.QuestResult), c);
                                 break;
                         }
@@ -546,11 +564,14 @@
         private static void Write(global::NetMsg.S2CBaseQuestRewardData.QuestResult a, global::ProtoBuf.ProtoWriter b) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             switch(a) {
-                case global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success, b);
+                case global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS, b);
                     break;
-                case global::NetMsg.S2CBaseQuestRewardData.QuestResult.Fail:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.Fail, b);
+                case global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED, b);
+                    break;
+                case global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE, b);
                     break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
@@ -561,11 +582,14 @@
             global::NetMsg.S2CBaseQuestRewardData.QuestResult c = default(global::NetMsg.S2CBaseQuestRewardData.QuestResult);
             int d = b.ReadInt32();
             switch(d) {
-                case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success:
-                    c = global::NetMsg.S2CBaseQuestRewardData.QuestResult.Success;
+                case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS:
+                    c = global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS;
                     break;
-                case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.Fail:
-                    c = global::NetMsg.S2CBaseQuestRewardData.QuestResult.Fail;
+                case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED:
+                    c = global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED;
+                    break;
+                case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE:
+                    c = global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE;
                     break;
                 default:
                     b.ThrowEnumException(typeof(global::NetMsg.S2CBaseQuestRewardData.QuestResult), d);
@@ -693,5 +717,74 @@
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(j, b);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+        }
+        private static global::NetMsg.S2CBossCLGResultData Read(global::NetMsg.S2CBossCLGResultData a, global::ProtoBuf.ProtoReader b) {
+            int c;
+            while((c = b.ReadFieldHeader()) > 0) {
+                global::System.Collections.Generic.List<int> f;
+                switch(c) {
+                    case 1:
+                        if((object)a == null) {
+                            global::NetMsg.S2CBossCLGResultData d = new global::NetMsg.S2CBossCLGResultData();
+                            global::ProtoBuf.ProtoReader.NoteObject(d, b);
+                            a = d;
+                        }
+                        a.ret = b.ReadInt32();
+                        break;
+                    case 2:
+                        if((object)a == null) {
+                            global::NetMsg.S2CBossCLGResultData e = new global::NetMsg.S2CBossCLGResultData();
+                            global::ProtoBuf.ProtoReader.NoteObject(e, b);
+                            a = e;
+                        }
+                        f = a.card_ids;
+                        if(f == null) f = new global::System.Collections.Generic.List<int>();
+                        // Accepts the unpacked form the writer produces and a packed block alike,
+                        // as cardinsts does.
+                        if((b.WireType != global::ProtoBuf.WireType.String)) {
+                            c = b.FieldNumber;
+                            do {
+                                f.Add(b.ReadInt32());
+                            } while(b.TryReadFieldHeader(c));
+                        } else {
+                            var g = global::ProtoBuf.ProtoReader.StartSubItem(b);
+                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, b)) {
+                                f.Add(b.ReadInt32());
+                            }
+                            global::ProtoBuf.ProtoReader.EndSubItem(g, b);
+                        }
+                        break;
+                    case 3:
+                        if((object)a == null) {
+                            global::NetMsg.S2CBossCLGResultData h = new global::NetMsg.S2CBossCLGResultData();
+                            global::ProtoBuf.ProtoReader.NoteObject(h, b);
+                            a = h;
+                        }
+                        a.money = b.ReadInt32();
+                        break;
+                    case 4:
+                        if((object)a == null) {
+                            global::NetMsg.S2CBossCLGResultData i = new global::NetMsg.S2CBossCLGResultData();
+                            global::ProtoBuf.ProtoReader.NoteObject(i, b);
+                            a = i;
+                        }
+                        a.exp = b.ReadInt32();
+                        break;
+                    default:
+                        if((object)a == null) {
+                            global::NetMsg.S2CBossCLGResultData j = new global::NetMsg.S2CBossCLGResultData();
+                            global::ProtoBuf.ProtoReader.NoteObject(j, b);
+                            a = j;
+                        }
+                        b.AppendExtensionData(a);
+                        break;
+                }
+            }
+            if((object)a == null) {
+                global::NetMsg.S2CBossCLGResultData k = new global::NetMsg.S2CBossCLGResultData();
+                global::ProtoBuf.ProtoReader.NoteObject(k, b);
+                a = k;
+            }
+            return a;
         }
     }
