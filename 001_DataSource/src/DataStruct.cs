@@ -78,7 +78,8 @@ namespace DataSource
         PT_PIKEMAN,
         PT_CAVALRY,
         PT_WIZARD,
-        PT_ARCHER
+        PT_ARCHER,
+        PET_EXP
     }
 
     //任务难度
@@ -267,6 +268,35 @@ namespace DataSource
 		/// </summary>
 		PRT_SERVER_PRESENT = 999       //服务器下发礼品
 	};
+
+    public enum FRIENDS_ERROR_CODE
+    {
+        FRIEND_SUCESS = 0,
+        FRIEND_SEND_LIMIT,
+        FRIEND_RECEIVE_LIMIT
+    }
+
+    public enum VIP_ERROR_CODE
+    {
+        VIP_SUCESS = 0,
+        VIP_ERROR
+    }
+
+    public enum EXCHANGE_ERROR_CODE
+    {
+        EXCHG_SUCESS = 0,
+        EXCHG_ERROR_INVALID_REQ,
+        EXCHG_ERROR_TIMES,
+        EXCHG_ERROR_RUNE
+    }
+
+    public enum PRODUCT_ERROR_CODE
+    {
+        /// <summary>
+        /// Compared with the shortfall that UseProduct returns, so it must stay 0.
+        /// </summary>
+        PRODUCT_SUCCESS = 0
+    }
 
     public enum StringTableType
     {

@@ -806,4 +806,13 @@ namespace DataSource
         public string m_strReward;
         public System.Collections.Hashtable m_hashActivityCount = new System.Collections.Hashtable();
     }
+
+    // boss challenge
+    // Boss挑战奖励预览
+    public class BossCLGReward
+    {
+        public int m_nMoney = 0;
+        public int m_nExp = 0;
+        public string m_strSampleInfo = string.Empty;  // 掉落抽卡池壳子的描述
+    }
 }

@@ -238,9 +238,7 @@ namespace DataSource
         {
             if (node == null)
             {
-                // A missing node always yields false here and nDefault is ignored. nDefault
-                // applies only when the text fails to parse.
-                paramIn = false;
+                paramIn = nDefault;
                 return false;
             }
 
