@@ -7,6 +7,7 @@ namespace CalleRa
 	/// State of the current boss challenge: per-slot (card id, grade) pairs plus a bit mask of
 	/// bosses still valid.
 	/// </summary>
+	[Serializable]
 	public class BossClgData
 	{
 		private	List<KeyValuePair<int, int>>	m_listbossIndex = new List<KeyValuePair<int, int>>();

@@ -4,6 +4,7 @@ using UnityEngine;
 
 namespace CalleRa
 {
+    [Serializable]
     public class BuildingData
     {
         int m_nInstanceID;
@@ -23,6 +24,7 @@ namespace CalleRa
         /// <summary>
         /// Static config for m_nBuildingID, set only together with that ID.
         /// </summary>
+        [NonSerialized]
         DataSource.BuildingData m_rawData;
 
         /// <summary>

@@ -7,6 +7,7 @@ namespace CalleRa
     /// <summary>
     /// State of the mission in progress. QuestID and FormID use -1 to mean unset.
     /// </summary>
+    [System.Serializable]
     public class CurrentQuest
     {
         private int             m_nQuestID              = -1;

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 
 namespace CalleRa
 {
+[Serializable]
 public class DailyActivity
 {
 	private Dictionary<int, ActivityData>  m_Data = new Dictionary<int, ActivityData>();
@@ -57,6 +58,7 @@ public class DailyActivity
 		}
 	}
 	
+	[Serializable]
 	public class ActivityData
 	{
 		public int 				m_nActivityID = 0 ;

@@ -1,9 +1,11 @@
 namespace CalleRa
 {
+    [System.Serializable]
     public class DefenceData
     {
         private int m_nDefenceID;
         private int m_nPos;
+        [System.NonSerialized]
         private DataSource.DefenceData m_rawData;
 
         /// <summary>

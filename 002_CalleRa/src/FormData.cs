@@ -1,9 +1,11 @@
 namespace CalleRa
 {
+    [System.Serializable]
     public class FormData
     {
         int m_nFormID;
         bool m_IsEnable;
+        [System.NonSerialized]
         DataSource.FormData m_rawData;
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 
 namespace CalleRa
 {
+    [Serializable]
     public class GoldTree
     {
         private int m_nCount;

@@ -71,6 +71,9 @@ namespace CalleRa
 
             ClientInitDefenceData();
 
+            // Saved at once, so that the next login finds the new player.
+            ClientSaveData();
+
             // The outer loop runs once; it fills the dummy pool with one opponent per level 1 to
             // 99, each at a random grade of 1 to 5 (Range's upper bound is exclusive).
             for (int i = 0; i < 1; i++)

@@ -3,6 +3,7 @@ using DataSource;
 
 namespace CalleRa
 {
+	[Serializable]
 	public class PetData
 	{
 		
@@ -82,6 +83,7 @@ namespace CalleRa
 		DateTime m_timeLastPlay;
 		DateTime m_timeLastHunt;
 
+        [NonSerialized]
         DataSource.PetData m_rawData;
 		
 		#endregion

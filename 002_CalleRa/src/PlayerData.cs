@@ -339,7 +339,9 @@ namespace CalleRa
 
         string m_strName = "";
 
+        [NonSerialized]
         RoleData m_Data;
+        [NonSerialized]
         DataSource.VipData m_vipData;
 
         #endregion
