@@ -319,7 +319,7 @@ public class NetConnection
 				{
                     Monitor.Exit(m_SendLock);
                     Debug.LogWarning("SendDataThread + code = " + SE.ErrorCode);
-                    if (SE.ErrorCode == 10060 || SE.ErrorCode == 10035)//超时
+                    if (SE.SocketErrorCode == SocketError.TimedOut || SE.SocketErrorCode == SocketError.WouldBlock)//超时
                     {   
                     }
                     else
@@ -407,7 +407,7 @@ public class NetConnection
         }
         catch (System.Net.Sockets.SocketException SE)
         {
-            if (SE.ErrorCode == 10060 || SE.ErrorCode == 10035)//超时
+            if (SE.SocketErrorCode == SocketError.TimedOut || SE.SocketErrorCode == SocketError.WouldBlock)//超时
             {
             }
             else
