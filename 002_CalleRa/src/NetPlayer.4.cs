@@ -783,16 +783,9 @@ namespace CalleRa
             }
             else
             {
-                // Rebuilds seven buildings with fixed categories and levels. Array index n is used
-                // both as the dictionary key and as the building instance ID.
-                m_dictBuilding = new Dictionary<int, BuildingData>();
-                int[] strCate = new int[] {100, 200, 300, 400, 500, 600, 700};
-                int[] nLevel = new int[] {1, 0, 2, 4, 6, 5, 3};
-                for(int n = 0; n < 7; n++)
-                    m_dictBuilding.Add(n, new BuildingData(n, strCate[n], 0, nLevel[n], Kit.ServerTime()));
-
-                m_petData = new PetData(1, 0, 0, Kit.ServerTime(), Kit.ServerTime());
-                m_goldTree = new GoldTree(0, Kit.ServerTime());
+                ClientInitBuildingData();
+                ClientInitPetData();
+                ClientInitGoldTreeData();
                 
                 ClientSaveBuildingData();
                 ClientSavePetData();

@@ -162,6 +162,10 @@ namespace CalleRa
             m_DailyActivity.Init();
         }
 
+        /// <summary>
+        /// Seven buildings with fixed categories and positions. Array index n is used both as the
+        /// dictionary key and as the building instance ID.
+        /// </summary>
         private void ClientInitBuildingData()
         {
             m_dictBuilding = new Dictionary<int, BuildingData>();
