@@ -241,6 +241,25 @@ namespace Tests
         }
 
         [Fact]
+        public void BossChallengeWin_PastTheExpLimit_LevelsUpAndPaysTheNewLevelsReward()
+        {
+            for (int i = 1; i < DataDefine.BOSS_REQ_LEVEL; i++)
+                p.OnLevelUp();
+            // level 20 holds 40000 exp; the reward is the new level's row: 2100 gold at level 21
+            p.PlayerInfo.Exp = 39999;
+            int money = p.PlayerInfo.Money;
+            Run(() => p.QueryBossCLG());
+            Run(() => p.ApplyBossCLG(1, 1));
+            var result = Message<S2CBossCLGResultData>(S2C_BOSS_CLG_RESULT);
+            Assert.Equal((21, result.exp - 1L), (p.PlayerInfo.Level, p.PlayerInfo.Exp));
+            Assert.Equal(money + result.money + 2100, p.PlayerInfo.Money);
+            Assert.Equal(Row((int)QuestRewardType.QRT_GOLD, 2100, -1), Reply(S2C_LEVEL_UP_REWARD));   // no grade: -1
+            NetPlayer.LevelRewardCache cached = p.GetLastLevelupReward;
+            Assert.Equal((21, (int)QuestRewardType.QRT_GOLD, 2100),
+                (cached.m_nLevel, cached.m_RewardList.Single().kind, cached.m_RewardList.Single().num));
+        }
+
+        [Fact]
         public void SinglePVP_QueryEnemiesByScore_FightForPVPMoney()
         {
             var dummies = NetDummyMngr.GetDummyList();
@@ -329,8 +348,8 @@ namespace Tests
             Assert.Equal(lastHunt.AddMinutes(36 * 40), p.Pet.LastHunt);
             Assert.All(hunts, h => Assert.InRange(h.gold, 1, 300));
             Assert.Equal(cards + hunts.Sum(h => h.cards.Count), p.CardsMap.Count);
-            // each catch's money sync is the balance before the call plus its own gold: the last one stands
-            Assert.Equal(money + hunts.Last().gold, p.PlayerInfo.Money);
+            // every catch's gold is credited
+            Assert.Equal(money + hunts.Sum(h => h.gold), p.PlayerInfo.Money);
         }
 
         [Fact]

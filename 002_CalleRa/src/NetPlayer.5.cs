@@ -540,8 +540,10 @@ namespace CalleRa
             NetMsg.S2CSyncPlayerData msggold = new S2CSyncPlayerData();
             NetMsg.Attr attrgold = new Attr();
             attrgold.type = (int)DataSource.CharAttrType.CAT_MONEY;
-            // The sync sends the new absolute gold total, not the amount gained.
-            attrgold.value = m_PlayerData.Money + msg.gold;
+            // The sync sends the new absolute gold total, not the amount gained; the balance is
+            // raised here, so each catch of one call adds its own gold.
+            m_PlayerData.Money += msg.gold;
+            attrgold.value = m_PlayerData.Money;
             msggold.attr.Add(attrgold);
             ClientSendData(msggold, (int)MsgType.S2C_SYNC_PLAYER);
 

@@ -25,7 +25,7 @@ public sealed partial class SGSerializer : TypeModel
         // kind ends in the exception below rather than in a silent default.
         switch (a)
         {
-            // Player is written as 0, and the value is always emitted because the header precedes
+            // INVALID_TYPE is written as 0, and the value is always emitted because the header precedes
             // it. A reader therefore sees an explicit zero rather than a field that was left out.
             case MsgType.INVALID_TYPE:
                 ProtoWriter.WriteInt32(0, b);
