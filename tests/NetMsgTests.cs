@@ -75,6 +75,15 @@ public class NetMsgTests
     }
 
     [Fact]
+    public void EachMsgTypeHasItsOwnWireNumberAndReadsBackAsItself()
+    {
+        Array values = Enum.GetValues(typeof(MsgType));
+        Assert.Equal(values.Length, values.Cast<int>().Distinct().Count());
+        foreach (MsgType type in values)
+            Assert.Equal(type, Read(new SGSerializer(), Bytes(new SGSerializer(), type), typeof(MsgType)));
+    }
+
+    [Fact]
     public void HeaderIsFifteenBytes()
     {
         MsgHeaderData header = new MsgHeaderData();

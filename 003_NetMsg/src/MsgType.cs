@@ -142,8 +142,8 @@ namespace NetMsg
 		[global::ProtoBuf.ProtoEnum(Name=@"S2C_PLAY_WITH_PET_RETURN", Value=64)]
 		S2C_PLAY_WITH_PET_RETURN = 64,
 			
-		[global::ProtoBuf.ProtoEnum(Name=@"S2C_PET_TREASURE", Value=65)]
-		S2C_PET_TREASURE = 65,
+		[global::ProtoBuf.ProtoEnum(Name=@"S2C_PET_TREASURE", Value=67)]
+		S2C_PET_TREASURE = 67,
 			
 		[global::ProtoBuf.ProtoEnum(Name=@"C2S_PET_HUNT", Value=65)]
 		C2S_PET_HUNT = 65,

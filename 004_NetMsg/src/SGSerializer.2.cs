@@ -138,11 +138,14 @@ public sealed partial class SGSerializer : TypeModel
             case MsgType.S2C_PLAY_WITH_PET_RETURN:
                 ProtoWriter.WriteInt32(64, b);
                 return;
-            case MsgType.S2C_PET_TREASURE:
+            case MsgType.C2S_PET_HUNT:
                 ProtoWriter.WriteInt32(65, b);
                 return;
             case MsgType.S2C_PET_HUNT_RETURN:
                 ProtoWriter.WriteInt32(66, b);
+                return;
+            case MsgType.S2C_PET_TREASURE:
+                ProtoWriter.WriteInt32(67, b);
                 return;
             case MsgType.S2C_SYNC_GOLD_TREE:
                 ProtoWriter.WriteInt32(70, b);

@@ -132,10 +132,13 @@ public sealed partial class SGSerializer : TypeModel
 			value = global::NetMsg.MsgType.S2C_PLAY_WITH_PET_RETURN;
 			break;
 		case 65:
-			value = global::NetMsg.MsgType.S2C_PET_TREASURE;
+			value = global::NetMsg.MsgType.C2S_PET_HUNT;
 			break;
 		case 66:
 			value = global::NetMsg.MsgType.S2C_PET_HUNT_RETURN;
+			break;
+		case 67:
+			value = global::NetMsg.MsgType.S2C_PET_TREASURE;
 			break;
 		default:
 			// The nested switches split the codes into separate numeric ranges. A new code must go
