@@ -31,6 +31,23 @@ namespace Tests
         }
 
         [Fact]
+        public void WeightedPickGivesEachEntryItsWeightsShare()
+        {
+            // 10401 weighs its two cards 50 and 50; one extra outcome for the first would give it
+            // 51 of 101 draws, about 505000 here.
+            int nFirst = 0;
+            List<SampleItemResult> results = new List<SampleItemResult>();
+            for (int i = 0; i < 1000000; i++)
+            {
+                results.Clear();
+                SampleAdapter.MakeSample(10401, results);
+                if (results[0].m_nCardID == 1003)
+                    nFirst++;
+            }
+            Assert.InRange(nFirst, 498000, 502000);
+        }
+
+        [Fact]
         public void SureEntriesComeWithEveryDraw()
         {
             List<SampleItemResult> results = new List<SampleItemResult>();

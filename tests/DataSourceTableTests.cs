@@ -1,5 +1,8 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using DataSource;
 using Xunit;
@@ -243,6 +246,50 @@ namespace Tests
                     foreach (StatusSkillData sub in status.GetByIndex(init.m_strStatusIndex).m_listSkill)
                         Assert.NotNull(skills.GetByIndex(sub.m_strSkillIndex));
             Assert.True(status.GetByIndex("status_stun").m_hashFlag.ContainsKey(StatusFlagType.SFT_NO_ACTION));
+        }
+
+        [Fact]
+        public void RepeatedRowsKeepTheFirstAndTheLoadGoesOn()
+        {
+            string dir = Path.Combine(AppContext.BaseDirectory, "Resources");
+            // Two buildings with no product type at level 1.
+            File.WriteAllText(Path.Combine(dir, "building_twice.xml"), "<Root><building><id>1</id><level>1</level></building>"
+                + "<building><id>2</id><level>1</level></building><building><id>3</id><level>2</level></building></Root>");
+            BuildingTable buildings = new BuildingTable();
+            Assert.True(buildings.LoadData("building_twice"));
+            Assert.Equal(3, buildings.GetNextLevel(buildings.GetByID(2)).m_nID);
+
+            // Quests 1 and 2 share chapter and camp; id 2 comes again in camp 2.
+            string quest = "<quest><id>{0}</id><chapId>1</chapId><campId>{1}</campId></quest>";
+            File.WriteAllText(Path.Combine(dir, "quest_twice.xml"), "<QuestInfo>" + string.Format(quest, 1, 1)
+                + string.Format(quest, 2, 1) + string.Format(quest, 2, 2) + string.Format(quest, 3, 2) + "</QuestInfo>");
+            QuestTable quests = new QuestTable();
+            Assert.True(quests.LoadData("quest_twice"));
+            Assert.Equal(new uint[] { 1, 2, 3 }, quests.GetCampArrList(1, QuestDifficulty.QD_NORMAL));
+            Assert.Equal(1u, quests.GetPreQuestData(3).m_uId);
+        }
+
+        [Fact]
+        public void DecimalPointsReadTheSameOnADeviceThatWritesADecimalComma()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                SkillTable skills = new SkillTable();
+                skills.LoadData("skill");
+                Assert.Equal(0.3f, skills.GetByIndex("skill_smash").m_listStatus[0].m_fRate);
+                DefenceTable defences = new DefenceTable();
+                defences.LoadData("defence");
+                Assert.Equal(0.8f, defences.GetByID(201).m_fSuccessRatio);
+                CardEnhanceTable enhance = new CardEnhanceTable();
+                enhance.LoadData("card_enhance");
+                Assert.Equal(0.2f, enhance.GetData(AttrbuteType.ATK_MIN_ABS).m_listGradeInc[0]);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }

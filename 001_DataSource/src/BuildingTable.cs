@@ -85,9 +85,10 @@ namespace DataSource
                 {
                     m_dictBuildTypeIndex[pData.m_productType] = new Dictionary<int, BuildingData>();
                 }
-                // Dictionary.Add throws on a second row with the same product type and level;
-                // nothing catches it here, so the load aborts before the id check below runs.
-                m_dictBuildTypeIndex[pData.m_productType].Add(pData.m_nLevel, pData);
+                // A second row with the same product type and level is logged and left out of the
+                // index; the first one keeps the place.
+                if (!m_dictBuildTypeIndex[pData.m_productType].TryAdd(pData.m_nLevel, pData))
+                    Debug.LogWarning("Root/building Error type and level reduplicate: " + nIndex);
 
 				// A repeated id keeps the first row in m_Data and logs, but that row is already in
 				// the type index above.

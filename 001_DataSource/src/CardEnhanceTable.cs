@@ -43,13 +43,13 @@ namespace DataSource
                 }
                 
                 //类型转换
-                AttrbuteType nAttrType = (AttrbuteType)System.Enum.Parse(typeof(AttrbuteType), strIndex);
+                AttrbuteType nAttrType;
                 //存入属性类型
-                if (System.Enum.IsDefined(typeof(AttrbuteType), nAttrType))
+                if (System.Enum.TryParse(strIndex, out nAttrType) && System.Enum.IsDefined(typeof(AttrbuteType), nAttrType))
                     pData.m_nAttrType = nAttrType;
                 else
                 {
-                    Debug.LogWarning("CardEnhance/data AttrIndex invalid: " + nAttrType);
+                    Debug.LogWarning("CardEnhance/data AttrIndex invalid: " + strIndex);
                     continue;
                 }
 

@@ -53,10 +53,11 @@ namespace DataSource
                     m_dictFormTypeIndex[form.m_nType] = new Dictionary<int, FormData>();
                 }
 
-                // This runs before the id insert and is not inside the try, so a repeated type and
-                // level pair throws out of LoadData. A form with a duplicate id is still indexed
-                // here even though m_Data rejects it.
-                m_dictFormTypeIndex[form.m_nType].Add(form.m_nLevel, form);
+                // A repeated type and level pair is logged and keeps the first form. This runs
+                // before the id insert, so a form with a duplicate id is still indexed here even
+                // though m_Data rejects it.
+                if (!m_dictFormTypeIndex[form.m_nType].TryAdd(form.m_nLevel, form))
+                    Debug.LogWarning("Root/form Error type and level reduplicate: " + nid);
 
                 try
                 {

@@ -109,8 +109,8 @@ namespace DataSource
                     {
                         StatusInitData item = new StatusInitData();
                         item.m_strStatusIndex = res[0];
-                        item.m_fTime = float.Parse(res[1]);
-                        item.m_fRate = float.Parse(res[2]);
+                        item.m_fTime = float.Parse(res[1], System.Globalization.CultureInfo.InvariantCulture);
+                        item.m_fRate = float.Parse(res[2], System.Globalization.CultureInfo.InvariantCulture);
                         item.m_nCastType = int.Parse(res[3]);
                         listIn.Add(item);
                     }

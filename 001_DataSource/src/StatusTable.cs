@@ -104,7 +104,7 @@ namespace DataSource
                     {
                         StatusSkillData item = new StatusSkillData();
                         item.m_strSkillIndex = res[0];
-                        item.m_fInterval = float.Parse(res[1]);
+                        item.m_fInterval = float.Parse(res[1], System.Globalization.CultureInfo.InvariantCulture);
                         item.m_nEffectCount = int.Parse(res[2]);
                         targetTable.Add(item);
                     }

@@ -194,6 +194,13 @@ namespace DataSource
                         pQuestData.m_uDifficulty = (QuestDifficulty)unDifficulty;
 
                     
+                    // A repeated id keeps the first quest and stays out of the chapter lists.
+                    if (m_Data.ContainsKey(nQuestID))
+                    {
+                        Debug.LogWarning("QuestInfo Error id reduplicate: " + nQuestID);
+                        continue;
+                    }
+
                     // Ids are appended in file order, not sorted by camp; GetCampArrList returns
                     // them in that order.
                     if (!m_hashChapQuestIdx.ContainsKey(nChapID))
@@ -224,9 +231,6 @@ namespace DataSource
                         m_hashChapQuestInfo.Add(nChapID, arrInfo);
                     }
 
-                    // The chapter group and chapter info are already updated before this Add, so a
-                    // duplicate id is still listed in its chapter even though only the first quest
-                    // with that id is stored.
                     try
                     {
                         m_Data.Add(nQuestID, pQuestData);
@@ -244,9 +248,9 @@ namespace DataSource
 
                     // 关卡类型排序
                     if (pQuestData.m_uDifficulty == QuestDifficulty.QD_NORMAL)
-                        m_sortedListNormal.Add(SortedIndexOfQuest(pQuestData), pQuestData);
+                        m_sortedListNormal.TryAdd(SortedIndexOfQuest(pQuestData), pQuestData);
                     else
-                        m_sortedListHard.Add(SortedIndexOfQuest(pQuestData), pQuestData);
+                        m_sortedListHard.TryAdd(SortedIndexOfQuest(pQuestData), pQuestData);
                 }
             }
 
@@ -346,7 +350,7 @@ namespace DataSource
         {
             // Sort key puts chapter first and camp second, e.g. chapter 3 camp 12 gives 3012. It
             // stays in order only while camp ids are below 1000; two quests of the same difficulty
-            // with the same chapter and camp share one key.
+            // with the same chapter and camp share one key, which the first of them keeps.
             return (quest.m_uChapId * 1000 + quest.m_uCampId);
         }
 

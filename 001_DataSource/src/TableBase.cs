@@ -120,7 +120,7 @@ namespace DataSource
 
                 try
                 {
-                    T param = (T)System.Convert.ChangeType(arrStr[i], typeof(T));
+                    T param = (T)System.Convert.ChangeType(arrStr[i], typeof(T), System.Globalization.CultureInfo.InvariantCulture);
                     targetList.Add(param);
                 }
                 catch (System.Exception e)
@@ -166,7 +166,7 @@ namespace DataSource
 
             try
             {
-                paramIn = float.Parse(node.InnerText);
+                paramIn = float.Parse(node.InnerText, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (System.Exception)
             {

@@ -58,7 +58,7 @@ namespace CalleRa
                 {
                     // Values go through ToString and float.Parse, so an entry that does not parse
                     // as a float throws here.
-                    m_attrGroup[id] += float.Parse(entry.Value.ToString());
+                    m_attrGroup[id] += float.Parse(entry.Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     m_attrGroup[id] = this._GetModifyAttr((AttrbuteType)id, m_attrGroup[id]);
                 }
             }
@@ -72,7 +72,7 @@ namespace CalleRa
                     int id = (int)entry.Key;
                     if(id < (int)AttrbuteType.ABT_END)
                     {
-                        m_attrGroup[id] += float.Parse(entry.Value.ToString());                        
+                        m_attrGroup[id] += float.Parse(entry.Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);                        
                     }
                 }
             }
