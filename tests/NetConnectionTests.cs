@@ -159,6 +159,80 @@ namespace Tests
         }
 
         [Fact]
+        public void CloseByTheServerEndsTheConnection()
+        {
+            m_server.Close();
+            Wire.Until(() => { lock (m_listErr) return m_listErr.Count > 0; });
+            Assert.Equal(new[] { -1208 }, m_listErr);
+            Assert.False(m_conn.IsInit());
+        }
+
+        [Fact]
+        public void SendAndReceiveFailingTogetherReportOnce()
+        {
+            object sendLock = typeof(NetConnection).GetField("m_SendLock", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m_conn);
+            FieldInfo exitSend = typeof(NetConnection).GetField("m_bExitSend", BindingFlags.NonPublic | BindingFlags.Instance);
+            lock (sendLock)
+            {
+                m_conn.SendData(Wire.Msg(MsgType.C2S_RESUME, new C2SResumeData(), 1), false);
+                Thread.Sleep(200); // the send thread now waits on the lock, with a message to send
+                m_server.LingerState = new LingerOption(true, 0);
+                m_server.Close();
+                // the receive thread has failed and waits for the send thread, which then fails to send
+                Wire.Until(() => (bool)exitSend.GetValue(m_conn));
+            }
+            Wire.Until(() => !m_conn.IsInit());
+            Thread.Sleep(200);
+            Assert.Single(m_listErr);
+        }
+
+        [Fact]
+        public void ReConnectOnALiveLinkClosesItFirst_AFailedOneReturnsZero()
+        {
+            Assert.Equal(1, m_conn.ReConnect(s_strIP, s_nPort));
+            Socket old = m_server;
+            m_server = Wire.Accept(m_listener);
+            Assert.Equal(0, old.Receive(new byte[1]));
+            old.Close();
+            m_conn.SendData(Wire.Msg(MsgType.C2S_RESUME, new C2SResumeData(), 1), false);
+            Assert.Equal((int)MsgType.C2S_RESUME, Wire.Read(m_server).msg_type);
+
+            Abort();
+            m_listener.Stop();
+            Assert.Equal(0, m_conn.ReConnect(s_strIP, s_nPort));
+            Assert.Equal(-1001, m_listErr.Last());
+        }
+
+        [Fact]
+        public void FinitThenInitConnectsAgain()
+        {
+            m_conn.Finit();
+            Assert.False(m_conn.IsInit());
+            m_server.Close();
+            Assert.Equal(1, m_conn.Init(s_strIP, s_nPort, null));
+            m_server = Wire.Accept(m_listener);
+            m_conn.SendData(Wire.Msg(MsgType.C2S_RESUME, new C2SResumeData(), 1), false);
+            Assert.Equal((int)MsgType.C2S_RESUME, Wire.Read(m_server).msg_type);
+        }
+
+        [Fact]
+        public void ConnectStillPendingAfterTwoSecondsFails()
+        {
+            // A listener whose queue of one is taken drops the next connect's SYN.
+            using Socket full = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            full.Bind(new IPEndPoint(IPAddress.Parse(s_strIP), 0));
+            full.Listen(0);
+            using Socket queued = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            queued.Connect(full.LocalEndPoint);
+            NetConnection conn = new NetConnection();
+            int nErr = 0;
+            DateTime start = DateTime.Now;
+            Assert.Equal(0, conn.Init(s_strIP, ((IPEndPoint)full.LocalEndPoint).Port, (nCode, strMsg) => nErr = nCode));
+            Assert.InRange(DateTime.Now - start, TimeSpan.FromSeconds(2), TimeSpan.FromSeconds(4));
+            Assert.Equal(-1000, nErr);
+        }
+
+        [Fact]
         public void ReConnectSendsTheLoginQueuedWhileDown()
         {
             Abort();

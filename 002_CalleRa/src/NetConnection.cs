@@ -22,6 +22,7 @@ public class NetConnection
     private volatile Socket		m_sSocket = null;
     private string				m_strErrorMsg = "";
     private bool                m_bExitRecv = true;
+    private int                 m_nProcException = 0;
     private bool				m_bExitSend = true;
     private byte[]				m_ReadLock = new byte[1] ;
     private byte[]				m_SendLock = new byte[1] ;
@@ -74,14 +75,15 @@ public class NetConnection
     private int _Init( string strIP , int nPort ,bool bInitial)
     {
         Debug.Log("init");
+        m_nProcException = 0;
         try
         {
 	        m_sSocket = new Socket(AddressFamily.InterNetwork ,SocketType.Stream ,ProtocolType.Tcp);
 	        
 			IAsyncResult result = m_sSocket.BeginConnect(IPAddress.Parse(strIP),nPort,null,null);
-			//wait 2 seconds
-			result.AsyncWaitHandle.WaitOne(2000,false);
-			m_sSocket.EndConnect (result);
+			//wait 2 seconds; a connect still pending then counts as failed below
+			if (result.AsyncWaitHandle.WaitOne(2000,false))
+				m_sSocket.EndConnect (result);
 	        
 			if(!m_sSocket.Connected)
 			{
@@ -123,7 +125,7 @@ public class NetConnection
 			threadSend.Start();
 
             m_bInit = true;
-            
+            m_bCreate = true;
         }
         catch (System.Net.Sockets.SocketException sex)
         {
@@ -167,6 +169,7 @@ public class NetConnection
 		
 		m_sSocket.Close( );
         
+        m_bInit = false;
         m_bCreate = false;
     }
 
@@ -198,9 +201,14 @@ public class NetConnection
             if (m_bInit)
             {
                 Debug.Log("ReConnect");
+                // The old link's threads stop and its socket closes before the new one opens.
+                LimitedFinit();
                 if(_Init(strIP, nPort, false)>0)
+                {
                     Debug.Log("ReConnect ok~");
-                return 1;
+                    return 1;
+                }
+                return 0;
             }
             else
             {
@@ -210,7 +218,7 @@ public class NetConnection
                     Debug.Log("ReConnect init ok~");
                     return -1;
                 }
-                return 1;
+                return 0;
             }     
         }
         catch (System.Net.Sockets.SocketException sex)
@@ -395,6 +403,9 @@ public class NetConnection
         {
             int r = 0;
             r = m_sSocket.Receive(m_CurrentBuffer.GetBuffer(), (int)m_CurrentBuffer.Position, (int)(m_CurrentBuffer.Capacity - m_CurrentBuffer.Position), SocketFlags.None);
+            // Nothing read where bytes were asked for: the server closed the connection.
+            if (r == 0 && m_CurrentBuffer.Capacity > m_CurrentBuffer.Position)
+                return _proc_exception(-1208, "connection closed by server");
             m_CurrentBuffer.Position += r;
         }
         catch (ArgumentNullException e)
@@ -442,6 +453,10 @@ public class NetConnection
 
     private int _proc_exception(int nCode , string strMsg)
     {
+        // Only the first thread to fail closes the link; the other one, failing at the same
+        // time, would wait on the first one's exit lock while holding its own.
+        if (Interlocked.Exchange(ref m_nProcException, 1) != 0)
+            return nCode;
         m_strErrorMsg = strMsg;
 
         LimitedFinit();
