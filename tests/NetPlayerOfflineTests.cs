@@ -115,6 +115,8 @@ namespace Tests
             var mates = new List<int> { Id(14), Id(24), Id(34) };
             Run(() => p.UpgradeCard(target, new List<int> { Id(1002) }));   // not a role card: refused unanswered
             Assert.Empty(replies);
+            Run(() => p.UpgradeCard(target, new List<int> { target }));   // the card itself: refused
+            Assert.Empty(replies);
 
             // 3 x 2520 exp: 2550 + 2600 take it to level 52 with 2410 left; 100 gold a card
             Run(() => p.UpgradeCard(target, mates));
@@ -147,6 +149,8 @@ namespace Tests
             int money = p.PlayerInfo.Money;
             Run(() => p.UpgradeCard(target, new List<int> { Id(64) }));   // a role card, but not a copy: refused
             Assert.Empty(replies);
+            Run(() => p.UpgradeCard(target, new List<int> { target }));   // the card itself: refused
+            Assert.Empty(replies);
             Run(() => p.UpgradeCard(target, copy.Take(1).ToList()));
             Assert.Equal(Row(CardRet.RET_succ, target, 0, 60, 1), Reply(S2C_UPGRADE_CARD_RETURN));
             Run(() => p.UpgradeCard(target, copy.Skip(1).Take(1).ToList()));
@@ -155,6 +159,10 @@ namespace Tests
             Assert.Equal(2, p.CardsMap[target].Level2);
             Assert.Equal(money - 2 * DataDefine.CARD_UPGRADE_REQ_MONEY_2, p.PlayerInfo.Money);
             Assert.DoesNotContain(copy, p.CardsMap.ContainsKey);
+
+            p.CardsMap[target].Level2 = DataDefine.CARD_UPGRADE_MAX_LEVEL2;
+            Run(() => p.UpgradeCard(target, new List<int>()));
+            Assert.Equal(Row(CardRet.RET_failed_limit_level, target, 0, 60, 5), Reply(S2C_UPGRADE_CARD_RETURN));
         }
 
         [Fact]
@@ -367,6 +375,12 @@ namespace Tests
             Run(() => p.ShakeGoldTree());
             Assert.Equal(Row(ShakeRet.SHAKE_FAILED, 0), Reply(S2C_SHAKE_GOLD_TREE_RETURN));
             Assert.Equal(13300, p.PlayerInfo.Money);
+
+            // the same day of the year, a year on
+            DateTime now = Kit.ServerTime();
+            Shift(new DateTime(now.Year + 1, 1, 1, now.Hour, now.Minute, now.Second).AddDays(now.DayOfYear - 1) - now);
+            Run(() => p.ShakeGoldTree());
+            Assert.Equal(ShakeRet.SHAKE_SUCCESS, Reply(S2C_SHAKE_GOLD_TREE_RETURN)[0]);
 
             Shift(TimeSpan.FromDays(1));
             Run(() => p.ShakeGoldTree());

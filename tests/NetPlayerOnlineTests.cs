@@ -122,9 +122,12 @@ namespace Tests
             S2CDeleteCardData del = new S2CDeleteCardData();
             del.cards.Add(7);
             Push(MsgType.S2C_DELETE_CARD, del);
-            object[][] ret = Pump(2);
+            // an upgrade reply naming the card no longer held
+            Push(MsgType.S2C_UPGRADE_CARD_RETURN, new S2CUpgradeCardReturnData { ret = S2CUpgradeCardReturnData.RET.RET_failed_no_exist_card, card_id = 7 });
+            object[][] ret = Pump(3);
             Assert.Empty(ret[0]);
             Assert.Equal(new object[] { 7 }, ret[1]);
+            Assert.Equal(new object[] { S2CUpgradeCardReturnData.RET.RET_failed_no_exist_card, 7 }, ret[2]);
             Assert.Equal(new[] { 8 }, m_player.CardsMap.Keys);
             Assert.Equal((394, 2), (m_player.CardsMap[8].CardID, m_player.CardsMap[8].Level));
             Assert.Equal(new[] { 7, 8 }, m_player.CardsMapTmp.Keys);
@@ -162,6 +165,15 @@ namespace Tests
             Assert.Equal(new[] { ("A", 11, 5), ("B", 12, 6) }, m_player.UI_GetFriend().Select(f => (f.m_strName, f.m_nDBID, f.m_nLevel)));
             Assert.Equal(new[] { "A" }, m_player.UI_GetFriendGifts().Select(g => g.m_strName));
             Assert.Equal((4, 5), (m_player.UI_GetFriendGiftsSendCount(), m_player.UI_GetFriendGiftsRecvCount()));
+
+            // a list of no friends empties the map; a second request from one sender replaces the first
+            Push(MsgType.S2C_LOAD_FRIEND_RETURN, new S2CLoadFriendReturnData { totalCount = 0, curIndex = 0 });
+            Push(MsgType.S2C_ADD_FRIEND_NOTIFY, new S2CAddFriendNotifyData { m_srcName = "C", m_scrDBID = 13, m_nLevel = 1 });
+            Push(MsgType.S2C_ADD_FRIEND_NOTIFY, new S2CAddFriendNotifyData { m_srcName = "C", m_scrDBID = 13, m_nLevel = 2 });
+            ret = Pump(9);
+            Assert.Equal(new object[] { 1 }, ret[6]);
+            Assert.Empty(m_player.UI_GetFriend());
+            Assert.Equal(new[] { (13, 2) }, m_player.UI_GetFriendRequest().Select(f => (f.m_nDBID, f.m_nLevel)));
         }
 
         [Fact]
@@ -193,6 +205,8 @@ namespace Tests
             Assert.Equal((5, 1), (board.GetClientUserRank(LeaderBoard.BoardType.BT_POWER), board.GetElementCount(LeaderBoard.BoardType.BT_POWER)));
             LeaderBoard.LeaderElement e = board.GetElementByNo(LeaderBoard.BoardType.BT_POWER, 0);
             Assert.Equal((3, 1, 900, 10, "C"), (e.m_nDBID, e.m_nRank, e.m_nValue1, e.m_nLevel, e.m_strName));
+            board.SetClientUserRank(LeaderBoard.BoardType.BT_COUNT, 3);
+            Assert.Equal((5, 3), (board.GetClientUserRank(LeaderBoard.BoardType.BT_POWER), board.GetClientUserRank(LeaderBoard.BoardType.BT_COUNT)));
         }
 
         [Fact]
@@ -206,6 +220,25 @@ namespace Tests
             Assert.Null(m_player.GetShopAdjustItem(3));
             ShopAdjustItem item = m_player.GetShopAdjustItem(4);
             Assert.Equal((1.5f, 2), (item.m_fAdjustprice, item.m_OP));
+        }
+
+        [Fact]
+        public void TestReconnectConnectsAgainThenLogsIn()
+        {
+            m_player.ServerLogic();   // clears what an earlier test's closed link left
+            List<int> errors = new List<int>();
+            NetPlayer.ConnectionErrCallback onErr = (nCode, strMsg) => errors.Add(nCode);
+            m_player.AddConnectionErrCallBack(onErr);
+            m_server.LingerState = new LingerOption(true, 0);
+            m_server.Close();
+            // the reset is reported once and flags the reconnect
+            Wire.Until(() => { m_player.ServerLogic(); return errors.Count > 0; });
+            m_player.TestReconnect();
+            using (Socket server = Wire.Accept(m_listener))
+                Assert.Equal((int)MsgType.C2S_LOGIN, Wire.Read(server).msg_type);
+            m_player.ServerLogic();
+            m_player.RemoveConnectionErrCallBack(onErr);
+            Assert.Single(errors);
         }
 
         [Fact]

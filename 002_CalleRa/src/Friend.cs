@@ -77,9 +77,8 @@ namespace CalleRa
         {
             Monitor.Enter( m_friendLock );
             FriendInfo info = new FriendInfo( name, level, dbid, iconid );
-            // Dictionary.Add throws on a duplicate dbid, and because the Exit below is then
-            // skipped, m_friendLock would stay held.
-            m_friendmap.Add( dbid, info );
+            // A repeated dbid replaces the entry, so nothing throws between Enter and Exit.
+            m_friendmap[dbid] = info;
             Monitor.Exit( m_friendLock );
         }
 
@@ -107,9 +106,8 @@ namespace CalleRa
         {
             Monitor.Enter( m_requestLock );
             FriendInfo info = new FriendInfo( notify.m_srcName, notify.m_nLevel, notify.m_scrDBID, notify.m_nIconID );
-            // A second request from the same sender throws here for the same reason and leaves
-            // m_requestLock held.
-            m_requestmap.Add( notify.m_scrDBID, info );
+            // A second request from the same sender replaces the first.
+            m_requestmap[notify.m_scrDBID] = info;
             Monitor.Exit( m_requestLock );
         }
 

@@ -16,7 +16,7 @@ public class LeaderBoard
 	
 	public LeaderBoard()
 	{
-		for( int i=0;i<1; ++i )
+		for( int i=0;i<2; ++i )
 			m_listClientUserRank.Add( 0 );
 	}
 	

@@ -396,12 +396,15 @@ namespace CalleRa
 		                                Debug.LogWarning("S2C_UPGRADE_CARD_RETURN error" + ex);
 		                            }
 		                        }
-		                        // Reads the card outside the try block. The result tuple is ret,
-		                        // card id, exp, level, level2, and it is reported whether or not
-		                        // the upgrade succeeded.
-		                        ret_data.Add(m_dictCards[upcardret_data.card_id].Exp);
-		                        ret_data.Add(m_dictCards[upcardret_data.card_id].Level);
-		                        ret_data.Add(m_dictCards[upcardret_data.card_id].Level2);
+		                        // The result tuple is ret, card id, exp, level, level2, and it is
+		                        // reported whether or not the upgrade succeeded; for a card that is
+		                        // not held it stops at the card id.
+		                        if (m_dictCards.ContainsKey(upcardret_data.card_id))
+		                        {
+		                            ret_data.Add(m_dictCards[upcardret_data.card_id].Exp);
+		                            ret_data.Add(m_dictCards[upcardret_data.card_id].Level);
+		                            ret_data.Add(m_dictCards[upcardret_data.card_id].Level2);
+		                        }
 		                        break;
 		                    #endregion
 		                    #region 任务
@@ -888,11 +891,12 @@ namespace CalleRa
 		                        break;
 		                    case (int)MsgType.S2C_LOAD_FRIEND_RETURN:
 		                        NetMsg.S2CLoadFriendReturnData loadFriend_return_data = s.Deserialize(ms, null, typeof(NetMsg.S2CLoadFriendReturnData)) as NetMsg.S2CLoadFriendReturnData;
-		                        // Friends arrive one per message. Index 0 of a non-empty list
-		                        // starts a fresh map, and the last one is signalled with a 1.
-		                        if (loadFriend_return_data.totalCount != 0 && loadFriend_return_data.curIndex == 0)
+		                        // Friends arrive one per message. Index 0 starts a fresh map, an
+		                        // empty list adds no one, and the last one is signalled with a 1.
+		                        if (loadFriend_return_data.curIndex == 0)
 		                            m_friend.ClearFriendMap();
-		                        m_friend.AddToFriendMap(loadFriend_return_data.friendName, loadFriend_return_data.level, loadFriend_return_data.dbid, loadFriend_return_data.m_nIconID);
+		                        if (loadFriend_return_data.totalCount != 0)
+		                            m_friend.AddToFriendMap(loadFriend_return_data.friendName, loadFriend_return_data.level, loadFriend_return_data.dbid, loadFriend_return_data.m_nIconID);
 		                        // A totalCount of 0 is reported at once. Otherwise the report
 		                        // waits for curIndex to reach totalCount - 1.
 		                        if (loadFriend_return_data.totalCount == 0 || loadFriend_return_data.totalCount == loadFriend_return_data.curIndex + 1)

@@ -302,8 +302,7 @@ namespace CalleRa
 
     
         /// <summary>
-        /// Same as TestReconnectManual, but on an existing link it logs in first and reconnects
-        /// only if that login succeeds, and a failed config read is not reported.
+        /// Same as TestReconnectManual, but a failed config read is not reported.
         /// </summary>
         public void  TestReconnect()
         {
@@ -335,10 +334,14 @@ namespace CalleRa
                     m_bReconnectFlag = false;
                     if (m_Net != null)
                     {
+                        if (!m_Net.IsInit())
+                        {
+                            m_Net.ReConnect(ipAddress, nPort);
+                        }
+
                         if (Login(false))
                         {
                             Debug.Log("Reconnect Auto Login");
-                            m_Net.ReConnect(ipAddress, nPort);
                         }
                     }
                     else
@@ -486,9 +489,9 @@ namespace CalleRa
                     if (factor != DataSource.DataDefine.PET_HAPPINESS_MIN)
                     {
                         float ratio = factor * DataSource.DataDefine.PET_HUNT_RATIO_DEGREE + m_petData.RawData.m_fRate;
-                        // A new Random per roll is seeded from the clock, so rolls in a tight loop
-                        // can repeat the same value.
-                        System.Random r = new System.Random();
+                        // The shared generator, as a new Random per roll seeded from the clock
+                        // would repeat its value in this tight loop.
+                        System.Random r = DataSource.CDataMngr.GetManagedRand();
                         if (r.NextDouble() < ratio)
                         {
                             //抓到了
@@ -519,7 +522,7 @@ namespace CalleRa
                 if (factor != DataSource.DataDefine.PET_HAPPINESS_MIN)
                 {
                     float ratio = factor * DataSource.DataDefine.PET_HUNT_RATIO_DEGREE + m_petData.RawData.m_fRate;
-                    System.Random r = new System.Random();
+                    System.Random r = DataSource.CDataMngr.GetManagedRand();
                     if (r.NextDouble() < ratio)
                     {
                         ClientHunt();
@@ -534,7 +537,7 @@ namespace CalleRa
         {
             NetMsg.S2CPetHuntReturnData msg = new NetMsg.S2CPetHuntReturnData();
             // Next(n) returns 0 to n-1, so the +1 gives gold from 1 to m_nGold.
-            msg.gold = new System.Random().Next(m_petData.RawData.m_nGold) + 1;
+            msg.gold = DataSource.CDataMngr.GetManagedRand().Next(m_petData.RawData.m_nGold) + 1;
 
             //金钱同步
             NetMsg.S2CSyncPlayerData msggold = new S2CSyncPlayerData();
@@ -651,7 +654,7 @@ namespace CalleRa
                         return;
                     }
                     DataSource.CardData cardinfo2 = DataSource.CDataMngr.GetCardDataByID((uint)cd.CardID);
-                    if (cardinfo2 == null || cardinfo2.m_nType != cardinfo.m_nType)
+                    if (cardinfo2 == null || cardinfo2.m_nType != cardinfo.m_nType || cd == card)
                     {
                         return;
                     }
@@ -730,8 +733,8 @@ namespace CalleRa
                     }
 
                     // Second-level upgrades need copies of the very same card, not just the same
-                    // type.
-                    if (card.CardID != cd.CardID)
+                    // type, and not the card itself.
+                    if (card.CardID != cd.CardID || cd == card)
                     {
                         return;
                     }
@@ -775,6 +778,7 @@ namespace CalleRa
             else
             {
                 NetMsg.S2CUpgradeCardReturnData msg = new NetMsg.S2CUpgradeCardReturnData();
+                msg.card_id = instance;
                 msg.ret = NetMsg.S2CUpgradeCardReturnData.RET.RET_failed_limit_level;
                 ClientSendData(msg, (int)MsgType.S2C_UPGRADE_CARD_RETURN);
                 return;

@@ -980,9 +980,8 @@ namespace CalleRa
                 activityData = m_DailyActivity.GetActivityData((int)ActivityDefine.AD_GOLD_TREE);
             }
 
-            // Days are compared by DayOfYear only, so the same day number in another year counts
-            // as the same day. A different day resets the count.
-            if (new DateTime(activityData.m_lActivityTimeStamp, DateTimeKind.Utc).DayOfYear == Kit.ServerTime().DayOfYear)
+            // Days are compared by date. A different day resets the count.
+            if (new DateTime(activityData.m_lActivityTimeStamp, DateTimeKind.Utc).Date == Kit.ServerTime().Date)
             {
                 if (activityData.m_nActivityCount >= DataDefine.GOLD_TREE_MAX_COUNT)
                 {
