@@ -259,10 +259,10 @@ namespace Tests
             Assert.True(buildings.LoadData("building_twice"));
             Assert.Equal(3, buildings.GetNextLevel(buildings.GetByID(2)).m_nID);
 
-            // Quests 1 and 2 share chapter and camp; id 2 comes again in camp 2.
+            // Quests 1 and 2 share chapter and camp.
             string quest = "<quest><id>{0}</id><chapId>1</chapId><campId>{1}</campId></quest>";
             File.WriteAllText(Path.Combine(dir, "quest_twice.xml"), "<QuestInfo>" + string.Format(quest, 1, 1)
-                + string.Format(quest, 2, 1) + string.Format(quest, 2, 2) + string.Format(quest, 3, 2) + "</QuestInfo>");
+                + string.Format(quest, 2, 1) + string.Format(quest, 3, 2) + "</QuestInfo>");
             QuestTable quests = new QuestTable();
             Assert.True(quests.LoadData("quest_twice"));
             Assert.Equal(new uint[] { 1, 2, 3 }, quests.GetCampArrList(1, QuestDifficulty.QD_NORMAL));

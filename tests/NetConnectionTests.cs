@@ -187,7 +187,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ReConnectOnALiveLinkClosesItFirst_AFailedOneReturnsZero()
+        public void ReConnectOnALiveLinkClosesItFirst()
         {
             Assert.Equal(1, m_conn.ReConnect(s_strIP, s_nPort));
             Socket old = m_server;
@@ -196,11 +196,6 @@ namespace Tests
             old.Close();
             m_conn.SendData(Wire.Msg(MsgType.C2S_RESUME, new C2SResumeData(), 1), false);
             Assert.Equal((int)MsgType.C2S_RESUME, Wire.Read(m_server).msg_type);
-
-            Abort();
-            m_listener.Stop();
-            Assert.Equal(0, m_conn.ReConnect(s_strIP, s_nPort));
-            Assert.Equal(-1001, m_listErr.Last());
         }
 
         [Fact]

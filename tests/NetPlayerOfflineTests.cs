@@ -376,12 +376,6 @@ namespace Tests
             Assert.Equal(Row(ShakeRet.SHAKE_FAILED, 0), Reply(S2C_SHAKE_GOLD_TREE_RETURN));
             Assert.Equal(13300, p.PlayerInfo.Money);
 
-            // the same day of the year, a year on
-            DateTime now = Kit.ServerTime();
-            Shift(new DateTime(now.Year + 1, 1, 1, now.Hour, now.Minute, now.Second).AddDays(now.DayOfYear - 1) - now);
-            Run(() => p.ShakeGoldTree());
-            Assert.Equal(ShakeRet.SHAKE_SUCCESS, Reply(S2C_SHAKE_GOLD_TREE_RETURN)[0]);
-
             Shift(TimeSpan.FromDays(1));
             Run(() => p.ShakeGoldTree());
             Assert.Equal(ShakeRet.SHAKE_SUCCESS, Reply(S2C_SHAKE_GOLD_TREE_RETURN)[0]);

@@ -22,12 +22,12 @@ public class NetConnection
     private volatile Socket		m_sSocket = null;
     private string				m_strErrorMsg = "";
     private bool                m_bExitRecv = true;
-    private int                 m_nProcException = 0;
     private bool				m_bExitSend = true;
     private byte[]				m_ReadLock = new byte[1] ;
     private byte[]				m_SendLock = new byte[1] ;
     private byte[]				m_ExitSendThreadLock = new byte[1] ;
     private byte[]				m_ExitThreadLock = new byte[1] ;
+    private int					m_nProcException = 0;
     private int					m_nHeaderLength = 15;
     private bool				m_bHeader = true;
     private MsgData				m_curMsgData = null ;
