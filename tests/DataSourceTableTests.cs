@@ -10,11 +10,11 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The lookups of 001_DataSource through CDataMngr on the shipped Resources files.
+    /// The lookups of DataSource through CDataMngr on the shipped Resources files.
     /// </summary>
     public class DataSourceTableTests
     {
-        // Every card id that 002_CalleRa names: the reset card, the dummy players' cards and the two GM presets.
+        // Every card id that CalleRa names: the reset card, the dummy players' cards and the two GM presets.
         static readonly uint[] s_cardIds = { 14, 24, 34, 64, 194, 384, 394, 404, 423, 474, 484, 594, 704,
             1000, 1001, 1002, 1003, 1004, 1006, 1010, 1012, 1014, 1017, 1018, 1043,
             2000, 2001, 2002, 2003, 2004, 2007, 2008, 2009, 2010, 2012, 3001 };
