@@ -57,7 +57,7 @@ namespace DataSource
                 ConvertDataSet<float>( xmlNode["grade"], pData.m_listGradeInc );
                 // Every grade row and every g1_lv to g5_lv row must hold exactly 7 values; a row
                 // with 6 or 8 is dropped whole, so a lookup for that attribute returns null.
-                if( pData.m_listGradeInc.Count != 7 )
+                if( pData.m_listGradeInc.Count != (int)MILITARY_TYPE.MT_COUNT )
                 {
                     Debug.LogWarning("CardEnhance/data grade count invalid: " + nAttrType);
                     continue;
@@ -65,7 +65,7 @@ namespace DataSource
 
                 //1等级增幅表
                 ConvertDataSet<float>( xmlNode["g1_lv"], pData.m_listLevelInc[0] );
-                if (pData.m_listLevelInc[0].Count != 7)
+                if (pData.m_listLevelInc[0].Count != (int)MILITARY_TYPE.MT_COUNT)
                 {
                     Debug.LogWarning("CardEnhance/data g1_lv count invalid: " + nAttrType);
                     continue;
@@ -73,7 +73,7 @@ namespace DataSource
 
                 //2等级增幅表
                 ConvertDataSet<float>( xmlNode["g2_lv"], pData.m_listLevelInc[1] );
-                if( pData.m_listLevelInc[1].Count != 7 )
+                if( pData.m_listLevelInc[1].Count != (int)MILITARY_TYPE.MT_COUNT )
                 {
                     Debug.LogWarning("CardEnhance/data g2_lv count invalid: " + nAttrType);
                     continue;
@@ -81,7 +81,7 @@ namespace DataSource
 
                 //3等级增幅表
                 ConvertDataSet<float>( xmlNode["g3_lv"], pData.m_listLevelInc[2] );
-                if( pData.m_listLevelInc[2].Count != 7 )
+                if( pData.m_listLevelInc[2].Count != (int)MILITARY_TYPE.MT_COUNT )
                 {
                     Debug.LogWarning("CardEnhance/data g3_lv count invalid: " + nAttrType);
                     continue;
@@ -89,7 +89,7 @@ namespace DataSource
 
                 //4等级增幅表
                 ConvertDataSet<float>( xmlNode["g4_lv"], pData.m_listLevelInc[3] );
-                if( pData.m_listLevelInc[3].Count != 7 )
+                if( pData.m_listLevelInc[3].Count != (int)MILITARY_TYPE.MT_COUNT )
                 {
                     Debug.LogWarning("CardEnhance/data g4_lv count invalid: " + nAttrType);
                     continue;
@@ -97,7 +97,7 @@ namespace DataSource
 
                 //5等级增幅表
                 ConvertDataSet<float>( xmlNode["g5_lv"], pData.m_listLevelInc[4] );
-                if( pData.m_listLevelInc[4].Count != 7 )
+                if( pData.m_listLevelInc[4].Count != (int)MILITARY_TYPE.MT_COUNT )
                 {
                     Debug.LogWarning("CardEnhance/data g5_lv count invalid: " + nAttrType);
                     continue;

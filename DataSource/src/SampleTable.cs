@@ -31,7 +31,7 @@ namespace DataSource
 
                 // The initial value is always overwritten by the parse call, which writes 0 on
                 // failure, and that row is then skipped.
-                int nid = 10000;
+                int nid = DataDefine.SAMPLE_Y_BLANK;
                 if (!CovertXmlNodeToInt(node["id"], ref nid, 0))
                     continue;
 

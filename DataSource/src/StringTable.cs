@@ -15,7 +15,7 @@ namespace DataSource
         /// One flag per StringTableType value; the cast in LoadData indexes this array, so a type
         /// value of 4 or more throws.
         /// </summary>
-        private bool[] m_arrIsLoaded = new bool[4];
+        private bool[] m_arrIsLoaded = new bool[(int)StringTableType.STT_COUNT];
         public StringTable()
         {
             for (int nIndex = 0; nIndex < m_arrIsLoaded.Length; ++nIndex)
@@ -499,7 +499,7 @@ namespace DataSource
         public string m_strIndex = string.Empty;        //! npc数据ID
         public string m_strNameIdx = string.Empty;      //! npc的名称StringTable索引
         public string m_strAvaterIdx = string.Empty;    //! npc的显示头像
-        public int m_nSampleId = 10000;                   //! npc卡牌模型绑定抽卡池ID
+        public int m_nSampleId = DataDefine.SAMPLE_Y_BLANK;                //! npc卡牌模型绑定抽卡池ID
         public int m_nType = 0;                         //! npc类型
         public int m_nLevel = 1;                        //! npc等级
         public float m_nHeight = 0;                       //! npc高度
@@ -634,7 +634,7 @@ namespace DataSource
 
     public class SampleData
     {
-        public int m_nID = 10000;
+        public int m_nID = DataDefine.SAMPLE_Y_BLANK;
         public int m_nShellID = 0;      //! 壳子ID
         public SampleParseData m_parseDate = new SampleParseData();     //! 解析用的数据结构
     }
