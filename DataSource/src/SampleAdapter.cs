@@ -83,7 +83,7 @@ namespace DataSource
             System.Random r = CDataMngr.GetManagedRand();
             // Next's upper bound is exclusive, so the result is in 1..total. With thresholds 5, 8,
             // 10, a roll of 1–5 picks the first entry, 6–8 the second and 9–10 the third.
-            int nResult = r.Next(1, (int)(data.m_parseDate.m_nTotalWeight + 1));
+            int nResult = r.Next(1, data.m_parseDate.m_nTotalWeight + 1);
 
             for (int i = 0; i < data.m_parseDate.m_listWeight.Count; ++i)
             {

@@ -291,7 +291,7 @@ namespace DataSource
                     // IsDefined then filters out.
                     T type = (T)Enum.Parse(typeof(T), listString[0]);
                     if (System.Enum.IsDefined(typeof(T), type))
-                        targetTable.Add(new KeyValuePair<T, int>(type, int.Parse(listString[1].ToString())));
+                        targetTable.Add(new KeyValuePair<T, int>(type, int.Parse(listString[1])));
                 }
                 catch (System.Exception exc)
                 {
