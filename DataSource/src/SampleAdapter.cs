@@ -64,8 +64,7 @@ namespace DataSource
 
         public static void MakeSample(int nSampleID, List<SampleItemResult> listItem)
         {
-            int nDepth = 0;
-            _MakeSample(nSampleID, listItem, nDepth);
+            _MakeSample(nSampleID, listItem, 0);
         }
 
         /// <summary>

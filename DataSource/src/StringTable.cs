@@ -69,8 +69,7 @@ namespace DataSource
                     catch (System.ArgumentException)
                     {
                         // Index 重复
-                        string error = "StringInfo Error Index reduplicate: " + strStrKey + "(" + fileType.ToString() + ")";
-                        Debug.LogWarning(error);
+                        Debug.LogWarning("StringInfo Error Index reduplicate: " + strStrKey + "(" + fileType.ToString() + ")");
                     }
                     catch (Exception)
                     {
@@ -315,8 +314,7 @@ namespace DataSource
         /// </summary>
         public ArrayList GetChapArrList()
         {
-            ArrayList arrChaps=new ArrayList(m_hashChapQuestIdx.Keys);
-            return arrChaps;
+            return new ArrayList(m_hashChapQuestIdx.Keys);
         }
 
         /// <summary>
@@ -482,8 +480,7 @@ namespace DataSource
         {
             for (int i = 0; i < DataDefine.CARD_GRADE_MAX; i++)
             {
-                List<float> list = new List<float>();
-                m_listLevelInc.Add(list);
+                m_listLevelInc.Add(new List<float>());
             }
         }
     }

@@ -120,8 +120,7 @@ namespace DataSource
 
                 try
                 {
-                    T param = (T)System.Convert.ChangeType(arrStr[i], typeof(T), System.Globalization.CultureInfo.InvariantCulture);
-                    targetList.Add(param);
+                    targetList.Add((T)System.Convert.ChangeType(arrStr[i], typeof(T), System.Globalization.CultureInfo.InvariantCulture));
                 }
                 catch (System.Exception e)
                 {
