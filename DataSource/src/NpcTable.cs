@@ -44,8 +44,8 @@ namespace DataSource
                 CovertXmlNodeToString(xmlNode["avater"], ref pData.m_strAvaterIdx);
                 CovertXmlNodeToInt(xmlNode["type"], ref pData.m_nType, 0);
                 CovertXmlNodeToInt(xmlNode["level"], ref pData.m_nLevel, 0);
-                CovertXmlNodeToFloat(xmlNode["height"], ref pData.m_nHeight, 0);
-                CovertXmlNodeToFloat(xmlNode["speed"], ref pData.m_nSpeed, 0);
+                CovertXmlNodeToFloat(xmlNode["height"], ref pData.m_fHeight, 0);
+                CovertXmlNodeToFloat(xmlNode["speed"], ref pData.m_fSpeed, 0);
                 // A missing view distance defaults to 5, while the other numeric fields default to
                 // 0.
                 CovertXmlNodeToFloat(xmlNode["vdist"], ref pData.m_fViewDist, 5);

@@ -499,8 +499,8 @@ namespace DataSource
         public int m_nSampleId = DataDefine.SAMPLE_Y_BLANK;                //! npc卡牌模型绑定抽卡池ID
         public int m_nType = 0;                         //! npc类型
         public int m_nLevel = 1;                        //! npc等级
-        public float m_nHeight = 0;                       //! npc高度
-        public float m_nSpeed = 0;                        //! npc运动速度m/s
+        public float m_fHeight = 0;                       //! npc高度
+        public float m_fSpeed = 0;                        //! npc运动速度m/s
         public float m_fViewDist = 0;                     //! npc的视觉距离
         public List<string> m_arrlSkill = new List<string>();         //! npc拥有的技能列表索引列表
         public System.Collections.Hashtable m_hashAttr = new System.Collections.Hashtable();

@@ -233,11 +233,11 @@ namespace DataSource
         }
 
         //获取bool数据
-        protected bool CovertXmlNodeToBool(XmlNode node, ref bool paramIn, bool nDefault = false)
+        protected bool CovertXmlNodeToBool(XmlNode node, ref bool paramIn, bool bDefault = false)
         {
             if (node == null)
             {
-                paramIn = nDefault;
+                paramIn = bDefault;
                 return false;
             }
 
@@ -247,7 +247,7 @@ namespace DataSource
             }
             catch (System.Exception)
             {
-                paramIn = nDefault;
+                paramIn = bDefault;
                 return false;
             }
 
