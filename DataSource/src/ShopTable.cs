@@ -89,11 +89,11 @@ namespace DataSource
         /// Appends every item to the caller's list without clearing it, in hashtable order, which
         /// is not by m_nOrder.
         /// </summary>
-        public void GetShopALL(List<ShopData> idList)
+        public void GetShopALL(List<ShopData> listShop)
         {
             foreach (DictionaryEntry data in m_Data)
             {
-                idList.Add(data.Value as ShopData);
+                listShop.Add(data.Value as ShopData);
             }
         }
 
@@ -101,14 +101,14 @@ namespace DataSource
 		/// Appends items of the given money type with state 1 to the caller's list, unsorted,
 		/// without clearing it.
 		/// </summary>
-		public void GetShopByType(List<ShopData> idList, ShopMoneyType type)
+		public void GetShopByType(List<ShopData> listShop, ShopMoneyType type)
 		{
 			foreach (DictionaryEntry data in m_Data)
 			{
 				var shopData = data.Value as ShopData;
 				if (shopData.m_nMoneyType == type && shopData.m_nState == 1)
 				{
-					idList.Add(shopData);
+					listShop.Add(shopData);
 				}
 			}
 		}
