@@ -41,20 +41,20 @@ namespace DataSource
                 CovertXmlNodeToString(node["image"], ref data.m_strImageIdx);
                 CovertXmlNodeToString(node["text"], ref data.m_strTextIdx);
                 CovertXmlNodeToString(node["npcindex"], ref data.m_strNpcIdx);
-                uint uType = 0;
-                CovertXmlNodeToUInt32(node["alignment"], ref uType);
+                uint uAlignment = 0;
+                CovertXmlNodeToUInt32(node["alignment"], ref uAlignment);
                 // Each enum column is stored only when it names a defined member; otherwise the
                 // field keeps its default.
-                if (Enum.IsDefined(typeof(AlignmentType), (AlignmentType)uType))
-                    data.m_nAlignment = (AlignmentType)uType;
-                uint Type = 0;
-                CovertXmlNodeToUInt32(node["type"], ref Type);
-                if (Enum.IsDefined(typeof(CardDataType), (CardDataType)Type))
-                    data.m_nType = (CardDataType)Type;
-                uint LogicType = 0;
-                CovertXmlNodeToUInt32(node["logictype"], ref LogicType);
-                if (Enum.IsDefined(typeof(MILITARY_TYPE), (MILITARY_TYPE)LogicType))
-                    data.m_nLogicType = (MILITARY_TYPE)LogicType;
+                if (Enum.IsDefined(typeof(AlignmentType), (AlignmentType)uAlignment))
+                    data.m_nAlignment = (AlignmentType)uAlignment;
+                uint uType = 0;
+                CovertXmlNodeToUInt32(node["type"], ref uType);
+                if (Enum.IsDefined(typeof(CardDataType), (CardDataType)uType))
+                    data.m_nType = (CardDataType)uType;
+                uint uLogicType = 0;
+                CovertXmlNodeToUInt32(node["logictype"], ref uLogicType);
+                if (Enum.IsDefined(typeof(MILITARY_TYPE), (MILITARY_TYPE)uLogicType))
+                    data.m_nLogicType = (MILITARY_TYPE)uLogicType;
 
                 CovertXmlNodeToUInt32(node["price"], ref data.m_nPrice);
                 CovertXmlNodeToUInt32(node["grade"], ref data.m_nBaseGrade);
