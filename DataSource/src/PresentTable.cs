@@ -131,17 +131,17 @@ namespace DataSource
             return null;
         }
         /// <summary>
-        /// Ladder keys are upper bounds in ascending order: the first key not below nID is chosen.
+        /// Ladder keys are upper bounds in ascending order: the first key not below nRank is chosen.
         /// With keys 10, 50 and 100, rank 1 gives the 10 entry, rank 11 gives 50, and rank 101
         /// gives null. A rank of zero or less always returns null.
         /// </summary>
-        public PresentData GetLadderPresent(int nID)
+        public PresentData GetLadderPresent(int nRank)
         {
-            if (nID <= 0)
+            if (nRank <= 0)
                 return null;
             for (int i = 0; i < m_listLadder.Count; ++i)
             {
-                if(nID <= m_listLadder.Keys[i])
+                if(nRank <= m_listLadder.Keys[i])
                 {
                     return m_listLadder.Values[i];
                 }
