@@ -269,16 +269,16 @@ namespace DataSource
                 return;
             }
 
-            string[] strTemp = SplitDataSetGroup(node.InnerText);
-            for (int nIndex = 0; nIndex < strTemp.Length; ++nIndex)
+            string[] arrStr = SplitDataSetGroup(node.InnerText);
+            for (int nIndex = 0; nIndex < arrStr.Length; ++nIndex)
             {
-                if (strTemp[nIndex].Length <= 0)
+                if (arrStr[nIndex].Length <= 0)
                 {
                     continue;
                 }
 
                 List<string> listString = new List<string>();
-                ConvertDataSetByString(strTemp[nIndex], listString);
+                ConvertDataSetByString(arrStr[nIndex], listString);
                 if (listString.Count < 2)
                 {
                     continue;
