@@ -7,9 +7,9 @@ using Unity.IL2CPP.CompilerServices;
 
 public sealed partial class SGSerializer : ProtoBuf.Meta.TypeModel
 {
-    protected override void Serialize(int fieldNumber, object obj, ProtoBuf.ProtoWriter dest)
+    protected override void Serialize(int key, object obj, ProtoBuf.ProtoWriter dest)
     {
-        switch (fieldNumber)
+        switch (key)
         {
             case 0:
                 Write((NetMsg.Attr)obj, dest);
