@@ -1,6 +1,4 @@
-using scg = global::System.Collections.Generic;
-using pbms = ProtoBuf.Meta;
-public sealed partial class SGSerializer : pbms::TypeModel {
+public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel {
 	/// <summary>
 	/// Writes ret as field 1 and gold as field 2, both on every call; the RET numbers are the ones
 	/// the reader below maps back.
@@ -318,7 +316,7 @@ int fieldNumber;
 	/// </summary>
 	private static void Write(global::NetMsg.S2CSyncDailyActivitiesData obj, global::ProtoBuf.ProtoWriter dest) {
 		if (((object)obj).GetType() != typeof(global::NetMsg.S2CSyncDailyActivitiesData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncDailyActivitiesData),((object)obj).GetType());
-		scg::List<global::NetMsg.S2CSyncDailyActivitiesData.Activity> __schema_property_0 = obj.activities;
+		global::System.Collections.Generic.List<global::NetMsg.S2CSyncDailyActivitiesData.Activity> __schema_property_0 = obj.activities;
 		if (__schema_property_0 != null) {
 			foreach (var __schema_arrayitem_0 in __schema_property_0) {
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
@@ -342,8 +340,8 @@ int fieldNumber;
 		switch (fieldNumber) {
 	case 1: {
 		if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::NetMsg.S2CSyncDailyActivitiesData(), source);
-		scg::List<global::NetMsg.S2CSyncDailyActivitiesData.Activity> __schema_property_0 = obj.activities;
-		if (__schema_property_0 == null) __schema_property_0 = new scg::List<global::NetMsg.S2CSyncDailyActivitiesData.Activity>();
+		global::System.Collections.Generic.List<global::NetMsg.S2CSyncDailyActivitiesData.Activity> __schema_property_0 = obj.activities;
+		if (__schema_property_0 == null) __schema_property_0 = new global::System.Collections.Generic.List<global::NetMsg.S2CSyncDailyActivitiesData.Activity>();
 		// Remembers the current field number so the loop below can take adjacent entries with the
 		// same number without going back to the outer switch.
 		int __schema_groupFieldNumber_1 = source.FieldNumber;
@@ -351,7 +349,7 @@ int fieldNumber;
 		// is left for the outer loop. Field 1 entries separated by other fields enter this case
 		// again.
 		do {
-			scg::List<global::NetMsg.S2CSyncDailyActivitiesData.Activity> __schema_arrayitem_0 = __schema_property_0;
+			global::System.Collections.Generic.List<global::NetMsg.S2CSyncDailyActivitiesData.Activity> __schema_arrayitem_0 = __schema_property_0;
 			var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
 			// Passing null makes the nested reader create a fresh Activity for each entry.
 			global::NetMsg.S2CSyncDailyActivitiesData.Activity val = Read((global::NetMsg.S2CSyncDailyActivitiesData.Activity)null, source);
@@ -459,7 +457,7 @@ int fieldNumber;
 	/// </summary>
 	private static void Write(global::NetMsg.S2CSyncPlayerData obj, global::ProtoBuf.ProtoWriter dest) {
 		if (((object)obj).GetType() != typeof(global::NetMsg.S2CSyncPlayerData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncPlayerData),((object)obj).GetType());
-		scg::List<global::NetMsg.Attr> __schema_property_0 = obj.attr;
+		global::System.Collections.Generic.List<global::NetMsg.Attr> __schema_property_0 = obj.attr;
 		if (__schema_property_0 != null) {
 			foreach (var __schema_arrayitem_0 in __schema_property_0) {
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
@@ -483,12 +481,12 @@ int fieldNumber;
 		switch (fieldNumber) {
 	case 1: {
 		if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::NetMsg.S2CSyncPlayerData(), source);
-		scg::List<global::NetMsg.Attr> __schema_property_0 = obj.attr;
-		if (__schema_property_0 == null) __schema_property_0 = new scg::List<global::NetMsg.Attr>();
+		global::System.Collections.Generic.List<global::NetMsg.Attr> __schema_property_0 = obj.attr;
+		if (__schema_property_0 == null) __schema_property_0 = new global::System.Collections.Generic.List<global::NetMsg.Attr>();
 		// As in the daily activities reader, adjacent field 1 entries are gathered in one pass.
 		int __schema_groupFieldNumber_1 = source.FieldNumber;
 		do {
-			scg::List<global::NetMsg.Attr> __schema_arrayitem_0 = __schema_property_0;
+			global::System.Collections.Generic.List<global::NetMsg.Attr> __schema_arrayitem_0 = __schema_property_0;
 			var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
 			// Each Attr is read by its own reader, which creates a new instance because null is
 			// passed.
