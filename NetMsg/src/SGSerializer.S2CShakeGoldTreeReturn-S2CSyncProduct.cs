@@ -5,9 +5,9 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel {
 	/// </summary>
 	private static void Write(global::NetMsg.S2CShakeGoldTreeReturnData obj, global::ProtoBuf.ProtoWriter dest) {
 		if (((object)obj).GetType() != typeof(global::NetMsg.S2CShakeGoldTreeReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CShakeGoldTreeReturnData),((object)obj).GetType());
-		global::NetMsg.S2CShakeGoldTreeReturnData.RET __schema_property_0 = obj.ret;
+		global::NetMsg.S2CShakeGoldTreeReturnData.RET ret = obj.ret;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-		switch (__schema_property_0) {
+		switch (ret) {
 	case global::NetMsg.S2CShakeGoldTreeReturnData.RET.SHAKE_SUCCESS: {
 		global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 		break; }
@@ -15,12 +15,12 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel {
 		global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 		break; }
 	default: {
-		global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, __schema_property_0);
+		global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, ret);
 		break; }
 		}
-		int __schema_property_1 = obj.gold;
+		int gold = obj.gold;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt32(__schema_property_1, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt32(gold, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
@@ -113,11 +113,11 @@ int fieldNumber;
 		// Only the exact type is accepted. A subclass would have its extra members dropped, so it
 		// throws instead.
 		if (((object)obj).GetType() != typeof(global::NetMsg.S2CStudyReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CStudyReturnData),((object)obj).GetType());
-		global::NetMsg.S2CStudyReturnData.RET __schema_property_0 = obj.ret;
+		global::NetMsg.S2CStudyReturnData.RET ret = obj.ret;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		// The wire numbers 0, 1 and 2 must stay the same as in both Read methods for this enum.
 		// Changing one side alone breaks decoding on the other.
-		switch (__schema_property_0) {
+		switch (ret) {
 	case global::NetMsg.S2CStudyReturnData.RET.STUDY_SUCCESS: {
 		global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 		break; }
@@ -128,17 +128,17 @@ int fieldNumber;
 		global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 		break; }
 	default: {
-		global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, __schema_property_0);
+		global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, ret);
 		break; }
 		}
-		long __schema_property_1 = obj.study_time;
+		long study_time = obj.study_time;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt64(__schema_property_1, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt64(study_time, dest);
 		// The float is written as a fixed 4-byte value, so the Fixed32 wire type here must stay
 		// paired with ReadSingle in the reader.
-		float __schema_property_2 = obj.study_speed;
+		float study_speed = obj.study_speed;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, dest);
-		global::ProtoBuf.ProtoWriter.WriteSingle(__schema_property_2, dest);
+		global::ProtoBuf.ProtoWriter.WriteSingle(study_speed, dest);
 		// Extension data kept from an earlier read goes last, after known fields 1 to 3.
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
@@ -221,38 +221,38 @@ int fieldNumber;
 	/// </summary>
 	private static void Write(global::NetMsg.S2CSyncCLGBossData obj, global::ProtoBuf.ProtoWriter dest) {
 		if (((object)obj).GetType() != typeof(global::NetMsg.S2CSyncCLGBossData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncCLGBossData),((object)obj).GetType());
-		int __schema_property_0 = obj.ret;
+		int ret = obj.ret;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt32(__schema_property_0, dest);
-		int __schema_property_1 = obj.boss_cardid1;
+		global::ProtoBuf.ProtoWriter.WriteInt32(ret, dest);
+		int boss_cardid1 = obj.boss_cardid1;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt32(__schema_property_1, dest);
-		int __schema_property_2 = obj.boss_cardid2;
+		global::ProtoBuf.ProtoWriter.WriteInt32(boss_cardid1, dest);
+		int boss_cardid2 = obj.boss_cardid2;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt32(__schema_property_2, dest);
-		int __schema_property_3 = obj.boss_cardid3;
+		global::ProtoBuf.ProtoWriter.WriteInt32(boss_cardid2, dest);
+		int boss_cardid3 = obj.boss_cardid3;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt32(__schema_property_3, dest);
-		int __schema_property_4 = obj.boss_grade1;
+		global::ProtoBuf.ProtoWriter.WriteInt32(boss_cardid3, dest);
+		int boss_grade1 = obj.boss_grade1;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt32(__schema_property_4, dest);
-		int __schema_property_5 = obj.boss_grade2;
+		global::ProtoBuf.ProtoWriter.WriteInt32(boss_grade1, dest);
+		int boss_grade2 = obj.boss_grade2;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt32(__schema_property_5, dest);
-		int __schema_property_6 = obj.boss_grade3;
+		global::ProtoBuf.ProtoWriter.WriteInt32(boss_grade2, dest);
+		int boss_grade3 = obj.boss_grade3;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt32(__schema_property_6, dest);
-		int __schema_property_7 = obj.boss_level;
+		global::ProtoBuf.ProtoWriter.WriteInt32(boss_grade3, dest);
+		int boss_level = obj.boss_level;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt32(__schema_property_7, dest);
-		int __schema_property_8 = obj.validflag;
+		global::ProtoBuf.ProtoWriter.WriteInt32(boss_level, dest);
+		int validflag = obj.validflag;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt32(__schema_property_8, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt32(validflag, dest);
 		// time is written as Int64, and the reader uses ReadInt64. Both sides must change
 		// together.
-		long __schema_property_9 = obj.time;
+		long time = obj.time;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt64(__schema_property_9, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt64(time, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
@@ -316,15 +316,15 @@ int fieldNumber;
 	/// </summary>
 	private static void Write(global::NetMsg.S2CSyncDailyActivitiesData obj, global::ProtoBuf.ProtoWriter dest) {
 		if (((object)obj).GetType() != typeof(global::NetMsg.S2CSyncDailyActivitiesData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncDailyActivitiesData),((object)obj).GetType());
-		global::System.Collections.Generic.List<global::NetMsg.S2CSyncDailyActivitiesData.Activity> __schema_property_0 = obj.activities;
-		if (__schema_property_0 != null) {
-			foreach (var __schema_arrayitem_0 in __schema_property_0) {
+		global::System.Collections.Generic.List<global::NetMsg.S2CSyncDailyActivitiesData.Activity> activities = obj.activities;
+		if (activities != null) {
+			foreach (var item in activities) {
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 				// StartSubItem begins a length-prefixed block and EndSubItem closes it. The token
 				// must be closed before the next field header is written.
-				var __schema_token_0 = global::ProtoBuf.ProtoWriter.StartSubItem(__schema_arrayitem_0, dest);
-				Write(__schema_arrayitem_0, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(__schema_token_0, dest);
+				var token = global::ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+				Write(item, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -340,22 +340,22 @@ int fieldNumber;
 		switch (fieldNumber) {
 	case 1: {
 		if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::NetMsg.S2CSyncDailyActivitiesData(), source);
-		global::System.Collections.Generic.List<global::NetMsg.S2CSyncDailyActivitiesData.Activity> __schema_property_0 = obj.activities;
-		if (__schema_property_0 == null) __schema_property_0 = new global::System.Collections.Generic.List<global::NetMsg.S2CSyncDailyActivitiesData.Activity>();
+		global::System.Collections.Generic.List<global::NetMsg.S2CSyncDailyActivitiesData.Activity> activities = obj.activities;
+		if (activities == null) activities = new global::System.Collections.Generic.List<global::NetMsg.S2CSyncDailyActivitiesData.Activity>();
 		// Remembers the current field number so the loop below can take adjacent entries with the
 		// same number without going back to the outer switch.
-		int __schema_groupFieldNumber_1 = source.FieldNumber;
+		int groupFieldNumber = source.FieldNumber;
 		// TryReadFieldHeader consumes the next header only when it matches, so a different field
 		// is left for the outer loop. Field 1 entries separated by other fields enter this case
 		// again.
 		do {
-			global::System.Collections.Generic.List<global::NetMsg.S2CSyncDailyActivitiesData.Activity> __schema_arrayitem_0 = __schema_property_0;
+			global::System.Collections.Generic.List<global::NetMsg.S2CSyncDailyActivitiesData.Activity> list = activities;
 			var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
 			// Passing null makes the nested reader create a fresh Activity for each entry.
 			global::NetMsg.S2CSyncDailyActivitiesData.Activity val = Read((global::NetMsg.S2CSyncDailyActivitiesData.Activity)null, source);
 			global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-			__schema_arrayitem_0.Add(val);
-		} while (source.TryReadFieldHeader(__schema_groupFieldNumber_1));
+			list.Add(val);
+		} while (source.TryReadFieldHeader(groupFieldNumber));
 		continue; }
 	default: {
 		if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::NetMsg.S2CSyncDailyActivitiesData(), source);
@@ -373,15 +373,15 @@ int fieldNumber;
 	/// </summary>
 	private static void Write(global::NetMsg.S2CSyncDailyActivitiesData.Activity obj, global::ProtoBuf.ProtoWriter dest) {
 		if (((object)obj).GetType() != typeof(global::NetMsg.S2CSyncDailyActivitiesData.Activity)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncDailyActivitiesData.Activity),((object)obj).GetType());
-		int __schema_property_0 = obj.nActivityID_id;
+		int nActivityID_id = obj.nActivityID_id;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt32(__schema_property_0, dest);
-		int __schema_property_1 = obj.nCount;
+		global::ProtoBuf.ProtoWriter.WriteInt32(nActivityID_id, dest);
+		int nCount = obj.nCount;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt32(__schema_property_1, dest);
-		long __schema_property_2 = obj.updateTime;
+		global::ProtoBuf.ProtoWriter.WriteInt32(nCount, dest);
+		long updateTime = obj.updateTime;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt64(__schema_property_2, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt64(updateTime, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
@@ -420,12 +420,12 @@ int fieldNumber;
 	/// </summary>
 	private static void Write(global::NetMsg.S2CSyncGoldTreeData obj, global::ProtoBuf.ProtoWriter dest) {
 		if (((object)obj).GetType() != typeof(global::NetMsg.S2CSyncGoldTreeData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncGoldTreeData),((object)obj).GetType());
-		int __schema_property_0 = obj.count;
+		int count = obj.count;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt32(__schema_property_0, dest);
-		long __schema_property_1 = obj.last_update;
+		global::ProtoBuf.ProtoWriter.WriteInt32(count, dest);
+		long last_update = obj.last_update;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt64(__schema_property_1, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt64(last_update, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
@@ -457,21 +457,21 @@ int fieldNumber;
 	/// </summary>
 	private static void Write(global::NetMsg.S2CSyncPlayerData obj, global::ProtoBuf.ProtoWriter dest) {
 		if (((object)obj).GetType() != typeof(global::NetMsg.S2CSyncPlayerData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncPlayerData),((object)obj).GetType());
-		global::System.Collections.Generic.List<global::NetMsg.Attr> __schema_property_0 = obj.attr;
-		if (__schema_property_0 != null) {
-			foreach (var __schema_arrayitem_0 in __schema_property_0) {
+		global::System.Collections.Generic.List<global::NetMsg.Attr> attr = obj.attr;
+		if (attr != null) {
+			foreach (var item in attr) {
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				var __schema_token_0 = global::ProtoBuf.ProtoWriter.StartSubItem(__schema_arrayitem_0, dest);
-				Write(__schema_arrayitem_0, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(__schema_token_0, dest);
+				var token = global::ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+				Write(item, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		long __schema_property_1 = obj.staminetime;
+		long staminetime = obj.staminetime;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt64(__schema_property_1, dest);
-		long __schema_property_2 = obj.energytime;
+		global::ProtoBuf.ProtoWriter.WriteInt64(staminetime, dest);
+		long energytime = obj.energytime;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt64(__schema_property_2, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt64(energytime, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
@@ -481,19 +481,19 @@ int fieldNumber;
 		switch (fieldNumber) {
 	case 1: {
 		if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::NetMsg.S2CSyncPlayerData(), source);
-		global::System.Collections.Generic.List<global::NetMsg.Attr> __schema_property_0 = obj.attr;
-		if (__schema_property_0 == null) __schema_property_0 = new global::System.Collections.Generic.List<global::NetMsg.Attr>();
+		global::System.Collections.Generic.List<global::NetMsg.Attr> attr = obj.attr;
+		if (attr == null) attr = new global::System.Collections.Generic.List<global::NetMsg.Attr>();
 		// As in the daily activities reader, adjacent field 1 entries are gathered in one pass.
-		int __schema_groupFieldNumber_1 = source.FieldNumber;
+		int groupFieldNumber = source.FieldNumber;
 		do {
-			global::System.Collections.Generic.List<global::NetMsg.Attr> __schema_arrayitem_0 = __schema_property_0;
+			global::System.Collections.Generic.List<global::NetMsg.Attr> list = attr;
 			var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
 			// Each Attr is read by its own reader, which creates a new instance because null is
 			// passed.
 			global::NetMsg.Attr val = Read((global::NetMsg.Attr)null, source);
 			global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-			__schema_arrayitem_0.Add(val);
-		} while (source.TryReadFieldHeader(__schema_groupFieldNumber_1));
+			list.Add(val);
+		} while (source.TryReadFieldHeader(groupFieldNumber));
 		continue; }
 	case 2: {
 		if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::NetMsg.S2CSyncPlayerData(), source);
@@ -519,15 +519,15 @@ int fieldNumber;
 	/// </summary>
 	private static void Write(global::NetMsg.S2CSyncProductData obj, global::ProtoBuf.ProtoWriter dest) {
 		if (((object)obj).GetType() != typeof(global::NetMsg.S2CSyncProductData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncProductData),((object)obj).GetType());
-		int __schema_property_0 = obj.instance_id;
+		int instance_id = obj.instance_id;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt32(__schema_property_0, dest);
-		int __schema_property_1 = obj.product_num;
+		global::ProtoBuf.ProtoWriter.WriteInt32(instance_id, dest);
+		int product_num = obj.product_num;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt32(__schema_property_1, dest);
-		long __schema_property_2 = obj.last_update;
+		global::ProtoBuf.ProtoWriter.WriteInt32(product_num, dest);
+		long last_update = obj.last_update;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-		global::ProtoBuf.ProtoWriter.WriteInt64(__schema_property_2, dest);
+		global::ProtoBuf.ProtoWriter.WriteInt64(last_update, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
