@@ -4,7 +4,7 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel {
 	/// the reader below maps back.
 	/// </summary>
 	private static void Write(global::NetMsg.S2CShakeGoldTreeReturnData obj, global::ProtoBuf.ProtoWriter dest) {
-		if (((object)obj).GetType() != typeof(global::NetMsg.S2CShakeGoldTreeReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CShakeGoldTreeReturnData),((object)obj).GetType());
+		if (obj.GetType() != typeof(global::NetMsg.S2CShakeGoldTreeReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CShakeGoldTreeReturnData),obj.GetType());
 		global::NetMsg.S2CShakeGoldTreeReturnData.RET ret = obj.ret;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch (ret) {
@@ -112,7 +112,7 @@ int fieldNumber;
 	private static void Write(global::NetMsg.S2CStudyReturnData obj, global::ProtoBuf.ProtoWriter dest) {
 		// Only the exact type is accepted. A subclass would have its extra members dropped, so it
 		// throws instead.
-		if (((object)obj).GetType() != typeof(global::NetMsg.S2CStudyReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CStudyReturnData),((object)obj).GetType());
+		if (obj.GetType() != typeof(global::NetMsg.S2CStudyReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CStudyReturnData),obj.GetType());
 		global::NetMsg.S2CStudyReturnData.RET ret = obj.ret;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		// The wire numbers 0, 1 and 2 must stay the same as in both Read methods for this enum.
@@ -220,7 +220,7 @@ int fieldNumber;
 	/// and protobuf sign-extends a negative one to 64 bits, so it costs ten bytes on the wire.
 	/// </summary>
 	private static void Write(global::NetMsg.S2CSyncCLGBossData obj, global::ProtoBuf.ProtoWriter dest) {
-		if (((object)obj).GetType() != typeof(global::NetMsg.S2CSyncCLGBossData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncCLGBossData),((object)obj).GetType());
+		if (obj.GetType() != typeof(global::NetMsg.S2CSyncCLGBossData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncCLGBossData),obj.GetType());
 		int ret = obj.ret;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(ret, dest);
@@ -315,7 +315,7 @@ int fieldNumber;
 	/// its own field 1 entry holding a nested message, not a packed block.
 	/// </summary>
 	private static void Write(global::NetMsg.S2CSyncDailyActivitiesData obj, global::ProtoBuf.ProtoWriter dest) {
-		if (((object)obj).GetType() != typeof(global::NetMsg.S2CSyncDailyActivitiesData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncDailyActivitiesData),((object)obj).GetType());
+		if (obj.GetType() != typeof(global::NetMsg.S2CSyncDailyActivitiesData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncDailyActivitiesData),obj.GetType());
 		global::System.Collections.Generic.List<global::NetMsg.S2CSyncDailyActivitiesData.Activity> activities = obj.activities;
 		if (activities != null) {
 			foreach (var item in activities) {
@@ -372,7 +372,7 @@ int fieldNumber;
 	/// the fields land inside the length-prefixed block.
 	/// </summary>
 	private static void Write(global::NetMsg.S2CSyncDailyActivitiesData.Activity obj, global::ProtoBuf.ProtoWriter dest) {
-		if (((object)obj).GetType() != typeof(global::NetMsg.S2CSyncDailyActivitiesData.Activity)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncDailyActivitiesData.Activity),((object)obj).GetType());
+		if (obj.GetType() != typeof(global::NetMsg.S2CSyncDailyActivitiesData.Activity)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncDailyActivitiesData.Activity),obj.GetType());
 		int nActivityID_id = obj.nActivityID_id;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(nActivityID_id, dest);
@@ -419,7 +419,7 @@ int fieldNumber;
 	/// Both fields are always written, even a zero count. last_update is 64 bit on both sides.
 	/// </summary>
 	private static void Write(global::NetMsg.S2CSyncGoldTreeData obj, global::ProtoBuf.ProtoWriter dest) {
-		if (((object)obj).GetType() != typeof(global::NetMsg.S2CSyncGoldTreeData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncGoldTreeData),((object)obj).GetType());
+		if (obj.GetType() != typeof(global::NetMsg.S2CSyncGoldTreeData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncGoldTreeData),obj.GetType());
 		int count = obj.count;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(count, dest);
@@ -456,7 +456,7 @@ int fieldNumber;
 	/// fields 2 and 3 are always written.
 	/// </summary>
 	private static void Write(global::NetMsg.S2CSyncPlayerData obj, global::ProtoBuf.ProtoWriter dest) {
-		if (((object)obj).GetType() != typeof(global::NetMsg.S2CSyncPlayerData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncPlayerData),((object)obj).GetType());
+		if (obj.GetType() != typeof(global::NetMsg.S2CSyncPlayerData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncPlayerData),obj.GetType());
 		global::System.Collections.Generic.List<global::NetMsg.Attr> attr = obj.attr;
 		if (attr != null) {
 			foreach (var item in attr) {
@@ -518,7 +518,7 @@ int fieldNumber;
 	/// last_update is Int64. Wire types must match the reader below.
 	/// </summary>
 	private static void Write(global::NetMsg.S2CSyncProductData obj, global::ProtoBuf.ProtoWriter dest) {
-		if (((object)obj).GetType() != typeof(global::NetMsg.S2CSyncProductData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncProductData),((object)obj).GetType());
+		if (obj.GetType() != typeof(global::NetMsg.S2CSyncProductData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSyncProductData),obj.GetType());
 		int instance_id = obj.instance_id;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(instance_id, dest);
