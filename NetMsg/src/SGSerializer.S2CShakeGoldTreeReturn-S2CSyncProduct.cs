@@ -349,12 +349,11 @@ int fieldNumber;
 		// is left for the outer loop. Field 1 entries separated by other fields enter this case
 		// again.
 		do {
-			global::System.Collections.Generic.List<global::NetMsg.S2CSyncDailyActivitiesData.Activity> list = activities;
 			var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
 			// Passing null makes the nested reader create a fresh Activity for each entry.
 			global::NetMsg.S2CSyncDailyActivitiesData.Activity val = Read((global::NetMsg.S2CSyncDailyActivitiesData.Activity)null, source);
 			global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-			list.Add(val);
+			activities.Add(val);
 		} while (source.TryReadFieldHeader(groupFieldNumber));
 		continue; }
 	default: {
@@ -486,13 +485,12 @@ int fieldNumber;
 		// As in the daily activities reader, adjacent field 1 entries are gathered in one pass.
 		int groupFieldNumber = source.FieldNumber;
 		do {
-			global::System.Collections.Generic.List<global::NetMsg.Attr> list = attr;
 			var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
 			// Each Attr is read by its own reader, which creates a new instance because null is
 			// passed.
 			global::NetMsg.Attr val = Read((global::NetMsg.Attr)null, source);
 			global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-			list.Add(val);
+			attr.Add(val);
 		} while (source.TryReadFieldHeader(groupFieldNumber));
 		continue; }
 	case 2: {
