@@ -23,7 +23,6 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel
                     // filled in place instead: fields present on the wire overwrite it, and absent
                     // fields keep their current values.
                     if (value == null) { value = new global::NetMsg.S2CPlayWithPetReturnData(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
-                    global::NetMsg.S2CPlayWithPetReturnData RET = value;
                     int enumValue = source.ReadInt32();
                     // Wire numbers are matched one by one rather than cast, so renaming or
                     // renumbering the C# members does not change what a wire number means. Keep
@@ -54,7 +53,7 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel
                             break;
                         }
                     }
-                    RET.ret = _ret;
+                    value.ret = _ret;
                     break;
                 }
                 case 2:
@@ -322,7 +321,6 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel
                 case 1:
                 {
                     if (value == null) { value = new global::NetMsg.S2CPutCardReturnData(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
-                    global::NetMsg.S2CPutCardReturnData RET = value;
                     int enumValue = source.ReadInt32();
                     switch (enumValue)
                     {
@@ -357,7 +355,7 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel
                             break;
                         }
                     }
-                    RET.ret = _ret;
+                    value.ret = _ret;
                     break;
                 }
                 case 2:
@@ -476,7 +474,6 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel
                 case 1:
                 {
                     if (value == null) { value = new global::NetMsg.S2CPutDefenceReturnData(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
-                    global::NetMsg.S2CPutDefenceReturnData RET = value;
                     int enumValue = source.ReadInt32();
                     switch (enumValue)
                     {
@@ -496,7 +493,7 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel
                             break;
                         }
                     }
-                    RET.ret = _ret;
+                    value.ret = _ret;
                     break;
                 }
                 default:
@@ -646,12 +643,11 @@ public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel
                 case 1:
                 {
                     if (value == null) { value = new global::NetMsg.S2CPVPSingleSyncEnemyData.Enemy(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
-                    global::NetMsg.S2CPVPSingleSyncEnemyData.Enemy RET = value;
                     string text = source.ReadString();
                     // If field 1 never arrives, name keeps the value the new object starts with.
                     if (text != null)
                     {
-                        RET.name = text;
+                        value.name = text;
                     }
                     break;
                 }
