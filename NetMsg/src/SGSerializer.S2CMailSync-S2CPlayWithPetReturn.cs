@@ -494,12 +494,12 @@ public sealed partial class SGSerializer : TypeModel
                     {
                         // The packed block is bounded by its length prefix. HasSubValue turns
                         // false at its end, and EndSubItem closes the block at that boundary.
-                        SubItemToken num3 = ProtoReader.StartSubItem(b);
+                        SubItemToken token = ProtoReader.StartSubItem(b);
                         while (ProtoReader.HasSubValue(WireType.Variant, b))
                         {
                             list.Add(b.ReadInt32());
                         }
-                        ProtoReader.EndSubItem(num3, b);
+                        ProtoReader.EndSubItem(token, b);
                     }
                 }
             }
@@ -615,10 +615,10 @@ public sealed partial class SGSerializer : TypeModel
                 // Each card is a length-delimited sub-message under field 2, with one header per
                 // card. StartSubItem and EndSubItem frame the nested fields with their length.
                 ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-                SubItemToken num = ProtoWriter.StartSubItem(card, b);
+                SubItemToken token = ProtoWriter.StartSubItem(card, b);
                 // A null entry is not skipped: Write calls GetType on it and throws.
                 SGSerializer.Write(card, b);
-                ProtoWriter.EndSubItem(num, b);
+                ProtoWriter.EndSubItem(token, b);
             }
         }
         ProtoWriter.AppendExtensionData(a, b);
@@ -663,11 +663,11 @@ public sealed partial class SGSerializer : TypeModel
                     do
                     {
                         List<NetMsg.S2CPetHuntReturnData.Card> list2 = list;
-                        SubItemToken num2 = ProtoReader.StartSubItem(b);
+                        SubItemToken token = ProtoReader.StartSubItem(b);
                         // Card reading follows the same rules as any message: missing fields keep
                         // defaults, and unknown ones go to the card's extension data.
                         NetMsg.S2CPetHuntReturnData.Card item = SGSerializer.Read((NetMsg.S2CPetHuntReturnData.Card)null, b);
-                        ProtoReader.EndSubItem(num2, b);
+                        ProtoReader.EndSubItem(token, b);
                         List<NetMsg.S2CPetHuntReturnData.Card> list3 = list2;
                         list3.Add(item);
                     }
@@ -802,9 +802,9 @@ public sealed partial class SGSerializer : TypeModel
                 // Same framing as the pet hunt cards. This Card is a separate type with its own
                 // methods, so a change to one card layout does not reach the other.
                 ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-                SubItemToken num = ProtoWriter.StartSubItem(card, b);
+                SubItemToken token = ProtoWriter.StartSubItem(card, b);
                 SGSerializer.Write(card, b);
-                ProtoWriter.EndSubItem(num, b);
+                ProtoWriter.EndSubItem(token, b);
             }
         }
         ProtoWriter.AppendExtensionData(a, b);
@@ -847,9 +847,9 @@ public sealed partial class SGSerializer : TypeModel
                     do
                     {
                         List<NetMsg.S2CPetTreasureData.Card> list2 = list;
-                        SubItemToken num2 = ProtoReader.StartSubItem(b);
+                        SubItemToken token = ProtoReader.StartSubItem(b);
                         NetMsg.S2CPetTreasureData.Card item = SGSerializer.Read((NetMsg.S2CPetTreasureData.Card)null, b);
-                        ProtoReader.EndSubItem(num2, b);
+                        ProtoReader.EndSubItem(token, b);
                         List<NetMsg.S2CPetTreasureData.Card> list3 = list2;
                         list3.Add(item);
                     }
