@@ -560,8 +560,7 @@ public sealed partial class SGSerializer : TypeModel
 		int fieldNumber;
 		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			int num = fieldNumber;
-			switch (num)
+			switch (fieldNumber)
 			{
 			case 1:
 				// The object is created lazily on the first field and registered through
@@ -641,10 +640,9 @@ public sealed partial class SGSerializer : TypeModel
 		int fieldNumber;
 		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			int num = fieldNumber;
 			// Field 1 is the only known field, so an if replaces the switch. Every other number
 			// goes to extension data.
-			if (num == 1)
+			if (fieldNumber == 1)
 			{
 				if (instance == null)
 				{
@@ -706,8 +704,7 @@ public sealed partial class SGSerializer : TypeModel
 		int fieldNumber;
 		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			int num = fieldNumber;
-			switch (num)
+			switch (fieldNumber)
 			{
 			case 1:
 			{
@@ -804,8 +801,7 @@ public sealed partial class SGSerializer : TypeModel
 		int fieldNumber;
 		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			int num = fieldNumber;
-			switch (num)
+			switch (fieldNumber)
 			{
 			case 1:
 				if (instance == null)
@@ -903,8 +899,7 @@ public sealed partial class SGSerializer : TypeModel
 		int fieldNumber;
 		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			int num = fieldNumber;
-			switch (num)
+			switch (fieldNumber)
 			{
 			case 1:
 				if (instance == null)
