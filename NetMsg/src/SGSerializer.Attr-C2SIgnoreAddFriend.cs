@@ -16,7 +16,7 @@ public sealed partial class SGSerializer : TypeModel
 		int value = obj.value;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(value, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.Attr Read(global::NetMsg.Attr obj, ProtoReader reader)
@@ -39,7 +39,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.value = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -61,7 +61,7 @@ public sealed partial class SGSerializer : TypeModel
 		int m_ndesDBID = obj.m_ndesDBID;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(m_ndesDBID, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SAcceptAddFriendData Read(global::NetMsg.C2SAcceptAddFriendData obj, ProtoReader reader)
@@ -81,7 +81,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.m_ndesDBID = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -103,7 +103,7 @@ public sealed partial class SGSerializer : TypeModel
 		int srcDBID = obj.srcDBID;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(srcDBID, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SAcceptFriendGiftData Read(global::NetMsg.C2SAcceptFriendGiftData obj, ProtoReader reader)
@@ -123,7 +123,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.srcDBID = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -145,7 +145,7 @@ public sealed partial class SGSerializer : TypeModel
 		int m_desDBID = obj.m_desDBID;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(m_desDBID, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SAddFriendData Read(global::NetMsg.C2SAddFriendData obj, ProtoReader reader)
@@ -165,7 +165,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.m_desDBID = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -187,7 +187,7 @@ public sealed partial class SGSerializer : TypeModel
 		int player_id = obj.player_id;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(player_id, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SApplyAttackData Read(global::NetMsg.C2SApplyAttackData obj, ProtoReader reader)
@@ -207,7 +207,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.player_id = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -226,7 +226,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.C2SApplyConsumeGambleData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SApplyConsumeGambleData Read(global::NetMsg.C2SApplyConsumeGambleData obj, ProtoReader reader)
@@ -243,7 +243,7 @@ public sealed partial class SGSerializer : TypeModel
 			switch(field)
 			{
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -262,7 +262,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.C2SApplyLevelPresentData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SApplyLevelPresentData Read(global::NetMsg.C2SApplyLevelPresentData obj, ProtoReader reader)
@@ -279,7 +279,7 @@ public sealed partial class SGSerializer : TypeModel
 			switch(field)
 			{
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -298,7 +298,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.C2SApplyLoginPresentData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SApplyLoginPresentData Read(global::NetMsg.C2SApplyLoginPresentData obj, ProtoReader reader)
@@ -315,7 +315,7 @@ public sealed partial class SGSerializer : TypeModel
 			switch(field)
 			{
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -334,7 +334,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.C2SApplyPowerPresentData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SApplyPowerPresentData Read(global::NetMsg.C2SApplyPowerPresentData obj, ProtoReader reader)
@@ -351,7 +351,7 @@ public sealed partial class SGSerializer : TypeModel
 			switch(field)
 			{
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -373,7 +373,7 @@ public sealed partial class SGSerializer : TypeModel
 		int quest_id = obj.quest_id;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(quest_id, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SApplyQuestData Read(global::NetMsg.C2SApplyQuestData obj, ProtoReader reader)
@@ -393,7 +393,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.quest_id = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -426,7 +426,7 @@ public sealed partial class SGSerializer : TypeModel
 		bool result = obj.result;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteBoolean(result, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SAttackResultData Read(global::NetMsg.C2SAttackResultData obj, ProtoReader reader)
@@ -454,7 +454,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.result = reader.ReadBoolean();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -479,7 +479,7 @@ public sealed partial class SGSerializer : TypeModel
 		int type = obj.type;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(type, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SAttackResultData.Product Read(global::NetMsg.C2SAttackResultData.Product obj, ProtoReader reader)
@@ -502,7 +502,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.type = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -527,7 +527,7 @@ public sealed partial class SGSerializer : TypeModel
 		int result = obj.result;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(result, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SBossCLGApplyData Read(global::NetMsg.C2SBossCLGApplyData obj, ProtoReader reader)
@@ -550,7 +550,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.result = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -572,7 +572,7 @@ public sealed partial class SGSerializer : TypeModel
 		int pos = obj.pos;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(pos, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SBossCLGEnterData Read(global::NetMsg.C2SBossCLGEnterData obj, ProtoReader reader)
@@ -592,7 +592,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.pos = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -611,7 +611,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.C2SBossCLGQueryData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SBossCLGQueryData Read(global::NetMsg.C2SBossCLGQueryData obj, ProtoReader reader)
@@ -628,7 +628,7 @@ public sealed partial class SGSerializer : TypeModel
 			switch(field)
 			{
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -650,7 +650,7 @@ public sealed partial class SGSerializer : TypeModel
 		int ret = obj.ret;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(ret, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SBossCLGRefreshData Read(global::NetMsg.C2SBossCLGRefreshData obj, ProtoReader reader)
@@ -670,7 +670,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.ret = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -695,7 +695,7 @@ public sealed partial class SGSerializer : TypeModel
 		int nID = obj.nID;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(nID, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SBuyShopItemData Read(global::NetMsg.C2SBuyShopItemData obj, ProtoReader reader)
@@ -718,7 +718,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.nID = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -740,7 +740,7 @@ public sealed partial class SGSerializer : TypeModel
 		int iconid = obj.iconid;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(iconid, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SChoosePlayerIconData Read(global::NetMsg.C2SChoosePlayerIconData obj, ProtoReader reader)
@@ -760,7 +760,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.iconid = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -779,7 +779,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.C2SClearCacheData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SClearCacheData Read(global::NetMsg.C2SClearCacheData obj, ProtoReader reader)
@@ -796,7 +796,7 @@ public sealed partial class SGSerializer : TypeModel
 			switch(field)
 			{
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -827,7 +827,7 @@ public sealed partial class SGSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
 			ProtoWriter.WriteString(name, writer);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SCreatePlayerData Read(global::NetMsg.C2SCreatePlayerData obj, ProtoReader reader)
@@ -853,7 +853,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.name = reader.ReadString();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -875,7 +875,7 @@ public sealed partial class SGSerializer : TypeModel
 		int m_desDBID = obj.m_desDBID;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(m_desDBID, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SDeleteFriendData Read(global::NetMsg.C2SDeleteFriendData obj, ProtoReader reader)
@@ -895,7 +895,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.m_desDBID = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -917,7 +917,7 @@ public sealed partial class SGSerializer : TypeModel
 		int ret = obj.ret;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(ret, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SDeletePlayerData Read(global::NetMsg.C2SDeletePlayerData obj, ProtoReader reader)
@@ -937,7 +937,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.ret = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -959,7 +959,7 @@ public sealed partial class SGSerializer : TypeModel
 		int form_id = obj.form_id;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(form_id, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SEnableFormData Read(global::NetMsg.C2SEnableFormData obj, ProtoReader reader)
@@ -979,7 +979,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.form_id = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1004,7 +1004,7 @@ public sealed partial class SGSerializer : TypeModel
 		int time = obj.time;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(time, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SEndQuestData Read(global::NetMsg.C2SEndQuestData obj, ProtoReader reader)
@@ -1027,7 +1027,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.time = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1049,7 +1049,7 @@ public sealed partial class SGSerializer : TypeModel
 		int ret = obj.ret;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(ret, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SExchangeMoneyData Read(global::NetMsg.C2SExchangeMoneyData obj, ProtoReader reader)
@@ -1069,7 +1069,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.ret = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1091,7 +1091,7 @@ public sealed partial class SGSerializer : TypeModel
 		int ret = obj.ret;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(ret, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SExitData Read(global::NetMsg.C2SExitData obj, ProtoReader reader)
@@ -1111,7 +1111,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.ret = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1133,7 +1133,7 @@ public sealed partial class SGSerializer : TypeModel
 		int ret = obj.ret;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(ret, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SFeedPetData Read(global::NetMsg.C2SFeedPetData obj, ProtoReader reader)
@@ -1153,7 +1153,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.ret = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1175,7 +1175,7 @@ public sealed partial class SGSerializer : TypeModel
 		int instance_id = obj.instance_id;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(instance_id, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SGainProductData Read(global::NetMsg.C2SGainProductData obj, ProtoReader reader)
@@ -1195,7 +1195,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.instance_id = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1217,7 +1217,7 @@ public sealed partial class SGSerializer : TypeModel
 		int gamble_type = obj.gamble_type;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(gamble_type, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SGambleData Read(global::NetMsg.C2SGambleData obj, ProtoReader reader)
@@ -1237,7 +1237,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.gamble_type = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1256,7 +1256,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.C2SGetVipDaliyRewardData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SGetVipDaliyRewardData Read(global::NetMsg.C2SGetVipDaliyRewardData obj, ProtoReader reader)
@@ -1273,7 +1273,7 @@ public sealed partial class SGSerializer : TypeModel
 			switch(field)
 			{
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1301,7 +1301,7 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoWriter.WriteString(item, writer);
 			}
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SGMCmdData Read(global::NetMsg.C2SGMCmdData obj, ProtoReader reader)
@@ -1321,7 +1321,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.param.Add(reader.ReadString());
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1340,7 +1340,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.C2SHeartBeatData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SHeartBeatData Read(global::NetMsg.C2SHeartBeatData obj, ProtoReader reader)
@@ -1357,7 +1357,7 @@ public sealed partial class SGSerializer : TypeModel
 			switch(field)
 			{
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1379,7 +1379,7 @@ public sealed partial class SGSerializer : TypeModel
 		int m_ndesDBID = obj.m_ndesDBID;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(m_ndesDBID, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SIgnoreAddFriendData Read(global::NetMsg.C2SIgnoreAddFriendData obj, ProtoReader reader)
@@ -1399,7 +1399,7 @@ public sealed partial class SGSerializer : TypeModel
 					obj.m_ndesDBID = reader.ReadInt32();
 					break;
 				default:
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}

@@ -10,7 +10,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.C2SLoadFriendData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SLoadFriendData Read(global::NetMsg.C2SLoadFriendData obj, ProtoReader reader)
@@ -24,7 +24,7 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoReader.NoteObject(instance, reader);
 				obj = instance;
 			}
-			reader.AppendExtensionData((IExtensible)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if(obj == null)
 		{
@@ -44,7 +44,7 @@ public sealed partial class SGSerializer : TypeModel
 		int dbid = obj.DBID;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(dbid, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SLoadPlayerHeroInfoData Read(global::NetMsg.C2SLoadPlayerHeroInfoData obj, ProtoReader reader)
@@ -60,7 +60,7 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 			}
 			else
 			{
@@ -94,7 +94,7 @@ public sealed partial class SGSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
 			ProtoWriter.WriteString(uid, writer);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SLoginData Read(global::NetMsg.C2SLoginData obj, ProtoReader reader)
@@ -110,7 +110,7 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 			}
 			else
 			{
@@ -145,7 +145,7 @@ public sealed partial class SGSerializer : TypeModel
 		long n64MailID = obj.n64MailID;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(n64MailID, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SMailDeleteData Read(global::NetMsg.C2SMailDeleteData obj, ProtoReader reader)
@@ -161,7 +161,7 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 			}
 			else
 			{
@@ -192,7 +192,7 @@ public sealed partial class SGSerializer : TypeModel
 		long n64MailID = obj.n64MailID;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(n64MailID, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SMailFetchData Read(global::NetMsg.C2SMailFetchData obj, ProtoReader reader)
@@ -208,7 +208,7 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 			}
 			else
 			{
@@ -242,7 +242,7 @@ public sealed partial class SGSerializer : TypeModel
 		int gamble_type = obj.gamble_type;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(gamble_type, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SMultiGambleData Read(global::NetMsg.C2SMultiGambleData obj, ProtoReader reader)
@@ -260,7 +260,7 @@ public sealed partial class SGSerializer : TypeModel
 						ProtoReader.NoteObject(instance, reader);
 						obj = instance;
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 				}
 				else
 				{
@@ -305,7 +305,7 @@ public sealed partial class SGSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
 			ProtoWriter.WriteString(strName, writer);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SNameFindFriendData Read(global::NetMsg.C2SNameFindFriendData obj, ProtoReader reader)
@@ -321,7 +321,7 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 			}
 			else
 			{
@@ -356,7 +356,7 @@ public sealed partial class SGSerializer : TypeModel
 		int id = obj.id;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(id, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SPayData Read(global::NetMsg.C2SPayData obj, ProtoReader reader)
@@ -372,7 +372,7 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 			}
 			else
 			{
@@ -400,7 +400,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.C2SPetHuntData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SPetHuntData Read(global::NetMsg.C2SPetHuntData obj, ProtoReader reader)
@@ -414,7 +414,7 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoReader.NoteObject(instance, reader);
 				obj = instance;
 			}
-			reader.AppendExtensionData((IExtensible)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if(obj == null)
 		{
@@ -431,7 +431,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.C2SPlayWithPetData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SPlayWithPetData Read(global::NetMsg.C2SPlayWithPetData obj, ProtoReader reader)
@@ -445,7 +445,7 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoReader.NoteObject(instance, reader);
 				obj = instance;
 			}
-			reader.AppendExtensionData((IExtensible)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if(obj == null)
 		{
@@ -465,7 +465,7 @@ public sealed partial class SGSerializer : TypeModel
 		int player_id = obj.player_id;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(player_id, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SPreviewCityData Read(global::NetMsg.C2SPreviewCityData obj, ProtoReader reader)
@@ -481,7 +481,7 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 			}
 			else
 			{
@@ -532,7 +532,7 @@ public sealed partial class SGSerializer : TypeModel
 				enumerator.Dispose();
 			}
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SPutCardData Read(global::NetMsg.C2SPutCardData obj, ProtoReader reader)
@@ -548,7 +548,7 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 			}
 			else
 			{
@@ -594,7 +594,7 @@ public sealed partial class SGSerializer : TypeModel
 		int card_pos = obj.card_pos;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(card_pos, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SPutCardData.CardPos Read(global::NetMsg.C2SPutCardData.CardPos obj, ProtoReader reader)
@@ -612,7 +612,7 @@ public sealed partial class SGSerializer : TypeModel
 						ProtoReader.NoteObject(instance, reader);
 						obj = instance;
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 				}
 				else
 				{
@@ -674,7 +674,7 @@ public sealed partial class SGSerializer : TypeModel
 				enumerator.Dispose();
 			}
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SPutDefenceData Read(global::NetMsg.C2SPutDefenceData obj, ProtoReader reader)
@@ -690,7 +690,7 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 			}
 			else
 			{
@@ -736,7 +736,7 @@ public sealed partial class SGSerializer : TypeModel
 		int pos = obj.pos;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(pos, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SPutDefenceData.Defence Read(global::NetMsg.C2SPutDefenceData.Defence obj, ProtoReader reader)
@@ -754,7 +754,7 @@ public sealed partial class SGSerializer : TypeModel
 						ProtoReader.NoteObject(instance, reader);
 						obj = instance;
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 				}
 				else
 				{
@@ -802,7 +802,7 @@ public sealed partial class SGSerializer : TypeModel
 		int score = obj.score;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(score, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SPVPSingleFightData Read(global::NetMsg.C2SPVPSingleFightData obj, ProtoReader reader)
@@ -820,7 +820,7 @@ public sealed partial class SGSerializer : TypeModel
 						ProtoReader.NoteObject(instance, reader);
 						obj = instance;
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 				}
 				else
 				{
@@ -866,7 +866,7 @@ public sealed partial class SGSerializer : TypeModel
 		int score = obj.score;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(score, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SPVPSingleQueryEnemyData Read(global::NetMsg.C2SPVPSingleQueryEnemyData obj, ProtoReader reader)
@@ -882,7 +882,7 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 			}
 			else
 			{
@@ -913,7 +913,7 @@ public sealed partial class SGSerializer : TypeModel
 		int type = obj.type;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(type, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SQueryLeaderBoardData Read(global::NetMsg.C2SQueryLeaderBoardData obj, ProtoReader reader)
@@ -929,7 +929,7 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 			}
 			else
 			{
@@ -960,7 +960,7 @@ public sealed partial class SGSerializer : TypeModel
 		int nDBID = obj.nDBID;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(nDBID, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SRandomFindFriendData Read(global::NetMsg.C2SRandomFindFriendData obj, ProtoReader reader)
@@ -976,7 +976,7 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 			}
 			else
 			{
@@ -1004,7 +1004,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.C2SResumeData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SResumeData Read(global::NetMsg.C2SResumeData obj, ProtoReader reader)
@@ -1018,7 +1018,7 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoReader.NoteObject(instance, reader);
 				obj = instance;
 			}
-			reader.AppendExtensionData((IExtensible)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if(obj == null)
 		{
@@ -1035,7 +1035,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.C2SSearchCityData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SSearchCityData Read(global::NetMsg.C2SSearchCityData obj, ProtoReader reader)
@@ -1049,7 +1049,7 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoReader.NoteObject(instance, reader);
 				obj = instance;
 			}
-			reader.AppendExtensionData((IExtensible)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if(obj == null)
 		{
@@ -1069,7 +1069,7 @@ public sealed partial class SGSerializer : TypeModel
 		int cardinstID = obj.cardinstID;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(cardinstID, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SSellCardData Read(global::NetMsg.C2SSellCardData obj, ProtoReader reader)
@@ -1085,7 +1085,7 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 			}
 			else
 			{
@@ -1116,7 +1116,7 @@ public sealed partial class SGSerializer : TypeModel
 		int desDBID = obj.desDBID;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(desDBID, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SSendFriendGiftData Read(global::NetMsg.C2SSendFriendGiftData obj, ProtoReader reader)
@@ -1132,7 +1132,7 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 			}
 			else
 			{
@@ -1166,7 +1166,7 @@ public sealed partial class SGSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
 			ProtoWriter.WriteBytes(guide, writer);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SSetGuideData Read(global::NetMsg.C2SSetGuideData obj, ProtoReader reader)
@@ -1182,7 +1182,7 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 			}
 			else
 			{
@@ -1214,7 +1214,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.C2SShakeGoldTreeData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SShakeGoldTreeData Read(global::NetMsg.C2SShakeGoldTreeData obj, ProtoReader reader)
@@ -1228,7 +1228,7 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoReader.NoteObject(instance, reader);
 				obj = instance;
 			}
-			reader.AppendExtensionData((IExtensible)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if(obj == null)
 		{
@@ -1248,7 +1248,7 @@ public sealed partial class SGSerializer : TypeModel
 		int option = obj.option;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(option, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SStudyData Read(global::NetMsg.C2SStudyData obj, ProtoReader reader)
@@ -1264,7 +1264,7 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 			}
 			else
 			{
@@ -1295,7 +1295,7 @@ public sealed partial class SGSerializer : TypeModel
 		int quest_id = obj.quest_id;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(quest_id, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2SSweepQuestData Read(global::NetMsg.C2SSweepQuestData obj, ProtoReader reader)
@@ -1311,7 +1311,7 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 			}
 			else
 			{
@@ -1339,7 +1339,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.C2STerritoryAbandonData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2STerritoryAbandonData Read(global::NetMsg.C2STerritoryAbandonData obj, ProtoReader reader)
@@ -1353,7 +1353,7 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoReader.NoteObject(instance, reader);
 				obj = instance;
 			}
-			reader.AppendExtensionData((IExtensible)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if(obj == null)
 		{
@@ -1370,7 +1370,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.C2STerritoryBuildingOpData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2STerritoryBuildingOpData Read(global::NetMsg.C2STerritoryBuildingOpData obj, ProtoReader reader)
@@ -1384,7 +1384,7 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoReader.NoteObject(instance, reader);
 				obj = instance;
 			}
-			reader.AppendExtensionData((IExtensible)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if(obj == null)
 		{
@@ -1401,7 +1401,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.C2STerritoryChallengeData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2STerritoryChallengeData Read(global::NetMsg.C2STerritoryChallengeData obj, ProtoReader reader)
@@ -1415,7 +1415,7 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoReader.NoteObject(instance, reader);
 				obj = instance;
 			}
-			reader.AppendExtensionData((IExtensible)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if(obj == null)
 		{
@@ -1432,7 +1432,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.C2STerritoryGetData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2STerritoryGetData Read(global::NetMsg.C2STerritoryGetData obj, ProtoReader reader)
@@ -1446,7 +1446,7 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoReader.NoteObject(instance, reader);
 				obj = instance;
 			}
-			reader.AppendExtensionData((IExtensible)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if(obj == null)
 		{
@@ -1466,7 +1466,7 @@ public sealed partial class SGSerializer : TypeModel
 		int territory_id = obj.Territory_id;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(territory_id, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.C2STerritoryQueryPowerData Read(global::NetMsg.C2STerritoryQueryPowerData obj, ProtoReader reader)
@@ -1482,7 +1482,7 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 			}
 			else
 			{

@@ -30,7 +30,7 @@ public sealed partial class SGSerializer : TypeModel
 				enumerator.Dispose();
 			}
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CAddCardData Read(global::NetMsg.S2CAddCardData obj, ProtoReader reader)
@@ -63,7 +63,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CAddCardData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -96,7 +96,7 @@ public sealed partial class SGSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
 			ProtoWriter.WriteString(m_srcName, writer);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CAddFriendNotifyData Read(global::NetMsg.S2CAddFriendNotifyData obj, ProtoReader reader)
@@ -144,7 +144,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CAddFriendNotifyData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -168,7 +168,7 @@ public sealed partial class SGSerializer : TypeModel
 		int m_ndesDBID = obj.m_ndesDBID;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(m_ndesDBID, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CAddFriendReturnData Read(global::NetMsg.S2CAddFriendReturnData obj, ProtoReader reader)
@@ -200,7 +200,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CAddFriendReturnData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -252,7 +252,7 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoWriter.ThrowEnumException(writer, ret);
 				break;
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CApplyAttackReturnData Read(global::NetMsg.S2CApplyAttackReturnData obj, ProtoReader reader)
@@ -310,7 +310,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CApplyAttackReturnData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -358,7 +358,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CApplyAttackReturnData.Defence), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CApplyAttackReturnData.Defence Read(global::NetMsg.S2CApplyAttackReturnData.Defence obj, ProtoReader reader)
@@ -371,7 +371,7 @@ public sealed partial class SGSerializer : TypeModel
 				obj = new global::NetMsg.S2CApplyAttackReturnData.Defence();
 				ProtoReader.NoteObject(obj, reader);
 			}
-			reader.AppendExtensionData((IExtensible)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if(obj == null)
 		{
@@ -399,7 +399,7 @@ public sealed partial class SGSerializer : TypeModel
 		int val = obj.value;
 		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(val, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CApplyConsumeGambleRtnData Read(global::NetMsg.S2CApplyConsumeGambleRtnData obj, ProtoReader reader)
@@ -447,7 +447,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CApplyConsumeGambleRtnData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -471,7 +471,7 @@ public sealed partial class SGSerializer : TypeModel
 		int targetlevel = obj.targetlevel;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(targetlevel, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CApplyLevelPresentRtnData Read(global::NetMsg.S2CApplyLevelPresentRtnData obj, ProtoReader reader)
@@ -503,7 +503,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CApplyLevelPresentRtnData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -524,7 +524,7 @@ public sealed partial class SGSerializer : TypeModel
 		int ret = obj.ret;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(ret, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CApplyLoginPresentRtnData Read(global::NetMsg.S2CApplyLoginPresentRtnData obj, ProtoReader reader)
@@ -548,7 +548,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CApplyLoginPresentRtnData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -569,7 +569,7 @@ public sealed partial class SGSerializer : TypeModel
 		int ret = obj.ret;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(ret, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CApplyPowerPresentRtnData Read(global::NetMsg.S2CApplyPowerPresentRtnData obj, ProtoReader reader)
@@ -593,7 +593,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CApplyPowerPresentRtnData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -631,7 +631,7 @@ public sealed partial class SGSerializer : TypeModel
 				enumerator.Dispose();
 			}
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CBroadcastBulletinData Read(global::NetMsg.S2CBroadcastBulletinData obj, ProtoReader reader)
@@ -664,7 +664,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CBroadcastBulletinData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -682,7 +682,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBroadcastBulletinData.BulletinCell), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CBroadcastBulletinData.BulletinCell Read(global::NetMsg.S2CBroadcastBulletinData.BulletinCell obj, ProtoReader reader)
@@ -695,7 +695,7 @@ public sealed partial class SGSerializer : TypeModel
 				obj = new global::NetMsg.S2CBroadcastBulletinData.BulletinCell();
 				ProtoReader.NoteObject(obj, reader);
 			}
-			reader.AppendExtensionData((IExtensible)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if(obj == null)
 		{
@@ -717,7 +717,7 @@ public sealed partial class SGSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
 			ProtoWriter.WriteString(text, writer);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CBroadcastQuickMsgData Read(global::NetMsg.S2CBroadcastQuickMsgData obj, ProtoReader reader)
@@ -741,7 +741,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CBroadcastQuickMsgData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -765,7 +765,7 @@ public sealed partial class SGSerializer : TypeModel
 		int nID = obj.nID;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(nID, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CBuyShopItemReturnData Read(global::NetMsg.S2CBuyShopItemReturnData obj, ProtoReader reader)
@@ -797,7 +797,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CBuyShopItemReturnData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -851,7 +851,7 @@ public sealed partial class SGSerializer : TypeModel
 		int BuidingTime5 = obj.BuidingTime5;
 		ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(BuidingTime5, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CCityInfoData Read(global::NetMsg.S2CCityInfoData obj, ProtoReader reader)
@@ -955,7 +955,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CCityInfoData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -973,7 +973,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CCreateCardReturnData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CCreateCardReturnData Read(global::NetMsg.S2CCreateCardReturnData obj, ProtoReader reader)
@@ -986,7 +986,7 @@ public sealed partial class SGSerializer : TypeModel
 				obj = new global::NetMsg.S2CCreateCardReturnData();
 				ProtoReader.NoteObject(obj, reader);
 			}
-			reader.AppendExtensionData((IExtensible)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if(obj == null)
 		{
@@ -1002,7 +1002,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CCreateCardReturnData.Card), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CCreateCardReturnData.Card Read(global::NetMsg.S2CCreateCardReturnData.Card obj, ProtoReader reader)
@@ -1015,7 +1015,7 @@ public sealed partial class SGSerializer : TypeModel
 				obj = new global::NetMsg.S2CCreateCardReturnData.Card();
 				ProtoReader.NoteObject(obj, reader);
 			}
-			reader.AppendExtensionData((IExtensible)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if(obj == null)
 		{
@@ -1042,7 +1042,7 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoWriter.ThrowEnumException(writer, ret);
 				break;
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CCreatePlayerReturnData Read(global::NetMsg.S2CCreatePlayerReturnData obj, ProtoReader reader)
@@ -1075,7 +1075,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CCreatePlayerReturnData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1143,7 +1143,7 @@ public sealed partial class SGSerializer : TypeModel
 				enumerator.Dispose();
 			}
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CDefenceRecordData Read(global::NetMsg.S2CDefenceRecordData obj, ProtoReader reader)
@@ -1176,7 +1176,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CDefenceRecordData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1194,7 +1194,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CDefenceRecordData.Record), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CDefenceRecordData.Record Read(global::NetMsg.S2CDefenceRecordData.Record obj, ProtoReader reader)
@@ -1207,7 +1207,7 @@ public sealed partial class SGSerializer : TypeModel
 				obj = new global::NetMsg.S2CDefenceRecordData.Record();
 				ProtoReader.NoteObject(obj, reader);
 			}
-			reader.AppendExtensionData((IExtensible)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if(obj == null)
 		{
@@ -1234,7 +1234,7 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoWriter.WriteInt32(item, writer);
 			}
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CDeleteCardData Read(global::NetMsg.S2CDeleteCardData obj, ProtoReader reader)
@@ -1276,7 +1276,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CDeleteCardData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1300,7 +1300,7 @@ public sealed partial class SGSerializer : TypeModel
 		bool enable = obj.enable;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteBoolean(enable, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CEnableFormReturnData Read(global::NetMsg.S2CEnableFormReturnData obj, ProtoReader reader)
@@ -1332,7 +1332,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CEnableFormReturnData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1353,7 +1353,7 @@ public sealed partial class SGSerializer : TypeModel
 		int ret = obj.ret;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(ret, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CExchangeMoneyRtnData Read(global::NetMsg.S2CExchangeMoneyRtnData obj, ProtoReader reader)
@@ -1377,7 +1377,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CExchangeMoneyRtnData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1418,7 +1418,7 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoWriter.ThrowEnumException(writer, ret);
 				break;
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CFeedPetReturnData Read(global::NetMsg.S2CFeedPetReturnData obj, ProtoReader reader)
@@ -1473,7 +1473,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CFeedPetReturnData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1554,7 +1554,7 @@ public sealed partial class SGSerializer : TypeModel
 		int totalCount = obj.totalCount;
 		ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(totalCount, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CFindFriendReturnData Read(global::NetMsg.S2CFindFriendReturnData obj, ProtoReader reader)
@@ -1618,7 +1618,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CFindFriendReturnData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1656,7 +1656,7 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoWriter.ThrowEnumException(writer, ret);
 				break;
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CGambleReturnData Read(global::NetMsg.S2CGambleReturnData obj, ProtoReader reader)
@@ -1703,7 +1703,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CGambleReturnData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1786,7 +1786,7 @@ public sealed partial class SGSerializer : TypeModel
 		int ownerrank = obj.ownerrank;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(ownerrank, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CQueryLeaderBoardRtnData Read(global::NetMsg.S2CQueryLeaderBoardRtnData obj, ProtoReader reader)
@@ -1827,7 +1827,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CQueryLeaderBoardRtnData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1869,7 +1869,7 @@ public sealed partial class SGSerializer : TypeModel
 		int value2 = obj.value2;
 		ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(value2, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CQueryLeaderBoardRtnData.LeaderElement Read(global::NetMsg.S2CQueryLeaderBoardRtnData.LeaderElement obj, ProtoReader reader)
@@ -1941,7 +1941,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CQueryLeaderBoardRtnData.LeaderElement();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -1959,7 +1959,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CReLoginReturnData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CReLoginReturnData Read(global::NetMsg.S2CReLoginReturnData obj, ProtoReader reader)
@@ -1972,7 +1972,7 @@ public sealed partial class SGSerializer : TypeModel
 				obj = new global::NetMsg.S2CReLoginReturnData();
 				ProtoReader.NoteObject(obj, reader);
 			}
-			reader.AppendExtensionData((IExtensible)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if(obj == null)
 		{
@@ -2008,7 +2008,7 @@ public sealed partial class SGSerializer : TypeModel
 				enumerator.Dispose();
 			}
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CSearchCityReturnData Read(global::NetMsg.S2CSearchCityReturnData obj, ProtoReader reader)
@@ -2041,7 +2041,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CSearchCityReturnData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -2059,7 +2059,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSearchCityReturnData.Player), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CSearchCityReturnData.Player Read(global::NetMsg.S2CSearchCityReturnData.Player obj, ProtoReader reader)
@@ -2072,7 +2072,7 @@ public sealed partial class SGSerializer : TypeModel
 				obj = new global::NetMsg.S2CSearchCityReturnData.Player();
 				ProtoReader.NoteObject(obj, reader);
 			}
-			reader.AppendExtensionData((IExtensible)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if(obj == null)
 		{
@@ -2091,7 +2091,7 @@ public sealed partial class SGSerializer : TypeModel
 		int ret = obj.ret;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(ret, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CSellCardRtnData Read(global::NetMsg.S2CSellCardRtnData obj, ProtoReader reader)
@@ -2115,7 +2115,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CSellCardRtnData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -2139,7 +2139,7 @@ public sealed partial class SGSerializer : TypeModel
 		int sendCount = obj.sendCount;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(sendCount, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CSendFriendGiftReturnData Read(global::NetMsg.S2CSendFriendGiftReturnData obj, ProtoReader reader)
@@ -2171,7 +2171,7 @@ public sealed partial class SGSerializer : TypeModel
 						obj = new global::NetMsg.S2CSendFriendGiftReturnData();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					reader.AppendExtensionData((IExtensible)obj);
+					reader.AppendExtensionData(obj);
 					break;
 			}
 		}
@@ -2189,7 +2189,7 @@ public sealed partial class SGSerializer : TypeModel
 		{
 			ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CSendTerritoryWarErrorCodeData), obj.GetType());
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	private static global::NetMsg.S2CSendTerritoryWarErrorCodeData Read(global::NetMsg.S2CSendTerritoryWarErrorCodeData obj, ProtoReader reader)
@@ -2202,7 +2202,7 @@ public sealed partial class SGSerializer : TypeModel
 				obj = new global::NetMsg.S2CSendTerritoryWarErrorCodeData();
 				ProtoReader.NoteObject(obj, reader);
 			}
-			reader.AppendExtensionData((IExtensible)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if(obj == null)
 		{
