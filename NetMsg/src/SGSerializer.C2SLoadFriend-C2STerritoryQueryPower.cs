@@ -120,10 +120,10 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				string text = reader.ReadString();
-				if(text != null)
+				string uid = reader.ReadString();
+				if(uid != null)
 				{
-					obj.uid = text;
+					obj.uid = uid;
 				}
 			}
 		}
@@ -331,10 +331,10 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				string text = reader.ReadString();
-				if(text != null)
+				string strName = reader.ReadString();
+				if(strName != null)
 				{
-					obj.strName = text;
+					obj.strName = strName;
 				}
 			}
 		}
@@ -841,10 +841,10 @@ public sealed partial class SGSerializer : TypeModel
 					ProtoReader.NoteObject(instance, reader);
 					obj = instance;
 				}
-				string text = reader.ReadString();
-				if(text != null)
+				string name = reader.ReadString();
+				if(name != null)
 				{
-					obj.name = text;
+					obj.name = name;
 				}
 			}
 		}
