@@ -1,416 +1,416 @@
     using System;
     public sealed partial class SGSerializer : global::ProtoBuf.Meta.TypeModel {
-        private static void Write(global::NetMsg.S2CApplyQuestReturnData a, global::ProtoBuf.ProtoWriter b) {
+        private static void Write(global::NetMsg.S2CApplyQuestReturnData obj, global::ProtoBuf.ProtoWriter dest) {
             // Only the exact type is written. A subclass could carry fields this method does not
             // know, so it is rejected up front rather than written as its base.
-            if((object)a.GetType() != (object)typeof(global::NetMsg.S2CApplyQuestReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CApplyQuestReturnData), a.GetType());
-            global::NetMsg.S2CApplyQuestReturnData.RET g = a.ret;
+            if((object)obj.GetType() != (object)typeof(global::NetMsg.S2CApplyQuestReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CApplyQuestReturnData), obj.GetType());
+            global::NetMsg.S2CApplyQuestReturnData.RET ret = obj.ret;
             // The field header goes into the output before the value is range-checked.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-            switch(g) {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+            switch(ret) {
                 case global::NetMsg.S2CApplyQuestReturnData.RET.Success:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.Success, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.Success, dest);
                     break;
                 case global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest, dest);
                     break;
                 case global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum, dest);
                     break;
                 case global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace, dest);
                     break;
                 case global::NetMsg.S2CApplyQuestReturnData.RET.Failed:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.Failed, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.Failed, dest);
                     break;
                 case global::NetMsg.S2CApplyQuestReturnData.RET.NoHero:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.NoHero, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.NoHero, dest);
                     break;
                 default:
                     // The header for field 1 is already written when this throws, so the output is
                     // left with a tag and no value. An out-of-range ret makes the whole message
                     // unusable.
-                    global::ProtoBuf.ProtoWriter.ThrowEnumException(b, g);
+                    global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, ret);
                     break;
             }
-            int h = a.questid;
+            int questid = obj.questid;
             // questid is written even when it is zero; no default value is skipped. The tag for
             // field 2 as a varint is (2 << 3) | 0 = 0x10. So questid 300 costs three bytes (0x10
             // 0xAC 0x02), and a negative id costs eleven: the tag plus a ten-byte varint.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-            global::ProtoBuf.ProtoWriter.WriteInt32(h, b);
-            global::System.Collections.Generic.List<global::NetMsg.Sample> i = a.samples;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(questid, dest);
+            global::System.Collections.Generic.List<global::NetMsg.Sample> samples = obj.samples;
             // A null list and an empty list both write nothing for field 3, so a reader cannot
             // tell them apart.
-            if((i != null)) {
-                global::System.Collections.Generic.List<global::NetMsg.Sample> c = i;
+            if((samples != null)) {
+                global::System.Collections.Generic.List<global::NetMsg.Sample> list = samples;
                 // Count is read once before the loop, so the list must not change while it is
                 // being written.
-                for(int d = 0, e = c.Count; d < e; ++d) {
-                    global::NetMsg.Sample j = c[d];
+                for(int i = 0, count = list.Count; i < count; ++i) {
+                    global::NetMsg.Sample sample = list[i];
                     // Each sample gets its own header with wire type String, tag (3 << 3) | 2 =
                     // 0x1A, followed by a length prefix. The field is repeated, not packed.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
                     // The token from StartSubItem must go back to EndSubItem for the same item.
                     // The writer uses it to fill in the nested message's length prefix.
-                    var f = global::ProtoBuf.ProtoWriter.StartSubItem(j, b);
-                    Write(j, b);
-                    global::ProtoBuf.ProtoWriter.EndSubItem(f, b);
+                    var token = global::ProtoBuf.ProtoWriter.StartSubItem(sample, dest);
+                    Write(sample, dest);
+                    global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                 }
             }
-            int k = a.form_instance;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
-            global::ProtoBuf.ProtoWriter.WriteInt32(k, b);
+            int form_instance = obj.form_instance;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(form_instance, dest);
             // Unknown fields kept during an earlier read are written back here, after the known
             // fields. A message that passes through this type keeps fields it has no member for.
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
-        private static global::NetMsg.S2CApplyQuestReturnData Read(global::NetMsg.S2CApplyQuestReturnData a, global::ProtoBuf.ProtoReader b) {
+        private static global::NetMsg.S2CApplyQuestReturnData Read(global::NetMsg.S2CApplyQuestReturnData obj, global::ProtoBuf.ProtoReader source) {
             // This is only a starting value. Every accepted number overwrites it and every other
             // number throws, so Success is never stored just by default.
-            global::NetMsg.S2CApplyQuestReturnData.RET d = global::NetMsg.S2CApplyQuestReturnData.RET.Success;
-            int c;
+            global::NetMsg.S2CApplyQuestReturnData.RET ret = global::NetMsg.S2CApplyQuestReturnData.RET.Success;
+            int fieldNumber;
             // ReadFieldHeader returns 0 at the end of the current message or sub-item, which ends
             // the loop.
-            while((c = b.ReadFieldHeader()) > 0) {
-                switch(c) {
+            while((fieldNumber = source.ReadFieldHeader()) > 0) {
+                switch(fieldNumber) {
                     case 1:
                         // The instance is created on the first field seen. NoteObject registers it
                         // with the reader as soon as it exists, before any nested content is read.
-                        if((object)a == null) {
-                            global::NetMsg.S2CApplyQuestReturnData l = new global::NetMsg.S2CApplyQuestReturnData();
-                            global::ProtoBuf.ProtoReader.NoteObject(l, b);
-                            a = l;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CApplyQuestReturnData instance = new global::NetMsg.S2CApplyQuestReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        global::NetMsg.S2CApplyQuestReturnData m = a;
-                        // c is reused to hold the enum number. The while condition reassigns it
-                        // before the next switch, so the loop is not affected.
-                        c = b.ReadInt32();
-                        switch(c) {
+                        global::NetMsg.S2CApplyQuestReturnData message = obj;
+                        // fieldNumber is reused to hold the enum number. The while condition
+                        // reassigns it before the next switch, so the loop is not affected.
+                        fieldNumber = source.ReadInt32();
+                        switch(fieldNumber) {
                             case (int)global::NetMsg.S2CApplyQuestReturnData.RET.Success:
-                                d = global::NetMsg.S2CApplyQuestReturnData.RET.Success;
+                                ret = global::NetMsg.S2CApplyQuestReturnData.RET.Success;
                                 break;
                             case (int)global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest:
-                                d = global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest;
+                                ret = global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest;
                                 break;
                             case (int)global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum:
-                                d = global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum;
+                                ret = global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum;
                                 break;
                             case (int)global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace:
-                                d = global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace;
+                                ret = global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace;
                                 break;
                             case (int)global::NetMsg.S2CApplyQuestReturnData.RET.Failed:
-                                d = global::NetMsg.S2CApplyQuestReturnData.RET.Failed;
+                                ret = global::NetMsg.S2CApplyQuestReturnData.RET.Failed;
                                 break;
                             case (int)global::NetMsg.S2CApplyQuestReturnData.RET.NoHero:
-                                d = global::NetMsg.S2CApplyQuestReturnData.RET.NoHero;
+                                ret = global::NetMsg.S2CApplyQuestReturnData.RET.NoHero;
                                 break;
                             default:
                                 // Any number outside the six RET members throws here instead of
                                 // being kept. A value added on the sending side therefore fails
                                 // the whole message on a reader that lacks it.
-                                b.ThrowEnumException(typeof(global::NetMsg.S2CApplyQuestReturnData.RET), c);
+                                source.ThrowEnumException(typeof(global::NetMsg.S2CApplyQuestReturnData.RET), fieldNumber);
                                 break;
                         }
-                        m.ret = d;
+                        message.ret = ret;
                         break;
                     case 2:
-                        if((object)a == null) {
-                            global::NetMsg.S2CApplyQuestReturnData n = new global::NetMsg.S2CApplyQuestReturnData();
-                            global::ProtoBuf.ProtoReader.NoteObject(n, b);
-                            a = n;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CApplyQuestReturnData instance = new global::NetMsg.S2CApplyQuestReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        a.questid = b.ReadInt32();
+                        obj.questid = source.ReadInt32();
                         break;
                     case 3:
-                        if((object)a == null) {
-                            global::NetMsg.S2CApplyQuestReturnData o = new global::NetMsg.S2CApplyQuestReturnData();
-                            global::ProtoBuf.ProtoReader.NoteObject(o, b);
-                            a = o;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CApplyQuestReturnData instance = new global::NetMsg.S2CApplyQuestReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
                         // When samples already holds items, decoded items are added after them
                         // rather than replacing them.
-                        global::System.Collections.Generic.List<global::NetMsg.Sample> f = a.samples;
-                        if(f == null) f = new global::System.Collections.Generic.List<global::NetMsg.Sample>();
+                        global::System.Collections.Generic.List<global::NetMsg.Sample> samples = obj.samples;
+                        if(samples == null) samples = new global::System.Collections.Generic.List<global::NetMsg.Sample>();
                         // The field number is saved so TryReadFieldHeader only consumes headers
                         // for this same field. A run of adjacent samples is read in one pass, and
                         // a sample that comes after some other field is handled by the outer
                         // switch on a later pass.
-                        c = b.FieldNumber;
+                        fieldNumber = source.FieldNumber;
                         do {
-                            global::System.Collections.Generic.List<global::NetMsg.Sample> p = f;
-                            var g = global::ProtoBuf.ProtoReader.StartSubItem(b);
+                            global::System.Collections.Generic.List<global::NetMsg.Sample> list = samples;
+                            var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             // Passing null makes each element a new Sample instead of reusing an
                             // existing one.
-                            global::NetMsg.Sample q = Read((global::NetMsg.Sample)null, b);
+                            global::NetMsg.Sample sample = Read((global::NetMsg.Sample)null, source);
                             // EndSubItem closes the nested message's length bound, returning the
                             // reader to the parent's fields before the next element.
-                            global::ProtoBuf.ProtoReader.EndSubItem(g, b);
-                            p.Add(q);
-                        } while(b.TryReadFieldHeader(c));
+                            global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+                            list.Add(sample);
+                        } while(source.TryReadFieldHeader(fieldNumber));
                         break;
                     case 4:
-                        if((object)a == null) {
-                            global::NetMsg.S2CApplyQuestReturnData r = new global::NetMsg.S2CApplyQuestReturnData();
-                            global::ProtoBuf.ProtoReader.NoteObject(r, b);
-                            a = r;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CApplyQuestReturnData instance = new global::NetMsg.S2CApplyQuestReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        a.form_instance = b.ReadInt32();
+                        obj.form_instance = source.ReadInt32();
                         break;
                     default:
-                        if((object)a == null) {
-                            global::NetMsg.S2CApplyQuestReturnData s = new global::NetMsg.S2CApplyQuestReturnData();
-                            global::ProtoBuf.ProtoReader.NoteObject(s, b);
-                            a = s;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CApplyQuestReturnData instance = new global::NetMsg.S2CApplyQuestReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
                         // Fields with numbers this type does not map are kept as extension data
                         // rather than dropped, so a later Write emits them again.
-                        b.AppendExtensionData(a);
+                        source.AppendExtensionData(obj);
                         break;
                 }
             }
             // A message with no fields at all still returns a new instance holding default values,
             // never null.
-            if((object)a == null) {
-                global::NetMsg.S2CApplyQuestReturnData t = new global::NetMsg.S2CApplyQuestReturnData();
-                global::ProtoBuf.ProtoReader.NoteObject(t, b);
-                a = t;
+            if((object)obj == null) {
+                global::NetMsg.S2CApplyQuestReturnData instance = new global::NetMsg.S2CApplyQuestReturnData();
+                global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                obj = instance;
             }
-            return a;
+            return obj;
         }
         /// <summary>
         /// This is the standalone enum writer. The value is framed as field 1, the same slot ret
         /// uses inside the message, and gets the same range check.
         /// </summary>
-        private static void Write(global::NetMsg.S2CApplyQuestReturnData.RET a, global::ProtoBuf.ProtoWriter b) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-            switch(a) {
+        private static void Write(global::NetMsg.S2CApplyQuestReturnData.RET value, global::ProtoBuf.ProtoWriter dest) {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+            switch(value) {
                 case global::NetMsg.S2CApplyQuestReturnData.RET.Success:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.Success, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.Success, dest);
                     break;
                 case global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest, dest);
                     break;
                 case global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum, dest);
                     break;
                 case global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace, dest);
                     break;
                 case global::NetMsg.S2CApplyQuestReturnData.RET.Failed:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.Failed, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.Failed, dest);
                     break;
                 case global::NetMsg.S2CApplyQuestReturnData.RET.NoHero:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.NoHero, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CApplyQuestReturnData.RET.NoHero, dest);
                     break;
                 default:
-                    global::ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
+                    global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
                     break;
             }
         }
         /// <summary>
-        /// The incoming value a is ignored; the result comes only from the stream.
+        /// The incoming value is ignored; the result comes only from the stream.
         /// </summary>
-        private static global::NetMsg.S2CApplyQuestReturnData.RET Read(global::NetMsg.S2CApplyQuestReturnData.RET a, global::ProtoBuf.ProtoReader b) {
-            global::NetMsg.S2CApplyQuestReturnData.RET d = global::NetMsg.S2CApplyQuestReturnData.RET.Success;
+        private static global::NetMsg.S2CApplyQuestReturnData.RET Read(global::NetMsg.S2CApplyQuestReturnData.RET value, global::ProtoBuf.ProtoReader source) {
+            global::NetMsg.S2CApplyQuestReturnData.RET result = global::NetMsg.S2CApplyQuestReturnData.RET.Success;
             // Numbers that match no member throw below, so the returned value is always a declared
             // RET member.
-            int c = b.ReadInt32();
-            switch(c) {
+            int enumValue = source.ReadInt32();
+            switch(enumValue) {
                 case (int)global::NetMsg.S2CApplyQuestReturnData.RET.Success:
-                    d = global::NetMsg.S2CApplyQuestReturnData.RET.Success;
+                    result = global::NetMsg.S2CApplyQuestReturnData.RET.Success;
                     break;
                 case (int)global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest:
-                    d = global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest;
+                    result = global::NetMsg.S2CApplyQuestReturnData.RET.SameQuest;
                     break;
                 case (int)global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum:
-                    d = global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum;
+                    result = global::NetMsg.S2CApplyQuestReturnData.RET.MaxNum;
                     break;
                 case (int)global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace:
-                    d = global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace;
+                    result = global::NetMsg.S2CApplyQuestReturnData.RET.NoPlace;
                     break;
                 case (int)global::NetMsg.S2CApplyQuestReturnData.RET.Failed:
-                    d = global::NetMsg.S2CApplyQuestReturnData.RET.Failed;
+                    result = global::NetMsg.S2CApplyQuestReturnData.RET.Failed;
                     break;
                 case (int)global::NetMsg.S2CApplyQuestReturnData.RET.NoHero:
-                    d = global::NetMsg.S2CApplyQuestReturnData.RET.NoHero;
+                    result = global::NetMsg.S2CApplyQuestReturnData.RET.NoHero;
                     break;
                 default:
-                    b.ThrowEnumException(typeof(global::NetMsg.S2CApplyQuestReturnData.RET), c);
+                    source.ThrowEnumException(typeof(global::NetMsg.S2CApplyQuestReturnData.RET), enumValue);
                     break;
             }
-            return d;
+            return result;
         }
-        private static void Write(global::NetMsg.S2CAttackCityReturnData a, global::ProtoBuf.ProtoWriter b) {
-            if((object)a.GetType() != (object)typeof(global::NetMsg.S2CAttackCityReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAttackCityReturnData), a.GetType());
+        private static void Write(global::NetMsg.S2CAttackCityReturnData obj, global::ProtoBuf.ProtoWriter dest) {
+            if((object)obj.GetType() != (object)typeof(global::NetMsg.S2CAttackCityReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAttackCityReturnData), obj.GetType());
             // CityID and Result are plain ints with no range check, so any value, negatives
             // included, round-trips unchanged.
-            int c = a.CityID;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-            global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
-            int d = a.Result;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-            global::ProtoBuf.ProtoWriter.WriteInt32(d, b);
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+            int CityID = obj.CityID;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(CityID, dest);
+            int Result = obj.Result;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(Result, dest);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
-        private static global::NetMsg.S2CAttackCityReturnData Read(global::NetMsg.S2CAttackCityReturnData a, global::ProtoBuf.ProtoReader b) {
-            int c;
-            while((c = b.ReadFieldHeader()) > 0) {
-                switch(c) {
+        private static global::NetMsg.S2CAttackCityReturnData Read(global::NetMsg.S2CAttackCityReturnData obj, global::ProtoBuf.ProtoReader source) {
+            int fieldNumber;
+            while((fieldNumber = source.ReadFieldHeader()) > 0) {
+                switch(fieldNumber) {
                     case 1:
-                        if((object)a == null) {
-                            global::NetMsg.S2CAttackCityReturnData d = new global::NetMsg.S2CAttackCityReturnData();
-                            global::ProtoBuf.ProtoReader.NoteObject(d, b);
-                            a = d;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CAttackCityReturnData instance = new global::NetMsg.S2CAttackCityReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        a.CityID = b.ReadInt32();
+                        obj.CityID = source.ReadInt32();
                         break;
                     case 2:
-                        if((object)a == null) {
-                            global::NetMsg.S2CAttackCityReturnData e = new global::NetMsg.S2CAttackCityReturnData();
-                            global::ProtoBuf.ProtoReader.NoteObject(e, b);
-                            a = e;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CAttackCityReturnData instance = new global::NetMsg.S2CAttackCityReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        a.Result = b.ReadInt32();
+                        obj.Result = source.ReadInt32();
                         break;
                     default:
-                        if((object)a == null) {
-                            global::NetMsg.S2CAttackCityReturnData f = new global::NetMsg.S2CAttackCityReturnData();
-                            global::ProtoBuf.ProtoReader.NoteObject(f, b);
-                            a = f;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CAttackCityReturnData instance = new global::NetMsg.S2CAttackCityReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        b.AppendExtensionData(a);
+                        source.AppendExtensionData(obj);
                         break;
                 }
             }
-            if((object)a == null) {
-                global::NetMsg.S2CAttackCityReturnData g = new global::NetMsg.S2CAttackCityReturnData();
-                global::ProtoBuf.ProtoReader.NoteObject(g, b);
-                a = g;
+            if((object)obj == null) {
+                global::NetMsg.S2CAttackCityReturnData instance = new global::NetMsg.S2CAttackCityReturnData();
+                global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                obj = instance;
             }
-            return a;
+            return obj;
         }
-        private static void Write(global::NetMsg.S2CAttackResultReturnData a, global::ProtoBuf.ProtoWriter b) {
-            if((object)a.GetType() != (object)typeof(global::NetMsg.S2CAttackResultReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAttackResultReturnData), a.GetType());
+        private static void Write(global::NetMsg.S2CAttackResultReturnData obj, global::ProtoBuf.ProtoWriter dest) {
+            if((object)obj.GetType() != (object)typeof(global::NetMsg.S2CAttackResultReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAttackResultReturnData), obj.GetType());
             // Products are written before exp, but the reader dispatches on field number, so field
             // order on the wire does not matter to it.
-            global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product> f = a.products;
-            if((f != null)) {
-                global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product> c = f;
-                for(int d = 0, e = c.Count; d < e; ++d) {
-                    global::NetMsg.S2CAttackResultReturnData.Product g = c[d];
+            global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product> products = obj.products;
+            if((products != null)) {
+                global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product> list = products;
+                for(int i = 0, count = list.Count; i < count; ++i) {
+                    global::NetMsg.S2CAttackResultReturnData.Product product = list[i];
                     // Field 1 as a length-delimited item has tag (1 << 3) | 2 = 0x0A, one per
                     // product.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, b);
-                    var h = global::ProtoBuf.ProtoWriter.StartSubItem(g, b);
-                    Write(g, b);
-                    global::ProtoBuf.ProtoWriter.EndSubItem(h, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+                    var token = global::ProtoBuf.ProtoWriter.StartSubItem(product, dest);
+                    Write(product, dest);
+                    global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                 }
             }
-            int i = a.exp;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-            global::ProtoBuf.ProtoWriter.WriteInt32(i, b);
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+            int exp = obj.exp;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(exp, dest);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
-        private static global::NetMsg.S2CAttackResultReturnData Read(global::NetMsg.S2CAttackResultReturnData a, global::ProtoBuf.ProtoReader b) {
-            int c;
-            while((c = b.ReadFieldHeader()) > 0) {
-                switch(c) {
+        private static global::NetMsg.S2CAttackResultReturnData Read(global::NetMsg.S2CAttackResultReturnData obj, global::ProtoBuf.ProtoReader source) {
+            int fieldNumber;
+            while((fieldNumber = source.ReadFieldHeader()) > 0) {
+                switch(fieldNumber) {
                     case 1:
-                        if((object)a == null) {
-                            global::NetMsg.S2CAttackResultReturnData d = new global::NetMsg.S2CAttackResultReturnData();
-                            global::ProtoBuf.ProtoReader.NoteObject(d, b);
-                            a = d;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CAttackResultReturnData instance = new global::NetMsg.S2CAttackResultReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product> e = a.products;
-                        if(e == null) e = new global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product>();
+                        global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product> products = obj.products;
+                        if(products == null) products = new global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product>();
                         // As with samples, consecutive field-1 headers are consumed in this inner
                         // loop. A product that follows exp on the wire is handled on a later pass
                         // of the outer loop.
-                        c = b.FieldNumber;
+                        fieldNumber = source.FieldNumber;
                         do {
-                            global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product> j = e;
-                            var f = global::ProtoBuf.ProtoReader.StartSubItem(b);
+                            global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product> list = products;
+                            var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             // Each Product is decoded into a fresh instance inside its own
                             // length-bounded sub-item.
-                            global::NetMsg.S2CAttackResultReturnData.Product k = Read((global::NetMsg.S2CAttackResultReturnData.Product)null, b);
-                            global::ProtoBuf.ProtoReader.EndSubItem(f, b);
-                            j.Add(k);
-                        } while(b.TryReadFieldHeader(c));
+                            global::NetMsg.S2CAttackResultReturnData.Product product = Read((global::NetMsg.S2CAttackResultReturnData.Product)null, source);
+                            global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+                            list.Add(product);
+                        } while(source.TryReadFieldHeader(fieldNumber));
                         break;
                     case 2:
-                        if((object)a == null) {
-                            global::NetMsg.S2CAttackResultReturnData l = new global::NetMsg.S2CAttackResultReturnData();
-                            global::ProtoBuf.ProtoReader.NoteObject(l, b);
-                            a = l;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CAttackResultReturnData instance = new global::NetMsg.S2CAttackResultReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        a.exp = b.ReadInt32();
+                        obj.exp = source.ReadInt32();
                         break;
                     default:
-                        if((object)a == null) {
-                            global::NetMsg.S2CAttackResultReturnData m = new global::NetMsg.S2CAttackResultReturnData();
-                            global::ProtoBuf.ProtoReader.NoteObject(m, b);
-                            a = m;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CAttackResultReturnData instance = new global::NetMsg.S2CAttackResultReturnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        b.AppendExtensionData(a);
+                        source.AppendExtensionData(obj);
                         break;
                 }
             }
-            if((object)a == null) {
-                global::NetMsg.S2CAttackResultReturnData n = new global::NetMsg.S2CAttackResultReturnData();
-                global::ProtoBuf.ProtoReader.NoteObject(n, b);
-                a = n;
+            if((object)obj == null) {
+                global::NetMsg.S2CAttackResultReturnData instance = new global::NetMsg.S2CAttackResultReturnData();
+                global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                obj = instance;
             }
-            return a;
+            return obj;
         }
-        private static void Write(global::NetMsg.S2CAttackResultReturnData.Product a, global::ProtoBuf.ProtoWriter b) {
-            if((object)a.GetType() != (object)typeof(global::NetMsg.S2CAttackResultReturnData.Product)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAttackResultReturnData.Product), a.GetType());
+        private static void Write(global::NetMsg.S2CAttackResultReturnData.Product obj, global::ProtoBuf.ProtoWriter dest) {
+            if((object)obj.GetType() != (object)typeof(global::NetMsg.S2CAttackResultReturnData.Product)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAttackResultReturnData.Product), obj.GetType());
             // type and num are always written, so a default Product still costs four bytes: two
             // tags and two zero varints.
-            int c = a.type;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-            global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
-            int d = a.num;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-            global::ProtoBuf.ProtoWriter.WriteInt32(d, b);
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+            int type = obj.type;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(type, dest);
+            int num = obj.num;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
-        private static global::NetMsg.S2CAttackResultReturnData.Product Read(global::NetMsg.S2CAttackResultReturnData.Product a, global::ProtoBuf.ProtoReader b) {
-            int c;
-            while((c = b.ReadFieldHeader()) > 0) {
-                switch(c) {
+        private static global::NetMsg.S2CAttackResultReturnData.Product Read(global::NetMsg.S2CAttackResultReturnData.Product obj, global::ProtoBuf.ProtoReader source) {
+            int fieldNumber;
+            while((fieldNumber = source.ReadFieldHeader()) > 0) {
+                switch(fieldNumber) {
                     case 1:
-                        if((object)a == null) {
-                            global::NetMsg.S2CAttackResultReturnData.Product d = new global::NetMsg.S2CAttackResultReturnData.Product();
-                            global::ProtoBuf.ProtoReader.NoteObject(d, b);
-                            a = d;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CAttackResultReturnData.Product instance = new global::NetMsg.S2CAttackResultReturnData.Product();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        a.type = b.ReadInt32();
+                        obj.type = source.ReadInt32();
                         break;
                     case 2:
-                        if((object)a == null) {
-                            global::NetMsg.S2CAttackResultReturnData.Product e = new global::NetMsg.S2CAttackResultReturnData.Product();
-                            global::ProtoBuf.ProtoReader.NoteObject(e, b);
-                            a = e;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CAttackResultReturnData.Product instance = new global::NetMsg.S2CAttackResultReturnData.Product();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        a.num = b.ReadInt32();
+                        obj.num = source.ReadInt32();
                         break;
                     default:
-                        if((object)a == null) {
-                            global::NetMsg.S2CAttackResultReturnData.Product f = new global::NetMsg.S2CAttackResultReturnData.Product();
-                            global::ProtoBuf.ProtoReader.NoteObject(f, b);
-                            a = f;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CAttackResultReturnData.Product instance = new global::NetMsg.S2CAttackResultReturnData.Product();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        b.AppendExtensionData(a);
+                        source.AppendExtensionData(obj);
                         break;
                 }
             }
-            if((object)a == null) {
-                global::NetMsg.S2CAttackResultReturnData.Product g = new global::NetMsg.S2CAttackResultReturnData.Product();
-                global::ProtoBuf.ProtoReader.NoteObject(g, b);
-                a = g;
+            if((object)obj == null) {
+                global::NetMsg.S2CAttackResultReturnData.Product instance = new global::NetMsg.S2CAttackResultReturnData.Product();
+                global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                obj = instance;
             }
-            return a;
+            return obj;
         }
         private static void Write(global::NetMsg.S2CBaseQuestRewardData a, global::ProtoBuf.ProtoWriter b) {
             if((object)a.GetType() != (object)typeof(global::NetMsg.S2CBaseQuestRewardData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBaseQuestRewardData), a.GetType());
