@@ -3,7 +3,7 @@
         private static void Write(global::NetMsg.S2CApplyQuestReturnData obj, global::ProtoBuf.ProtoWriter dest) {
             // Only the exact type is written. A subclass could carry fields this method does not
             // know, so it is rejected up front rather than written as its base.
-            if((object)obj.GetType() != (object)typeof(global::NetMsg.S2CApplyQuestReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CApplyQuestReturnData), obj.GetType());
+            if(obj.GetType() != typeof(global::NetMsg.S2CApplyQuestReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CApplyQuestReturnData), obj.GetType());
             global::NetMsg.S2CApplyQuestReturnData.RET ret = obj.ret;
             // The field header goes into the output before the value is range-checked.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
@@ -77,7 +77,7 @@
                     case 1:
                         // The instance is created on the first field seen. NoteObject registers it
                         // with the reader as soon as it exists, before any nested content is read.
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CApplyQuestReturnData instance = new global::NetMsg.S2CApplyQuestReturnData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -115,7 +115,7 @@
                         message.ret = ret;
                         break;
                     case 2:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CApplyQuestReturnData instance = new global::NetMsg.S2CApplyQuestReturnData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -123,7 +123,7 @@
                         obj.questid = source.ReadInt32();
                         break;
                     case 3:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CApplyQuestReturnData instance = new global::NetMsg.S2CApplyQuestReturnData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -150,7 +150,7 @@
                         } while(source.TryReadFieldHeader(fieldNumber));
                         break;
                     case 4:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CApplyQuestReturnData instance = new global::NetMsg.S2CApplyQuestReturnData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -158,7 +158,7 @@
                         obj.form_instance = source.ReadInt32();
                         break;
                     default:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CApplyQuestReturnData instance = new global::NetMsg.S2CApplyQuestReturnData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -171,7 +171,7 @@
             }
             // A message with no fields at all still returns a new instance holding default values,
             // never null.
-            if((object)obj == null) {
+            if(obj == null) {
                 global::NetMsg.S2CApplyQuestReturnData instance = new global::NetMsg.S2CApplyQuestReturnData();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                 obj = instance;
@@ -242,7 +242,7 @@
             return result;
         }
         private static void Write(global::NetMsg.S2CAttackCityReturnData obj, global::ProtoBuf.ProtoWriter dest) {
-            if((object)obj.GetType() != (object)typeof(global::NetMsg.S2CAttackCityReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAttackCityReturnData), obj.GetType());
+            if(obj.GetType() != typeof(global::NetMsg.S2CAttackCityReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAttackCityReturnData), obj.GetType());
             // CityID and Result are plain ints with no range check, so any value, negatives
             // included, round-trips unchanged.
             int CityID = obj.CityID;
@@ -258,7 +258,7 @@
             while((fieldNumber = source.ReadFieldHeader()) > 0) {
                 switch(fieldNumber) {
                     case 1:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CAttackCityReturnData instance = new global::NetMsg.S2CAttackCityReturnData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -266,7 +266,7 @@
                         obj.CityID = source.ReadInt32();
                         break;
                     case 2:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CAttackCityReturnData instance = new global::NetMsg.S2CAttackCityReturnData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -274,7 +274,7 @@
                         obj.Result = source.ReadInt32();
                         break;
                     default:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CAttackCityReturnData instance = new global::NetMsg.S2CAttackCityReturnData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -283,7 +283,7 @@
                         break;
                 }
             }
-            if((object)obj == null) {
+            if(obj == null) {
                 global::NetMsg.S2CAttackCityReturnData instance = new global::NetMsg.S2CAttackCityReturnData();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                 obj = instance;
@@ -291,7 +291,7 @@
             return obj;
         }
         private static void Write(global::NetMsg.S2CAttackResultReturnData obj, global::ProtoBuf.ProtoWriter dest) {
-            if((object)obj.GetType() != (object)typeof(global::NetMsg.S2CAttackResultReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAttackResultReturnData), obj.GetType());
+            if(obj.GetType() != typeof(global::NetMsg.S2CAttackResultReturnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAttackResultReturnData), obj.GetType());
             // Products are written before exp, but the reader dispatches on field number, so field
             // order on the wire does not matter to it.
             global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product> products = obj.products;
@@ -317,7 +317,7 @@
             while((fieldNumber = source.ReadFieldHeader()) > 0) {
                 switch(fieldNumber) {
                     case 1:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CAttackResultReturnData instance = new global::NetMsg.S2CAttackResultReturnData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -339,7 +339,7 @@
                         } while(source.TryReadFieldHeader(fieldNumber));
                         break;
                     case 2:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CAttackResultReturnData instance = new global::NetMsg.S2CAttackResultReturnData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -347,7 +347,7 @@
                         obj.exp = source.ReadInt32();
                         break;
                     default:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CAttackResultReturnData instance = new global::NetMsg.S2CAttackResultReturnData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -356,7 +356,7 @@
                         break;
                 }
             }
-            if((object)obj == null) {
+            if(obj == null) {
                 global::NetMsg.S2CAttackResultReturnData instance = new global::NetMsg.S2CAttackResultReturnData();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                 obj = instance;
@@ -364,7 +364,7 @@
             return obj;
         }
         private static void Write(global::NetMsg.S2CAttackResultReturnData.Product obj, global::ProtoBuf.ProtoWriter dest) {
-            if((object)obj.GetType() != (object)typeof(global::NetMsg.S2CAttackResultReturnData.Product)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAttackResultReturnData.Product), obj.GetType());
+            if(obj.GetType() != typeof(global::NetMsg.S2CAttackResultReturnData.Product)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CAttackResultReturnData.Product), obj.GetType());
             // type and num are always written, so a default Product still costs four bytes: two
             // tags and two zero varints.
             int type = obj.type;
@@ -380,7 +380,7 @@
             while((fieldNumber = source.ReadFieldHeader()) > 0) {
                 switch(fieldNumber) {
                     case 1:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CAttackResultReturnData.Product instance = new global::NetMsg.S2CAttackResultReturnData.Product();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -388,7 +388,7 @@
                         obj.type = source.ReadInt32();
                         break;
                     case 2:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CAttackResultReturnData.Product instance = new global::NetMsg.S2CAttackResultReturnData.Product();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -396,7 +396,7 @@
                         obj.num = source.ReadInt32();
                         break;
                     default:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CAttackResultReturnData.Product instance = new global::NetMsg.S2CAttackResultReturnData.Product();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -405,7 +405,7 @@
                         break;
                 }
             }
-            if((object)obj == null) {
+            if(obj == null) {
                 global::NetMsg.S2CAttackResultReturnData.Product instance = new global::NetMsg.S2CAttackResultReturnData.Product();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                 obj = instance;
