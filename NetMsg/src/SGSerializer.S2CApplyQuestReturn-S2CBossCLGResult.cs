@@ -43,11 +43,10 @@
             // A null list and an empty list both write nothing for field 3, so a reader cannot
             // tell them apart.
             if((samples != null)) {
-                global::System.Collections.Generic.List<global::NetMsg.Sample> list = samples;
                 // Count is read once before the loop, so the list must not change while it is
                 // being written.
-                for(int i = 0, count = list.Count; i < count; ++i) {
-                    global::NetMsg.Sample sample = list[i];
+                for(int i = 0, count = samples.Count; i < count; ++i) {
+                    global::NetMsg.Sample sample = samples[i];
                     // Each sample gets its own header with wire type String, tag (3 << 3) | 2 =
                     // 0x1A, followed by a length prefix. The field is repeated, not packed.
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
@@ -82,7 +81,6 @@
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
                         }
-                        global::NetMsg.S2CApplyQuestReturnData message = obj;
                         // fieldNumber is reused to hold the enum number. The while condition
                         // reassigns it before the next switch, so the loop is not affected.
                         fieldNumber = source.ReadInt32();
@@ -112,7 +110,7 @@
                                 source.ThrowEnumException(typeof(global::NetMsg.S2CApplyQuestReturnData.RET), fieldNumber);
                                 break;
                         }
-                        message.ret = ret;
+                        obj.ret = ret;
                         break;
                     case 2:
                         if(obj == null) {
@@ -138,7 +136,6 @@
                         // switch on a later pass.
                         fieldNumber = source.FieldNumber;
                         do {
-                            global::System.Collections.Generic.List<global::NetMsg.Sample> list = samples;
                             var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             // Passing null makes each element a new Sample instead of reusing an
                             // existing one.
@@ -146,7 +143,7 @@
                             // EndSubItem closes the nested message's length bound, returning the
                             // reader to the parent's fields before the next element.
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                            list.Add(sample);
+                            samples.Add(sample);
                         } while(source.TryReadFieldHeader(fieldNumber));
                         break;
                     case 4:
@@ -296,9 +293,8 @@
             // order on the wire does not matter to it.
             global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product> products = obj.products;
             if((products != null)) {
-                global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product> list = products;
-                for(int i = 0, count = list.Count; i < count; ++i) {
-                    global::NetMsg.S2CAttackResultReturnData.Product product = list[i];
+                for(int i = 0, count = products.Count; i < count; ++i) {
+                    global::NetMsg.S2CAttackResultReturnData.Product product = products[i];
                     // Field 1 as a length-delimited item has tag (1 << 3) | 2 = 0x0A, one per
                     // product.
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
@@ -329,13 +325,12 @@
                         // of the outer loop.
                         fieldNumber = source.FieldNumber;
                         do {
-                            global::System.Collections.Generic.List<global::NetMsg.S2CAttackResultReturnData.Product> list = products;
                             var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             // Each Product is decoded into a fresh instance inside its own
                             // length-bounded sub-item.
                             global::NetMsg.S2CAttackResultReturnData.Product product = Read((global::NetMsg.S2CAttackResultReturnData.Product)null, source);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                            list.Add(product);
+                            products.Add(product);
                         } while(source.TryReadFieldHeader(fieldNumber));
                         break;
                     case 2:
