@@ -556,41 +556,41 @@
             }
             return a;
         }
-        private static void Write(global::NetMsg.S2CBaseQuestRewardData.QuestResult a, global::ProtoBuf.ProtoWriter b) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-            switch(a) {
+        private static void Write(global::NetMsg.S2CBaseQuestRewardData.QuestResult value, global::ProtoBuf.ProtoWriter dest) {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+            switch(value) {
                 case global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS, dest);
                     break;
                 case global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED, dest);
                     break;
                 case global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE, dest);
                     break;
                 default:
-                    global::ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
+                    global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
                     break;
             }
         }
-        private static global::NetMsg.S2CBaseQuestRewardData.QuestResult Read(global::NetMsg.S2CBaseQuestRewardData.QuestResult a, global::ProtoBuf.ProtoReader b) {
-            global::NetMsg.S2CBaseQuestRewardData.QuestResult c = default(global::NetMsg.S2CBaseQuestRewardData.QuestResult);
-            int d = b.ReadInt32();
-            switch(d) {
+        private static global::NetMsg.S2CBaseQuestRewardData.QuestResult Read(global::NetMsg.S2CBaseQuestRewardData.QuestResult value, global::ProtoBuf.ProtoReader source) {
+            global::NetMsg.S2CBaseQuestRewardData.QuestResult result = default(global::NetMsg.S2CBaseQuestRewardData.QuestResult);
+            int enumValue = source.ReadInt32();
+            switch(enumValue) {
                 case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS:
-                    c = global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS;
+                    result = global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS;
                     break;
                 case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED:
-                    c = global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED;
+                    result = global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED;
                     break;
                 case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE:
-                    c = global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE;
+                    result = global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE;
                     break;
                 default:
-                    b.ThrowEnumException(typeof(global::NetMsg.S2CBaseQuestRewardData.QuestResult), d);
+                    source.ThrowEnumException(typeof(global::NetMsg.S2CBaseQuestRewardData.QuestResult), enumValue);
                     break;
             }
-            return c;
+            return result;
         }
         private static void Write(global::NetMsg.S2CBeDeleteFriendNotifyData a, global::ProtoBuf.ProtoWriter b) {
             if((object)a.GetType() != (object)typeof(global::NetMsg.S2CBeDeleteFriendNotifyData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBeDeleteFriendNotifyData), a.GetType());
@@ -649,43 +649,43 @@
             }
             return a;
         }
-        private static void Write(global::NetMsg.S2CBossCLGEnterRtnData a, global::ProtoBuf.ProtoWriter b) {
-            if((object)a.GetType() != (object)typeof(global::NetMsg.S2CBossCLGEnterRtnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBossCLGEnterRtnData), a.GetType());
+        private static void Write(global::NetMsg.S2CBossCLGEnterRtnData obj, global::ProtoBuf.ProtoWriter dest) {
+            if((object)obj.GetType() != (object)typeof(global::NetMsg.S2CBossCLGEnterRtnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBossCLGEnterRtnData), obj.GetType());
             // Here ret is a plain int, not an enum, so no value is rejected on write or read.
-            int c = a.ret;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-            global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+            int ret = obj.ret;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(ret, dest);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
-        private static global::NetMsg.S2CBossCLGEnterRtnData Read(global::NetMsg.S2CBossCLGEnterRtnData a, global::ProtoBuf.ProtoReader b) {
-            int c;
-            while((c = b.ReadFieldHeader()) > 0) {
-                switch(c) {
+        private static global::NetMsg.S2CBossCLGEnterRtnData Read(global::NetMsg.S2CBossCLGEnterRtnData obj, global::ProtoBuf.ProtoReader source) {
+            int fieldNumber;
+            while((fieldNumber = source.ReadFieldHeader()) > 0) {
+                switch(fieldNumber) {
                     case 1:
-                        if((object)a == null) {
-                            global::NetMsg.S2CBossCLGEnterRtnData d = new global::NetMsg.S2CBossCLGEnterRtnData();
-                            global::ProtoBuf.ProtoReader.NoteObject(d, b);
-                            a = d;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CBossCLGEnterRtnData instance = new global::NetMsg.S2CBossCLGEnterRtnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
                         // A repeated field 1 simply overwrites ret; the last value wins.
-                        a.ret = b.ReadInt32();
+                        obj.ret = source.ReadInt32();
                         break;
                     default:
-                        if((object)a == null) {
-                            global::NetMsg.S2CBossCLGEnterRtnData e = new global::NetMsg.S2CBossCLGEnterRtnData();
-                            global::ProtoBuf.ProtoReader.NoteObject(e, b);
-                            a = e;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CBossCLGEnterRtnData instance = new global::NetMsg.S2CBossCLGEnterRtnData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        b.AppendExtensionData(a);
+                        source.AppendExtensionData(obj);
                         break;
                 }
             }
-            if((object)a == null) {
-                global::NetMsg.S2CBossCLGEnterRtnData f = new global::NetMsg.S2CBossCLGEnterRtnData();
-                global::ProtoBuf.ProtoReader.NoteObject(f, b);
-                a = f;
+            if((object)obj == null) {
+                global::NetMsg.S2CBossCLGEnterRtnData instance = new global::NetMsg.S2CBossCLGEnterRtnData();
+                global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                obj = instance;
             }
-            return a;
+            return obj;
         }
         private static void Write(global::NetMsg.S2CBossCLGResultData a, global::ProtoBuf.ProtoWriter b) {
             if((object)a.GetType() != (object)typeof(global::NetMsg.S2CBossCLGResultData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBossCLGResultData), a.GetType());
