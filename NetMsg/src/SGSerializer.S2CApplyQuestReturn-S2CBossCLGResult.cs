@@ -650,7 +650,7 @@
             return a;
         }
         private static void Write(global::NetMsg.S2CBossCLGEnterRtnData obj, global::ProtoBuf.ProtoWriter dest) {
-            if((object)obj.GetType() != (object)typeof(global::NetMsg.S2CBossCLGEnterRtnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBossCLGEnterRtnData), obj.GetType());
+            if(obj.GetType() != typeof(global::NetMsg.S2CBossCLGEnterRtnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBossCLGEnterRtnData), obj.GetType());
             // Here ret is a plain int, not an enum, so no value is rejected on write or read.
             int ret = obj.ret;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
@@ -662,7 +662,7 @@
             while((fieldNumber = source.ReadFieldHeader()) > 0) {
                 switch(fieldNumber) {
                     case 1:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CBossCLGEnterRtnData instance = new global::NetMsg.S2CBossCLGEnterRtnData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -671,7 +671,7 @@
                         obj.ret = source.ReadInt32();
                         break;
                     default:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CBossCLGEnterRtnData instance = new global::NetMsg.S2CBossCLGEnterRtnData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -680,7 +680,7 @@
                         break;
                 }
             }
-            if((object)obj == null) {
+            if(obj == null) {
                 global::NetMsg.S2CBossCLGEnterRtnData instance = new global::NetMsg.S2CBossCLGEnterRtnData();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                 obj = instance;
