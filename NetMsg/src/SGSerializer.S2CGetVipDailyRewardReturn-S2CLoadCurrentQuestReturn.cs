@@ -12,11 +12,11 @@ public sealed partial class SGSerializer : TypeModel
 		// here. A derived instance's extra members would be dropped silently, so it throws
 		// instead.
 		if(((object)__pbn__obj).GetType() != typeof(NetMsg.S2CGetVipDailyRewardReturnData)) ThrowUnexpectedSubtype(typeof(NetMsg.S2CGetVipDailyRewardReturnData), ((object)__pbn__obj).GetType());
-		NetMsg.S2CGetVipDailyRewardReturnData.RET __pb__NetMsg_S2CGetVipDailyRewardReturnDataret = __pbn__obj.ret;
+		NetMsg.S2CGetVipDailyRewardReturnData.RET ret = __pbn__obj.ret;
 		// Field 1 is always written, even when ret holds its default, unlike gold below. The
 		// header goes out before the value is checked.
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, __pbn__writer);
-		switch(__pb__NetMsg_S2CGetVipDailyRewardReturnDataret)
+		switch(ret)
 		{
 			case NetMsg.S2CGetVipDailyRewardReturnData.RET.Succ:
 				ProtoWriter.WriteInt32((int)NetMsg.S2CGetVipDailyRewardReturnData.RET.Succ, __pbn__writer);
@@ -27,7 +27,7 @@ public sealed partial class SGSerializer : TypeModel
 			default:
 				// Any ret outside Succ and Failed throws, so an undefined enum value never reaches
 				// the wire.
-				ProtoWriter.ThrowEnumException(__pbn__writer, __pb__NetMsg_S2CGetVipDailyRewardReturnDataret);
+				ProtoWriter.ThrowEnumException(__pbn__writer, ret);
 				break;
 		}
 		int gold = __pbn__obj.gold;
@@ -46,7 +46,7 @@ public sealed partial class SGSerializer : TypeModel
 	{
 		// Holds the decoded value until field 1 is fully checked. An unknown number throws before
 		// anything is assigned to ret.
-		NetMsg.S2CGetVipDailyRewardReturnData.RET __pb__NetMsg_S2CGetVipDailyRewardReturnDataret = default(NetMsg.S2CGetVipDailyRewardReturnData.RET);
+		NetMsg.S2CGetVipDailyRewardReturnData.RET ret = default(NetMsg.S2CGetVipDailyRewardReturnData.RET);
 		int field;
 		// ReadFieldHeader returns 0 at the end of the message or sub-item, which ends the loop.
 		// Fields may arrive in any order. A repeated scalar field overwrites the earlier value, so
@@ -63,16 +63,16 @@ public sealed partial class SGSerializer : TypeModel
 				switch(retValue)
 				{
 					case (int)NetMsg.S2CGetVipDailyRewardReturnData.RET.Succ:
-						__pb__NetMsg_S2CGetVipDailyRewardReturnDataret = NetMsg.S2CGetVipDailyRewardReturnData.RET.Succ;
+						ret = NetMsg.S2CGetVipDailyRewardReturnData.RET.Succ;
 						break;
 					case (int)NetMsg.S2CGetVipDailyRewardReturnData.RET.Failed:
-						__pb__NetMsg_S2CGetVipDailyRewardReturnDataret = NetMsg.S2CGetVipDailyRewardReturnData.RET.Failed;
+						ret = NetMsg.S2CGetVipDailyRewardReturnData.RET.Failed;
 						break;
 					default:
 						__pbn__reader.ThrowEnumException(typeof(NetMsg.S2CGetVipDailyRewardReturnData.RET), retValue);
 						break;
 				}
-				__pbn__obj.ret = __pb__NetMsg_S2CGetVipDailyRewardReturnDataret;
+				__pbn__obj.ret = ret;
 				continue;
 			case 2:
 				if(__pbn__obj == null) { __pbn__obj = new NetMsg.S2CGetVipDailyRewardReturnData(); ProtoReader.NoteObject(__pbn__obj, __pbn__reader); }
@@ -361,9 +361,9 @@ public sealed partial class SGSerializer : TypeModel
 		if(((object)__pbn__obj).GetType() != typeof(NetMsg.S2CLoadCardData)) ThrowUnexpectedSubtype(typeof(NetMsg.S2CLoadCardData), ((object)__pbn__obj).GetType());
 		// ret accepts six members. Any other value throws on write, and any other number throws
 		// on read.
-		NetMsg.S2CLoadCardData.RET __pb__NetMsg_S2CLoadCardDataret = __pbn__obj.ret;
+		NetMsg.S2CLoadCardData.RET ret = __pbn__obj.ret;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, __pbn__writer);
-		switch(__pb__NetMsg_S2CLoadCardDataret)
+		switch(ret)
 		{
 			case NetMsg.S2CLoadCardData.RET.Succ:
 				ProtoWriter.WriteInt32((int)NetMsg.S2CLoadCardData.RET.Succ, __pbn__writer);
@@ -384,7 +384,7 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoWriter.WriteInt32((int)NetMsg.S2CLoadCardData.RET.WORKING, __pbn__writer);
 				break;
 			default:
-				ProtoWriter.ThrowEnumException(__pbn__writer, __pb__NetMsg_S2CLoadCardDataret);
+				ProtoWriter.ThrowEnumException(__pbn__writer, ret);
 				break;
 		}
 		// Cards follow ret as repeated field 2. A null list writes no entries.
@@ -404,7 +404,7 @@ public sealed partial class SGSerializer : TypeModel
 	}
 	private static NetMsg.S2CLoadCardData Read(NetMsg.S2CLoadCardData __pbn__obj, ProtoReader __pbn__reader)
 	{
-		NetMsg.S2CLoadCardData.RET __pb__NetMsg_S2CLoadCardDataret = default(NetMsg.S2CLoadCardData.RET);
+		NetMsg.S2CLoadCardData.RET ret = default(NetMsg.S2CLoadCardData.RET);
 		int field;
 		while((field = __pbn__reader.ReadFieldHeader()) > 0)
 		switch(field)
@@ -417,28 +417,28 @@ public sealed partial class SGSerializer : TypeModel
 				switch(retValue)
 				{
 					case (int)NetMsg.S2CLoadCardData.RET.Succ:
-						__pb__NetMsg_S2CLoadCardDataret = NetMsg.S2CLoadCardData.RET.Succ;
+						ret = NetMsg.S2CLoadCardData.RET.Succ;
 						break;
 					case (int)NetMsg.S2CLoadCardData.RET.HasNone:
-						__pb__NetMsg_S2CLoadCardDataret = NetMsg.S2CLoadCardData.RET.HasNone;
+						ret = NetMsg.S2CLoadCardData.RET.HasNone;
 						break;
 					case (int)NetMsg.S2CLoadCardData.RET.NoCharacter:
-						__pb__NetMsg_S2CLoadCardDataret = NetMsg.S2CLoadCardData.RET.NoCharacter;
+						ret = NetMsg.S2CLoadCardData.RET.NoCharacter;
 						break;
 					case (int)NetMsg.S2CLoadCardData.RET.Other:
-						__pb__NetMsg_S2CLoadCardDataret = NetMsg.S2CLoadCardData.RET.Other;
+						ret = NetMsg.S2CLoadCardData.RET.Other;
 						break;
 					case (int)NetMsg.S2CLoadCardData.RET.BEGIN:
-						__pb__NetMsg_S2CLoadCardDataret = NetMsg.S2CLoadCardData.RET.BEGIN;
+						ret = NetMsg.S2CLoadCardData.RET.BEGIN;
 						break;
 					case (int)NetMsg.S2CLoadCardData.RET.WORKING:
-						__pb__NetMsg_S2CLoadCardDataret = NetMsg.S2CLoadCardData.RET.WORKING;
+						ret = NetMsg.S2CLoadCardData.RET.WORKING;
 						break;
 					default:
 						__pbn__reader.ThrowEnumException(typeof(NetMsg.S2CLoadCardData.RET), retValue);
 						break;
 				}
-				__pbn__obj.ret = __pb__NetMsg_S2CLoadCardDataret;
+				__pbn__obj.ret = ret;
 				continue;
 			case 2:
 				if(__pbn__obj == null) { __pbn__obj = new NetMsg.S2CLoadCardData(); ProtoReader.NoteObject(__pbn__obj, __pbn__reader); }
