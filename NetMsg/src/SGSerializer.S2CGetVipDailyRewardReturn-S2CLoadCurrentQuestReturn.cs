@@ -92,10 +92,10 @@ public sealed partial class SGSerializer : TypeModel
 	/// <summary>
 	/// Writes the enum alone under field 1 with the same range check as the message writer.
 	/// </summary>
-	private static void Write(NetMsg.S2CGetVipDailyRewardReturnData.RET __pbn__netMsg, ProtoWriter __pbn__writer)
+	private static void Write(NetMsg.S2CGetVipDailyRewardReturnData.RET value, ProtoWriter __pbn__writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, __pbn__writer);
-		switch(__pbn__netMsg)
+		switch(value)
 		{
 			case NetMsg.S2CGetVipDailyRewardReturnData.RET.Succ:
 				ProtoWriter.WriteInt32((int)NetMsg.S2CGetVipDailyRewardReturnData.RET.Succ, __pbn__writer);
@@ -104,7 +104,7 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoWriter.WriteInt32((int)NetMsg.S2CGetVipDailyRewardReturnData.RET.Failed, __pbn__writer);
 				break;
 			default:
-				ProtoWriter.ThrowEnumException(__pbn__writer, __pbn__netMsg);
+				ProtoWriter.ThrowEnumException(__pbn__writer, value);
 				break;
 		}
 	}
@@ -112,7 +112,7 @@ public sealed partial class SGSerializer : TypeModel
 	/// Decodes a bare enum value. Numbers outside the declared members throw rather than being cast
 	/// through.
 	/// </summary>
-	private static NetMsg.S2CGetVipDailyRewardReturnData.RET Read(NetMsg.S2CGetVipDailyRewardReturnData.RET __pbn__netMsg, ProtoReader __pbn__reader)
+	private static NetMsg.S2CGetVipDailyRewardReturnData.RET Read(NetMsg.S2CGetVipDailyRewardReturnData.RET value, ProtoReader __pbn__reader)
 	{
 		NetMsg.S2CGetVipDailyRewardReturnData.RET val = default(NetMsg.S2CGetVipDailyRewardReturnData.RET);
 		int retValue = __pbn__reader.ReadInt32();
@@ -466,10 +466,10 @@ public sealed partial class SGSerializer : TypeModel
 	/// <summary>
 	/// The standalone form of the ret writer, always under field 1.
 	/// </summary>
-	private static void Write(NetMsg.S2CLoadCardData.RET __pbn__netMsg, ProtoWriter __pbn__writer)
+	private static void Write(NetMsg.S2CLoadCardData.RET value, ProtoWriter __pbn__writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, __pbn__writer);
-		switch(__pbn__netMsg)
+		switch(value)
 		{
 			case NetMsg.S2CLoadCardData.RET.Succ:
 				ProtoWriter.WriteInt32((int)NetMsg.S2CLoadCardData.RET.Succ, __pbn__writer);
@@ -490,11 +490,11 @@ public sealed partial class SGSerializer : TypeModel
 				ProtoWriter.WriteInt32((int)NetMsg.S2CLoadCardData.RET.WORKING, __pbn__writer);
 				break;
 			default:
-				ProtoWriter.ThrowEnumException(__pbn__writer, __pbn__netMsg);
+				ProtoWriter.ThrowEnumException(__pbn__writer, value);
 				break;
 		}
 	}
-	private static NetMsg.S2CLoadCardData.RET Read(NetMsg.S2CLoadCardData.RET __pbn__netMsg, ProtoReader __pbn__reader)
+	private static NetMsg.S2CLoadCardData.RET Read(NetMsg.S2CLoadCardData.RET value, ProtoReader __pbn__reader)
 	{
 		NetMsg.S2CLoadCardData.RET val = default(NetMsg.S2CLoadCardData.RET);
 		int retValue = __pbn__reader.ReadInt32();
