@@ -21,7 +21,7 @@ public partial class NetPlayer
 	private bool						m_bInited = false;
 	private bool						m_bLogined = false;
 	private Queue<MsgData>				m_queueClientMsg = new Queue<MsgData>();
-	private string						m_nUID = "";
+	private string						m_strUID = "";
     private string                      m_username = "";
 	//game data
 	private PlayerData					m_PlayerData = new PlayerData();
@@ -93,8 +93,8 @@ public partial class NetPlayer
     }
 	public string Uid
 	{
-		get { return m_nUID; }
-		set { m_nUID = value; }
+		get { return m_strUID; }
+		set { m_strUID = value; }
 	}
 	public PlayerData PlayerInfo
 	{
