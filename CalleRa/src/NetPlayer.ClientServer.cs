@@ -169,10 +169,10 @@ namespace CalleRa
         private void ClientInitBuildingData()
         {
             m_dictBuilding = new Dictionary<int, BuildingData>();
-            int[] strCate = new int[] {100, 200, 300, 400, 500, 600, 700};
+            int[] nBuildingID = new int[] {100, 200, 300, 400, 500, 600, 700};
             int[] nPos = new int[] {1, 0, 2, 4, 6, 5, 3};
             for (int n = 0; n < 7; n++)
-                m_dictBuilding.Add(n, new BuildingData(n, strCate[n], 0, nPos[n], Kit.ServerTime()));
+                m_dictBuilding.Add(n, new BuildingData(n, nBuildingID[n], 0, nPos[n], Kit.ServerTime()));
         }
 
         private void ClientInitPetData()

@@ -86,11 +86,11 @@ namespace CalleRa
 		}
 
 		/// <summary>
-		/// Each spin costs more than the last: spin k (from 0) costs (int)(nValue1 * (1 + nValue2 *
-		/// k)). With nValue1 = 100 and nValue2 = 0.5, the costs run 100, 150, 200, so 260 spent
+		/// Each spin costs more than the last: spin k (from 0) costs (int)(nValue1 * (1 + fValue2 *
+		/// k)). With nValue1 = 100 and fValue2 = 0.5, the costs run 100, 150, 200, so 260 spent
 		/// earns 2 spins and leaves 10 short of the next.
 		/// </summary>
-		private int _RecalcGambleTotal(int nBase, int nValue1, float nValue2,ref int nNext)
+		private int _RecalcGambleTotal(int nBase, int nValue1, float fValue2,ref int nNext)
 		{
 			int nCount = 0;
 			// The loop keeps subtracting until the remainder goes negative, so the final pass
@@ -98,7 +98,7 @@ namespace CalleRa
 			// ends.
 			while (nBase >= 0)
 			{
-				nBase -= (int)(nValue1 * (1.0f + nValue2 * nCount));
+				nBase -= (int)(nValue1 * (1.0f + fValue2 * nCount));
 				++nCount;
 			}
 
