@@ -275,8 +275,8 @@ namespace CalleRa
 		                        break;
 		 
 		                    case (int)MsgType.S2C_MODIFY_ICON_RTN:
-		                        NetMsg.S2CModifyPlayerIconData mah_data = s.Deserialize(ms, null, typeof(NetMsg.S2CModifyPlayerIconData)) as NetMsg.S2CModifyPlayerIconData;
-		                        m_PlayerData.IconID = mah_data.iconid;
+		                        NetMsg.S2CModifyPlayerIconData icon_data = s.Deserialize(ms, null, typeof(NetMsg.S2CModifyPlayerIconData)) as NetMsg.S2CModifyPlayerIconData;
+		                        m_PlayerData.IconID = icon_data.iconid;
 		                        break;
 		 
 		                    case (int)MsgType.S2C_UPDATE_VIP:

@@ -199,17 +199,17 @@ namespace CalleRa
             // from Set.
             if (index >= m_guide.Length)
             {
-                bool[] b = new bool[index + 1];
+                bool[] bits = new bool[index + 1];
 
                 //clear all
-                for (int i = 0; i < b.Length; i++)
+                for (int i = 0; i < bits.Length; i++)
                 {
-                    b[i] = false;
+                    bits[i] = false;
                 }
 
-                m_guide.CopyTo(b, 0);
+                m_guide.CopyTo(bits, 0);
 
-                arr = new System.Collections.BitArray(b);
+                arr = new System.Collections.BitArray(bits);
             }
 
             arr.Set(index, true);
