@@ -102,28 +102,28 @@ namespace CalleRa
 		                        {
 		                            switch (attr.type)
 		                            {
-		                                case 0:
+		                                case (int)DataSource.CharAttrType.CAT_LEVEL:
 		                                    m_PlayerData.Level = attr.value;
 		                                    break;
-		                                case 1:
+		                                case (int)DataSource.CharAttrType.CAT_EXP:
 		                                    m_PlayerData.Exp = attr.value;
 		                                    break;
-		                                case 3:
+		                                case (int)DataSource.CharAttrType.CAT_STAMINE:
 		                                    m_PlayerData.StamineNoLimit = attr.value;
 		                                    break;
-		                                case 4:
+		                                case (int)DataSource.CharAttrType.CAT_ENERGY:
 		                                    m_PlayerData.EnergyNoLimit = attr.value;
 		                                    break;
-		                                case 5:
+		                                case (int)DataSource.CharAttrType.CAT_MONEY:
 		                                    m_PlayerData.Money = attr.value;
 		                                    break;
-		                                case 6:
+		                                case (int)DataSource.CharAttrType.CAT_RMB:
 		                                    m_PlayerData.Rune = attr.value;
 		                                    break;
-		                                case 2:
+		                                case (int)DataSource.CharAttrType.CAT_BAGSIZE:
 		                                    m_PlayerData.BagSize = attr.value;
 		                                    break;
-										   case 7:
+										   case (int)DataSource.CharAttrType.CAT_PVPMONEY:
 		                                    m_PlayerData.PVPMoney = attr.value;
 		                                    break;
 		                            }
@@ -159,7 +159,7 @@ namespace CalleRa
 		                            NetMsg.Attr attr = sync_data.attr[i];
 		                            switch (attr.type)
 		                            {
-		                                case 0:
+		                                case (int)DataSource.CharAttrType.CAT_LEVEL:
 		                                    // A level-up whose Exp came earlier in the same
 		                                    // message: rd is the role data for the old level. The
 		                                    // gain is that level's limit plus the exp delta
@@ -174,7 +174,7 @@ namespace CalleRa
 		                                                long levelExp = (long)rd.m_nExpLimit  + m_PlayerData.Exp - tempExp;
 		                                                // A level-up gain is reported as the pair (1, gain),
 		                                                // using the Exp attr type as its tag.
-		                                                ret_data.Add(1);
+		                                                ret_data.Add((int)DataSource.CharAttrType.CAT_EXP);
 		                                                ret_data.Add(levelExp);
 		                                            }
 		                                           
@@ -182,7 +182,7 @@ namespace CalleRa
 		                                    }
 		                                    m_PlayerData.Level = attr.value;
 		                                    break;
-		                                case 1:
+		                                case (int)DataSource.CharAttrType.CAT_EXP:
 		                                    // Level is handled before Exp within the same message,
 		                                    // so a level change shows up as m_PlayerData.Level
 		                                    // differing from tempLevel. The exp gained is then the
@@ -203,7 +203,7 @@ namespace CalleRa
 		                                                    levelExp += (long)rd.m_nExpLimit;
 		                                                }
 		                                            }
-		                                            ret_data.Add(1);
+		                                            ret_data.Add((int)DataSource.CharAttrType.CAT_EXP);
 		                                            ret_data.Add(levelExp);
 		                                        }
 		                                    }
@@ -219,7 +219,7 @@ namespace CalleRa
 		                                    }
 		                                    m_PlayerData.Exp = attr.value;
 		                                    break;
-		                                case 3:
+		                                case (int)DataSource.CharAttrType.CAT_STAMINE:
 		                                    // The change is measured against Stamine but stored
 		                                    // into StamineNoLimit, so the two properties are not
 		                                    // the same field. The reported delta may be negative.
@@ -230,7 +230,7 @@ namespace CalleRa
 		                                    }
 		                                    m_PlayerData.StamineNoLimit = attr.value;
 		                                    break;
-		                                case 4:                                   
+		                                case (int)DataSource.CharAttrType.CAT_ENERGY:                                   
 		                                    if (m_PlayerData.Energy != attr.value)
 		                                    {
 		                                        ret_data.Add(attr.type);
@@ -238,7 +238,7 @@ namespace CalleRa
 		                                    }
 		                                    m_PlayerData.EnergyNoLimit = attr.value;
 		                                    break;
-		                                case 5:
+		                                case (int)DataSource.CharAttrType.CAT_MONEY:
 		                                    if (m_PlayerData.Money != attr.value)
 		                                    {
 		                                        ret_data.Add(attr.type);
@@ -246,7 +246,7 @@ namespace CalleRa
 		                                    }
 		                                    m_PlayerData.Money = attr.value;
 		                                    break;
-		                                case 6:
+		                                case (int)DataSource.CharAttrType.CAT_RMB:
 		                                    if (m_PlayerData.Rune != attr.value)
 		                                    {
 		                                        ret_data.Add(attr.type);
@@ -254,7 +254,7 @@ namespace CalleRa
 		                                    }
 		                                    m_PlayerData.Rune = attr.value;
 		                                    break;
-		                                case 2:
+		                                case (int)DataSource.CharAttrType.CAT_BAGSIZE:
 		                                    if (m_PlayerData.BagSize != attr.value)
 		                                    {
 		                                        ret_data.Add(attr.type);
@@ -262,7 +262,7 @@ namespace CalleRa
 		                                    }
 		                                    m_PlayerData.BagSize = attr.value;
 		                                    break; 
-										   case 7:
+										   case (int)DataSource.CharAttrType.CAT_PVPMONEY:
 		                                    if (m_PlayerData.PVPMoney != attr.value)
 		                                    {
 		                                        ret_data.Add(attr.type);
