@@ -9,6 +9,7 @@ using System.IO;
 
 using ProtoBuf;
 using NetMsg;
+using DataSource;
 using UnityEngine;
 
 namespace CalleRa
@@ -89,9 +90,9 @@ public class NetConnection
 			{
 				m_sSocket.Close();
 				if( bInitial )
-					_proc_exception(-1000 , "Failed to connect server" );
+					_proc_exception((int)ConnectionError.INIT_INITIAL_FAILED , "Failed to connect server" );
 				else
-					_proc_exception(-1001 , "Failed to connect server");
+					_proc_exception((int)ConnectionError.INIT_FAILED , "Failed to connect server");
                 return 0;
 			}
             Debug.Log("connect ok~: " + strIP + " " + m_sSocket.Connected);
@@ -130,9 +131,9 @@ public class NetConnection
         catch (System.Net.Sockets.SocketException sex)
         {
            if( bInitial )
-               _proc_exception(-1000, sex.Message); 
+               _proc_exception((int)ConnectionError.INIT_INITIAL_FAILED, sex.Message); 
 		   else
-               _proc_exception(-1001, sex.Message); 
+               _proc_exception((int)ConnectionError.INIT_FAILED, sex.Message); 
             return 0;
         }
 		return 1 ;
@@ -223,7 +224,7 @@ public class NetConnection
         }
         catch (System.Net.Sockets.SocketException sex)
         {
-            _proc_exception(-1002, sex.Message);
+            _proc_exception((int)ConnectionError.RECONNECT_FAILED, sex.Message);
             return 0;
         }
     }
@@ -254,7 +255,7 @@ public class NetConnection
 
             m_strErrorMsg = "can not call this before Init()";
 			if( m_IDisconnectCallback != null )
-				m_IDisconnectCallback( -779977 , m_strErrorMsg );
+				m_IDisconnectCallback( (int)ConnectionError.NETWORK_INVALID_INIT , m_strErrorMsg );
             return -1;
         }
         
@@ -307,7 +308,7 @@ public class NetConnection
                     
                       m_linkedList_Send.RemoveFirst();
                     Debug.Log("m_linkedList_Send RemoveFirst");
-                    if (msg.nMsgType == 10001)
+                    if (msg.nMsgType == (int)MsgType.C2S_LOGIN)
                         m_bLoginMsgInclude = false;
                     
                        Monitor.Exit(m_SendLock);
@@ -316,12 +317,12 @@ public class NetConnection
                 catch (ArgumentNullException e)
                 {
                     Monitor.Exit(m_SendLock);
-                    _proc_exception(-1101, e.Message); 
+                    _proc_exception((int)ConnectionError.SEND_NULL_EXCEPTION, e.Message); 
                 }
 				catch( ArgumentOutOfRangeException e )
 				{
                     Monitor.Exit(m_SendLock);
-                    _proc_exception(-1102, e.Message); 
+                    _proc_exception((int)ConnectionError.SEND_OUT_RANGE_EXCEPTION, e.Message); 
 				}
 				catch( SocketException SE )
 				{
@@ -338,12 +339,12 @@ public class NetConnection
                 catch (ObjectDisposedException e)
                 {
                     Monitor.Exit(m_SendLock);
-                    _proc_exception(-1103, e.Message);
+                    _proc_exception((int)ConnectionError.SEND_OBJECT_DISPOSE_EXCEPTION, e.Message);
                 }
                 catch (Exception e)
                 {
                     Monitor.Exit(m_SendLock);
-                    _proc_exception(-1104, e.Message);
+                    _proc_exception((int)ConnectionError.SEND_OTHER_EXCEPTION, e.Message);
                 }
 
             }
@@ -410,11 +411,11 @@ public class NetConnection
         }
         catch (ArgumentNullException e)
         {
-            return _proc_exception(-1201, e.Message);
+            return _proc_exception((int)ConnectionError.RECV_NULL_EXCEPTION, e.Message);
         }
         catch (ArgumentOutOfRangeException e)
         {
-            return _proc_exception(-1202, e.Message);
+            return _proc_exception((int)ConnectionError.RECV_OUT_RANGE_EXCEPTION, e.Message);
         }
         catch (System.Net.Sockets.SocketException SE)
         {
@@ -426,15 +427,15 @@ public class NetConnection
         }
         catch (ObjectDisposedException e)
         {
-            return _proc_exception(-1203, e.Message);
+            return _proc_exception((int)ConnectionError.RECV_OBJECT_DISPOSE_EXCEPTION, e.Message);
         }
         catch (SecurityException e)
         {
-            return _proc_exception(-1204, e.Message);
+            return _proc_exception((int)ConnectionError.RECV_SECURITY_EXCEPTION, e.Message);
         }
         catch (Exception e)
         {
-            return _proc_exception(-1205, e.Message);
+            return _proc_exception((int)ConnectionError.RECV_OTHER_EXCEPTION, e.Message);
         }
 
         if (m_CurrentBuffer.Capacity == m_CurrentBuffer.Position)

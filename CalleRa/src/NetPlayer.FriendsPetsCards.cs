@@ -294,7 +294,7 @@ namespace CalleRa
                 else
                 {
                     //如果读取失败，那么就丢一个虚的错误，出去，这样子不会让程序一直卡住
-                    this.ExceptionCallback( -778877, "" );
+                    this.ExceptionCallback( (int)DataSource.ConnectionError.NETWORK_INVALID_ADDRESS, "" );
                 }
 
             }

@@ -68,7 +68,7 @@ namespace CalleRa
                     // An online login without a local address reports the error through the
                     // exception path, which ServerLogic later dispatches, instead of sending
                     // anything.
-                    ExceptionCallback(-778877, "");
+                    ExceptionCallback((int)ConnectionError.NETWORK_INVALID_ADDRESS, "");
                     return false;
                 }
             }
