@@ -11,14 +11,14 @@ namespace CalleRa
 	/// </summary>
 	public	class CardGroup
 	{
-		private List<CardInst> m_list = new List<CardInst>(4);
-		float[] attrGroup = new float[23];
+		private List<CardInst> m_list = new List<CardInst>((int)CardDataType.CDT_END);
+		float[] attrGroup = new float[(int)AttrbuteType.ABT_END];
 		private int m_nPos = 0;
 
 		public CardGroup(int npos)
 		{
 			m_nPos = npos;
-			for (int i = 0; i < 4; i++)
+			for (int i = 0; i < (int)CardDataType.CDT_END; i++)
 			{
 				m_list.Add(null);
 			}
@@ -63,7 +63,7 @@ namespace CalleRa
 		public bool _RemoveCard(CardInst ca)
 		{
 			int Type = (int)ca.Data.m_nType;
-			if (Type < 4 && m_list[Type] != null)
+			if (Type < (int)CardDataType.CDT_END && m_list[Type] != null)
 			{
 				CardInst _ca = m_list[Type];
 				if (ca.InstanceID == _ca.InstanceID)
@@ -84,7 +84,7 @@ namespace CalleRa
 		public void RecalcAttr()
 		{
 			int i = 0;
-			for (; i < 23; i++)
+			for (; i < (int)AttrbuteType.ABT_END; i++)
 			{
 				attrGroup[i] = 0;
 			}
@@ -95,7 +95,7 @@ namespace CalleRa
 				if (m_list[i] != null)
 				{
 					CardInst ca = m_list[i];
-					for (int j = 0; j < 23; j++)
+					for (int j = 0; j < (int)AttrbuteType.ABT_END; j++)
 					{
 						attrGroup[j] += ca.AttrGroup[j];
 					}
@@ -201,8 +201,8 @@ namespace CalleRa
 		{
 			get
 			{
-				float nValue = attrGroup[0];
-				nValue *= (1 + attrGroup[1]);
+				float nValue = attrGroup[(int)AttrbuteType.ATK_MIN_ABS];
+				nValue *= (1 + attrGroup[(int)AttrbuteType.ATK_MIN_PER]);
 				return (uint)nValue;
 			}
 		}
@@ -211,8 +211,8 @@ namespace CalleRa
 		{
 			get
 			{
-				float nValue = attrGroup[2];
-				nValue *= (1 + attrGroup[3]);
+				float nValue = attrGroup[(int)AttrbuteType.ATK_MAX_ABS];
+				nValue *= (1 + attrGroup[(int)AttrbuteType.ATK_MAX_PER]);
 				return (uint)nValue;
 			}
 		}
@@ -221,8 +221,8 @@ namespace CalleRa
 		{
 			get
 			{
-				float nValue = attrGroup[4];
-				nValue *= (1 + attrGroup[5]);
+				float nValue = attrGroup[(int)AttrbuteType.DEF_MIN_ABS];
+				nValue *= (1 + attrGroup[(int)AttrbuteType.DEF_MIN_PER]);
 				return (uint)nValue;
 			}
 		}
@@ -231,8 +231,8 @@ namespace CalleRa
 		{
 			get
 			{
-				float nValue = attrGroup[6];
-				nValue *= (1 + attrGroup[7]);
+				float nValue = attrGroup[(int)AttrbuteType.DEF_MAX_ABS];
+				nValue *= (1 + attrGroup[(int)AttrbuteType.DEF_MAX_PER]);
 				return (uint)nValue;
 			}
 		}
@@ -241,8 +241,8 @@ namespace CalleRa
 		{
 			get
 			{
-				float nValue = attrGroup[8];
-				nValue *= (1 + attrGroup[9]);
+				float nValue = attrGroup[(int)AttrbuteType.HP_MAX_ABS];
+				nValue *= (1 + attrGroup[(int)AttrbuteType.HP_MAX_PER]);
 				return (uint)nValue;
 			}
 		}
@@ -252,67 +252,67 @@ namespace CalleRa
 		/// </summary>
 		public float CRT
 		{
-			get { return (float)Math.Round((double)attrGroup[10], 4); }
+			get { return (float)Math.Round((double)attrGroup[(int)AttrbuteType.CRT_ABS], 4); }
 		}
 
 		public float ANTI_CRT
 		{
-			get { return (float)Math.Round((double)attrGroup[11], 4); }
+			get { return (float)Math.Round((double)attrGroup[(int)AttrbuteType.ANTI_CRT_ABS], 4); }
 		}
 
 		public float HIT_RATE
 		{
-			get { return (float)Math.Round((double)attrGroup[12], 4); }
+			get { return (float)Math.Round((double)attrGroup[(int)AttrbuteType.HIT_RATE_ABS], 4); }
 		}
 
 		public float DOG_RATE
 		{
-			get { return (float)Math.Round((double)attrGroup[13], 4); }
+			get { return (float)Math.Round((double)attrGroup[(int)AttrbuteType.DOG_RATE_ABS], 4); }
 		}
 
 		public uint DMG_ADD_ABS
 		{
-			get { return (uint)attrGroup[14]; }
+			get { return (uint)attrGroup[(int)AttrbuteType.DMG_ADD_ABS]; }
 		}
 
 		public float DMG_ADD_PER
 		{
-			get { return (float)Math.Round((double)attrGroup[15], 4); }
+			get { return (float)Math.Round((double)attrGroup[(int)AttrbuteType.DMG_ADD_PER], 4); }
 		}
 
 		public float HP_LEECH_RATE
 		{
-			get { return (float)Math.Round((double)attrGroup[17], 4); }
+			get { return (float)Math.Round((double)attrGroup[(int)AttrbuteType.HP_LEECH_RATE], 4); }
 		}
 
 		public float HP_LEECH_VALUE
 		{
-			get { return (float)Math.Round((double)attrGroup[18], 4); }
+			get { return (float)Math.Round((double)attrGroup[(int)AttrbuteType.HP_LEECH_VALUE], 4); }
 		}
 
 		public float BLOCK_RATE
 		{
-			get { return (float)Math.Round((double)attrGroup[19], 4); }
+			get { return (float)Math.Round((double)attrGroup[(int)AttrbuteType.BLOCK_RATE], 4); }
 		}
 
 		public float BLOCK_VALUE
 		{
-			get { return (float)Math.Round((double)attrGroup[20], 4); }
+			get { return (float)Math.Round((double)attrGroup[(int)AttrbuteType.BLOCK_VALUE], 4); }
 		}
 
 		public float STATUS_DEF_RATE
 		{
-			get { return (float)Math.Round((double)attrGroup[16], 4); }
+			get { return (float)Math.Round((double)attrGroup[(int)AttrbuteType.STATUS_DEF_RATE], 4); }
 		}
 
 		public uint DMG_REDUCE_ABS
 		{
-			get { return (uint)attrGroup[21]; }
+			get { return (uint)attrGroup[(int)AttrbuteType.DMG_REDUCE_ABS]; }
 		}
 
 		public float DMG_REDUCE_PER
 		{
-			get { return (float)Math.Round((double)attrGroup[22], 4); }
+			get { return (float)Math.Round((double)attrGroup[(int)AttrbuteType.DMG_REDUCE_PER], 4); }
 		}
 	}
 }
