@@ -201,9 +201,9 @@ namespace CalleRa
 		{
 			get
 			{
-				float nValue = attrGroup[(int)AttrbuteType.ATK_MIN_ABS];
-				nValue *= (1 + attrGroup[(int)AttrbuteType.ATK_MIN_PER]);
-				return (uint)nValue;
+				float fValue = attrGroup[(int)AttrbuteType.ATK_MIN_ABS];
+				fValue *= (1 + attrGroup[(int)AttrbuteType.ATK_MIN_PER]);
+				return (uint)fValue;
 			}
 		}
 
@@ -211,9 +211,9 @@ namespace CalleRa
 		{
 			get
 			{
-				float nValue = attrGroup[(int)AttrbuteType.ATK_MAX_ABS];
-				nValue *= (1 + attrGroup[(int)AttrbuteType.ATK_MAX_PER]);
-				return (uint)nValue;
+				float fValue = attrGroup[(int)AttrbuteType.ATK_MAX_ABS];
+				fValue *= (1 + attrGroup[(int)AttrbuteType.ATK_MAX_PER]);
+				return (uint)fValue;
 			}
 		}
 
@@ -221,9 +221,9 @@ namespace CalleRa
 		{
 			get
 			{
-				float nValue = attrGroup[(int)AttrbuteType.DEF_MIN_ABS];
-				nValue *= (1 + attrGroup[(int)AttrbuteType.DEF_MIN_PER]);
-				return (uint)nValue;
+				float fValue = attrGroup[(int)AttrbuteType.DEF_MIN_ABS];
+				fValue *= (1 + attrGroup[(int)AttrbuteType.DEF_MIN_PER]);
+				return (uint)fValue;
 			}
 		}
 
@@ -231,9 +231,9 @@ namespace CalleRa
 		{
 			get
 			{
-				float nValue = attrGroup[(int)AttrbuteType.DEF_MAX_ABS];
-				nValue *= (1 + attrGroup[(int)AttrbuteType.DEF_MAX_PER]);
-				return (uint)nValue;
+				float fValue = attrGroup[(int)AttrbuteType.DEF_MAX_ABS];
+				fValue *= (1 + attrGroup[(int)AttrbuteType.DEF_MAX_PER]);
+				return (uint)fValue;
 			}
 		}
 
@@ -241,9 +241,9 @@ namespace CalleRa
 		{
 			get
 			{
-				float nValue = attrGroup[(int)AttrbuteType.HP_MAX_ABS];
-				nValue *= (1 + attrGroup[(int)AttrbuteType.HP_MAX_PER]);
-				return (uint)nValue;
+				float fValue = attrGroup[(int)AttrbuteType.HP_MAX_ABS];
+				fValue *= (1 + attrGroup[(int)AttrbuteType.HP_MAX_PER]);
+				return (uint)fValue;
 			}
 		}
 
