@@ -119,7 +119,7 @@ namespace CalleRa
             // Above PARAM1, each level past 15 adds PARAM2. For example, level 20 (if above
             // PARAM1) gives 5 * PARAM2 + PARAM3.
             if (m_nLevel > DataDefine.EQUIP_LEVEL_REQ_PARAM1)
-                return (m_nLevel - 15) * DataDefine.EQUIP_LEVEL_REQ_PARAM2 + DataDefine.EQUIP_LEVEL_REQ_PARAM3;
+                return (m_nLevel - DataDefine.EQUIP_LEVEL_REQ_PARAM1) * DataDefine.EQUIP_LEVEL_REQ_PARAM2 + DataDefine.EQUIP_LEVEL_REQ_PARAM3;
             else
                 return DataDefine.EQUIP_LEVEL_REQ_PARAM3;
         }

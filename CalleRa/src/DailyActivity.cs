@@ -13,7 +13,7 @@ public class DailyActivity
     public DailyActivity()
     {
 		long lTick = DateTime.Now.Ticks;
-		for( int i=1;i<7; ++i )
+		for( int i=1;i<(int)DataSource.ActivityDefine.AD_SIZE; ++i )
 			m_Data.Add( i , new ActivityData( i , 0 , lTick ) );
     }
 	

@@ -55,7 +55,7 @@ namespace CalleRa
                 // upgrade with no reply to the client, after earlier materials may already have
                 // been synced as spent.
                 int ret = UseProduct(product, Convert.ToInt32(building.RawData.m_hashUpgradeConsume[product]));
-                if (ret != 0)
+                if (ret != (int)PRODUCT_ERROR_CODE.PRODUCT_SUCCESS)
                 {
                     return;
                 }
@@ -454,7 +454,7 @@ namespace CalleRa
             {
                 PRODUCT_TYPE product = (PRODUCT_TYPE)consume;
                 int ret = UseProduct(product, Convert.ToInt32(currentForm.RawData.m_hashUseConsume[product]));
-                if (ret != 0)
+                if (ret != (int)PRODUCT_ERROR_CODE.PRODUCT_SUCCESS)
                 {
                     return -1;
                 }

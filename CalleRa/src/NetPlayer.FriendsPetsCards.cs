@@ -859,7 +859,7 @@ namespace CalleRa
         #region 抽卡
         public void CardGamble(int nType)
         {
-            if (nType == 1)
+            if (nType == (int)DataSource.GambleType.GT_GOLD)
             {
                 //检查金钱是否足够
                 if (m_PlayerData.Money < DataSource.DataDefine.CARD_GAMBLE_COST_1)
@@ -904,7 +904,7 @@ namespace CalleRa
                     ClientSendData(msg, (int)MsgType.S2C_GAMBLE_CARD_RETURN);
                 }
             }
-            else if (nType == 2)
+            else if (nType == (int)DataSource.GambleType.GT_RUNE)
             {
                 // A free draw skips the rune check and is recorded as a daily activity use instead
                 // of a charge.

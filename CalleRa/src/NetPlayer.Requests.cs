@@ -1040,7 +1040,7 @@ namespace CalleRa
             {
                 // An adjustment with m_OP == 2 blocks the purchase. Any other adjustment scales
                 // the unit price.
-                if (adjust.m_OP == 2)
+                if (adjust.m_OP == (int)ShopDBOPType.SDBOP_DISABLE)
                 {
                     return -2;
                 }
