@@ -65,8 +65,7 @@ namespace CalleRa
 			int Type = (int)ca.Data.m_nType;
 			if (Type < (int)CardDataType.CDT_END && m_list[Type] != null)
 			{
-				CardInst _ca = m_list[Type];
-				if (ca.InstanceID == _ca.InstanceID)
+				if (ca.InstanceID == m_list[Type].InstanceID)
 				{
 					ca.EquipPos = -1;
 					ca.RecalcAttr();

@@ -214,8 +214,7 @@ public class NetConnection
             else
             {
                 Debug.Log("ReConnect init");
-                int i=_Init(strIP, nPort, false);
-                if(i>0){
+                if(_Init(strIP, nPort, false)>0){
                     Debug.Log("ReConnect init ok~");
                     return -1;
                 }

@@ -590,8 +590,7 @@ namespace CalleRa
         // Presents
         public DataSource.PresentData GetAvailbleLevelPresent()
         {
-            DataSource.PresentData data = CDataMngr.GetNextLevelPresent(m_PlayerExtra.RewardQueryLevel);
-            return data;
+            return CDataMngr.GetNextLevelPresent(m_PlayerExtra.RewardQueryLevel);
         }
 
         public bool ApplyLevelPresent()
