@@ -39,7 +39,7 @@ public class NetConnection
     private bool				m_bInit = false ;
     private bool				m_bCreate = false;
     private bool				m_bLoginMsgInclude = false;
-	private DisConnectCallback  m_IDisconnectCallback = null ;
+	private DisConnectCallback  m_DisconnectCallback = null ;
 
 	public NetConnection( ) 
     {	
@@ -60,14 +60,14 @@ public class NetConnection
         return m_bInit;
     }
     
-	public int Init( string strIP , int nPort , DisConnectCallback ICallBack )
+	public int Init( string strIP , int nPort , DisConnectCallback callback )
     {
         if (m_bInit) { Debug.Log("had been init!"); return 1; }
         Debug.Log("begin init");
 
-		if( ICallBack != null )
+		if( callback != null )
 		{
-			m_IDisconnectCallback=ICallBack;
+			m_DisconnectCallback=callback;
 		}
 
 		return _Init( strIP , nPort , true  );
@@ -166,7 +166,7 @@ public class NetConnection
 		Monitor.Exit( m_SendLock);
 
 		m_sendCallback=null;
-		m_IDisconnectCallback=null;
+		m_DisconnectCallback=null;
 		
 		m_sSocket.Close( );
         
@@ -230,12 +230,12 @@ public class NetConnection
      
 	public void AddNetConnectionCallBack(DisConnectCallback callback)
 	{
-		m_IDisconnectCallback += callback ;
+		m_DisconnectCallback += callback ;
 	}
 	
 	public void RemoveNetConnectionCallBack(DisConnectCallback callback)
 	{
-		m_IDisconnectCallback -= callback ;
+		m_DisconnectCallback -= callback ;
 	}
     
     
@@ -253,8 +253,8 @@ public class NetConnection
             }
 
             m_strErrorMsg = "can not call this before Init()";
-			if( m_IDisconnectCallback != null )
-				m_IDisconnectCallback( (int)ConnectionError.NETWORK_INVALID_INIT , m_strErrorMsg );
+			if( m_DisconnectCallback != null )
+				m_DisconnectCallback( (int)ConnectionError.NETWORK_INVALID_INIT , m_strErrorMsg );
             return -1;
         }
         
@@ -462,8 +462,8 @@ public class NetConnection
         LimitedFinit();
 
         Debug.LogWarning("_proc_exception error code = " + nCode);
-		if( m_IDisconnectCallback != null )
-			m_IDisconnectCallback( nCode , strMsg );
+		if( m_DisconnectCallback != null )
+			m_DisconnectCallback( nCode , strMsg );
 
         return nCode;
     }
