@@ -848,9 +848,8 @@ namespace CalleRa
             List<String> result = new List<String>();
             NetDummyMngr.GenerateEnemy(score, result, DataDefine.PVP_SINGLE_ENEMY_NUM);
             S2CPVPSingleSyncEnemyData retMsg = new S2CPVPSingleSyncEnemyData();
-            // When there are more candidates than PVP_SINGLE_ENEMY_NUM, picks are drawn at random
-            // without replacement. The loop always runs 6 times, so it relies on that constant
-            // exceeding 5. Candidates that fail the lookup use up a draw.
+            // When there are more candidates than PVP_SINGLE_ENEMY_NUM, that many picks are drawn
+            // at random without replacement. Candidates that fail the lookup use up a draw.
             if (result.Count > DataDefine.PVP_SINGLE_ENEMY_NUM)
             {
                 int iCount = 0;
@@ -870,7 +869,7 @@ namespace CalleRa
                     iCount++;
                     result.RemoveAt(pos);
 
-                } while (iCount < 6);
+                } while (iCount < DataDefine.PVP_SINGLE_ENEMY_NUM);
             }
             else
             {
