@@ -407,154 +407,154 @@
             }
             return obj;
         }
-        private static void Write(global::NetMsg.S2CBaseQuestRewardData a, global::ProtoBuf.ProtoWriter b) {
-            if((object)a.GetType() != (object)typeof(global::NetMsg.S2CBaseQuestRewardData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBaseQuestRewardData), a.GetType());
-            int i = a.questid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-            global::ProtoBuf.ProtoWriter.WriteInt32(i, b);
-            global::System.Collections.Generic.List<global::NetMsg.Reward> j = a.rewards;
-            if((j != null)) {
-                global::System.Collections.Generic.List<global::NetMsg.Reward> c = j;
-                for(int d = 0, e = c.Count; d < e; ++d) {
-                    global::NetMsg.Reward k = c[d];
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, b);
-                    var f = global::ProtoBuf.ProtoWriter.StartSubItem(k, b);
-                    Write(k, b);
-                    global::ProtoBuf.ProtoWriter.EndSubItem(f, b);
+        private static void Write(global::NetMsg.S2CBaseQuestRewardData obj, global::ProtoBuf.ProtoWriter dest) {
+            if((object)obj.GetType() != (object)typeof(global::NetMsg.S2CBaseQuestRewardData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBaseQuestRewardData), obj.GetType());
+            int questid = obj.questid;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(questid, dest);
+            global::System.Collections.Generic.List<global::NetMsg.Reward> rewards = obj.rewards;
+            if((rewards != null)) {
+                global::System.Collections.Generic.List<global::NetMsg.Reward> list = rewards;
+                for(int i = 0, count = list.Count; i < count; ++i) {
+                    global::NetMsg.Reward reward = list[i];
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
+                    var token = global::ProtoBuf.ProtoWriter.StartSubItem(reward, dest);
+                    Write(reward, dest);
+                    global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                 }
             }
             // cardinsts is written unpacked, so three ids cost three tag bytes (0x18 each) plus
             // their varints. A packed form would use one tag, one length and the varints.
-            global::System.Collections.Generic.List<int> l = a.cardinsts;
-            if((l != null)) {
-                global::System.Collections.Generic.List<int> g = l;
-                for(int c = 0, h = g.Count; c < h; ++c) {
-                    int m = g[c];
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-                    global::ProtoBuf.ProtoWriter.WriteInt32(m, b);
+            global::System.Collections.Generic.List<int> cardinsts = obj.cardinsts;
+            if((cardinsts != null)) {
+                global::System.Collections.Generic.List<int> list = cardinsts;
+                for(int i = 0, count = list.Count; i < count; ++i) {
+                    int cardinst = list[i];
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(cardinst, dest);
                 }
             }
             // result is always written, even when it holds the default member.
-            global::NetMsg.S2CBaseQuestRewardData.QuestResult n = a.result;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
-            switch(n) {
+            global::NetMsg.S2CBaseQuestRewardData.QuestResult result = obj.result;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+            switch(result) {
                 case global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS, dest);
                     break;
                 case global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED, dest);
                     break;
                 case global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE, dest);
                     break;
                 default:
-                    global::ProtoBuf.ProtoWriter.ThrowEnumException(b, n);
+                    global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, result);
                     break;
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
-        private static global::NetMsg.S2CBaseQuestRewardData Read(global::NetMsg.S2CBaseQuestRewardData a, global::ProtoBuf.ProtoReader b) {
-            // h is shared by every field-4 occurrence. If the field repeats, the last valid value
-            // is what result ends up with.
-            global::NetMsg.S2CBaseQuestRewardData.QuestResult h = default(global::NetMsg.S2CBaseQuestRewardData.QuestResult);
-            int c;
-            while((c = b.ReadFieldHeader()) > 0) {
-                global::System.Collections.Generic.List<global::NetMsg.Reward> k;
-                global::System.Collections.Generic.List<int> f;
-                switch(c) {
+        private static global::NetMsg.S2CBaseQuestRewardData Read(global::NetMsg.S2CBaseQuestRewardData obj, global::ProtoBuf.ProtoReader source) {
+            // result is shared by every field-4 occurrence. If the field repeats, the last valid
+            // value is what obj.result ends up with.
+            global::NetMsg.S2CBaseQuestRewardData.QuestResult result = default(global::NetMsg.S2CBaseQuestRewardData.QuestResult);
+            int fieldNumber;
+            while((fieldNumber = source.ReadFieldHeader()) > 0) {
+                global::System.Collections.Generic.List<global::NetMsg.Reward> rewards;
+                global::System.Collections.Generic.List<int> cardinsts;
+                switch(fieldNumber) {
                     case 1:
-                        if((object)a == null) {
-                            global::NetMsg.S2CBaseQuestRewardData l = new global::NetMsg.S2CBaseQuestRewardData();
-                            global::ProtoBuf.ProtoReader.NoteObject(l, b);
-                            a = l;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CBaseQuestRewardData instance = new global::NetMsg.S2CBaseQuestRewardData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        a.questid = b.ReadInt32();
+                        obj.questid = source.ReadInt32();
                         break;
                     case 2:
-                        if((object)a == null) {
-                            global::NetMsg.S2CBaseQuestRewardData m = new global::NetMsg.S2CBaseQuestRewardData();
-                            global::ProtoBuf.ProtoReader.NoteObject(m, b);
-                            a = m;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CBaseQuestRewardData instance = new global::NetMsg.S2CBaseQuestRewardData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        k = a.rewards;
-                        if(k == null) k = new global::System.Collections.Generic.List<global::NetMsg.Reward>();
-                        c = b.FieldNumber;
+                        rewards = obj.rewards;
+                        if(rewards == null) rewards = new global::System.Collections.Generic.List<global::NetMsg.Reward>();
+                        fieldNumber = source.FieldNumber;
                         do {
-                            global::System.Collections.Generic.List<global::NetMsg.Reward> p = k;
-                            var q = global::ProtoBuf.ProtoReader.StartSubItem(b);
-                            global::NetMsg.Reward r = Read((global::NetMsg.Reward)null, b);
-                            global::ProtoBuf.ProtoReader.EndSubItem(q, b);
-                            p.Add(r);
-                        } while(b.TryReadFieldHeader(c));
+                            global::System.Collections.Generic.List<global::NetMsg.Reward> list = rewards;
+                            var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+                            global::NetMsg.Reward reward = Read((global::NetMsg.Reward)null, source);
+                            global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+                            list.Add(reward);
+                        } while(source.TryReadFieldHeader(fieldNumber));
                         break;
                     case 3:
-                        if((object)a == null) {
-                            global::NetMsg.S2CBaseQuestRewardData s = new global::NetMsg.S2CBaseQuestRewardData();
-                            global::ProtoBuf.ProtoReader.NoteObject(s, b);
-                            a = s;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CBaseQuestRewardData instance = new global::NetMsg.S2CBaseQuestRewardData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        f = a.cardinsts;
-                        if(f == null) f = new global::System.Collections.Generic.List<int>();
+                        cardinsts = obj.cardinsts;
+                        if(cardinsts == null) cardinsts = new global::System.Collections.Generic.List<int>();
                         // A packed list arrives as one length-delimited block, while the unpacked
                         // form this writer produces arrives as varints, each with its own header.
                         // Both decode into the same list.
-                        if((b.WireType != global::ProtoBuf.WireType.String)) {
-                            c = b.FieldNumber;
+                        if((source.WireType != global::ProtoBuf.WireType.String)) {
+                            fieldNumber = source.FieldNumber;
                             do {
-                                f.Add(b.ReadInt32());
-                            } while(b.TryReadFieldHeader(c));
+                                cardinsts.Add(source.ReadInt32());
+                            } while(source.TryReadFieldHeader(fieldNumber));
                         } else {
-                            var n = global::ProtoBuf.ProtoReader.StartSubItem(b);
+                            var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             // Varints are read until the packed block's declared length is used
                             // up. An empty block adds nothing.
-                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, b)) {
-                                f.Add(b.ReadInt32());
+                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {
+                                cardinsts.Add(source.ReadInt32());
                             }
-                            global::ProtoBuf.ProtoReader.EndSubItem(n, b);
+                            global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                         }
                         break;
                     case 4:
-                        if((object)a == null) {
-                            global::NetMsg.S2CBaseQuestRewardData t = new global::NetMsg.S2CBaseQuestRewardData();
-                            global::ProtoBuf.ProtoReader.NoteObject(t, b);
-                            a = t;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CBaseQuestRewardData instance = new global::NetMsg.S2CBaseQuestRewardData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        global::NetMsg.S2CBaseQuestRewardData u = a;
-                        c = b.ReadInt32();
-                        switch(c) {
+                        global::NetMsg.S2CBaseQuestRewardData message = obj;
+                        fieldNumber = source.ReadInt32();
+                        switch(fieldNumber) {
                             case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS:
-                                h = global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS;
+                                result = global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS;
                                 break;
                             case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED:
-                                h = global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED;
+                                result = global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_FAILED;
                                 break;
                             case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE:
-                                h = global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE;
+                                result = global::NetMsg.S2CBaseQuestRewardData.QuestResult.CEASEFIRE;
                                 break;
                             default:
                                 // Only QR_SUCCESS, QR_FAILED and CEASEFIRE are accepted; any other
                                 // number fails the whole message.
-                                b.ThrowEnumException(typeof(global::NetMsg.S2CBaseQuestRewardData.QuestResult), c);
+                                source.ThrowEnumException(typeof(global::NetMsg.S2CBaseQuestRewardData.QuestResult), fieldNumber);
                                 break;
                         }
-                        u.result = h;
+                        message.result = result;
                         break;
                     default:
-                        if((object)a == null) {
-                            global::NetMsg.S2CBaseQuestRewardData v = new global::NetMsg.S2CBaseQuestRewardData();
-                            global::ProtoBuf.ProtoReader.NoteObject(v, b);
-                            a = v;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CBaseQuestRewardData instance = new global::NetMsg.S2CBaseQuestRewardData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        b.AppendExtensionData(a);
+                        source.AppendExtensionData(obj);
                         break;
                 }
             }
-            if((object)a == null) {
-                global::NetMsg.S2CBaseQuestRewardData w = new global::NetMsg.S2CBaseQuestRewardData();
-                global::ProtoBuf.ProtoReader.NoteObject(w, b);
-                a = w;
+            if((object)obj == null) {
+                global::NetMsg.S2CBaseQuestRewardData instance = new global::NetMsg.S2CBaseQuestRewardData();
+                global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                obj = instance;
             }
-            return a;
+            return obj;
         }
         private static void Write(global::NetMsg.S2CBaseQuestRewardData.QuestResult value, global::ProtoBuf.ProtoWriter dest) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
