@@ -592,62 +592,62 @@
             }
             return result;
         }
-        private static void Write(global::NetMsg.S2CBeDeleteFriendNotifyData a, global::ProtoBuf.ProtoWriter b) {
-            if((object)a.GetType() != (object)typeof(global::NetMsg.S2CBeDeleteFriendNotifyData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBeDeleteFriendNotifyData), a.GetType());
-            int c = a.DBID;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-            global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
-            string d = a.strName;
+        private static void Write(global::NetMsg.S2CBeDeleteFriendNotifyData obj, global::ProtoBuf.ProtoWriter dest) {
+            if((object)obj.GetType() != (object)typeof(global::NetMsg.S2CBeDeleteFriendNotifyData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBeDeleteFriendNotifyData), obj.GetType());
+            int DBID = obj.DBID;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(DBID, dest);
+            string strName = obj.strName;
             // A null name is left out entirely. An empty string is still written, as tag 0x12
             // followed by length 0.
-            if((d != null)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, b);
-                global::ProtoBuf.ProtoWriter.WriteString(d, b);
+            if((strName != null)) {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
+                global::ProtoBuf.ProtoWriter.WriteString(strName, dest);
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
-        private static global::NetMsg.S2CBeDeleteFriendNotifyData Read(global::NetMsg.S2CBeDeleteFriendNotifyData a, global::ProtoBuf.ProtoReader b) {
-            int c;
-            while((c = b.ReadFieldHeader()) > 0) {
-                switch(c) {
+        private static global::NetMsg.S2CBeDeleteFriendNotifyData Read(global::NetMsg.S2CBeDeleteFriendNotifyData obj, global::ProtoBuf.ProtoReader source) {
+            int fieldNumber;
+            while((fieldNumber = source.ReadFieldHeader()) > 0) {
+                switch(fieldNumber) {
                     case 1:
-                        if((object)a == null) {
-                            global::NetMsg.S2CBeDeleteFriendNotifyData d = new global::NetMsg.S2CBeDeleteFriendNotifyData();
-                            global::ProtoBuf.ProtoReader.NoteObject(d, b);
-                            a = d;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CBeDeleteFriendNotifyData instance = new global::NetMsg.S2CBeDeleteFriendNotifyData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        a.DBID = b.ReadInt32();
+                        obj.DBID = source.ReadInt32();
                         break;
                     case 2:
-                        if((object)a == null) {
-                            global::NetMsg.S2CBeDeleteFriendNotifyData e = new global::NetMsg.S2CBeDeleteFriendNotifyData();
-                            global::ProtoBuf.ProtoReader.NoteObject(e, b);
-                            a = e;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CBeDeleteFriendNotifyData instance = new global::NetMsg.S2CBeDeleteFriendNotifyData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        global::NetMsg.S2CBeDeleteFriendNotifyData f = a;
-                        string g = b.ReadString();
+                        global::NetMsg.S2CBeDeleteFriendNotifyData message = obj;
+                        string strName = source.ReadString();
                         // strName is assigned only when ReadString gives a non-null value;
                         // otherwise it keeps whatever it held before.
-                        if((g != null)) {
-                            f.strName = g;
+                        if((strName != null)) {
+                            message.strName = strName;
                         }
                         break;
                     default:
-                        if((object)a == null) {
-                            global::NetMsg.S2CBeDeleteFriendNotifyData h = new global::NetMsg.S2CBeDeleteFriendNotifyData();
-                            global::ProtoBuf.ProtoReader.NoteObject(h, b);
-                            a = h;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CBeDeleteFriendNotifyData instance = new global::NetMsg.S2CBeDeleteFriendNotifyData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        b.AppendExtensionData(a);
+                        source.AppendExtensionData(obj);
                         break;
                 }
             }
-            if((object)a == null) {
-                global::NetMsg.S2CBeDeleteFriendNotifyData i = new global::NetMsg.S2CBeDeleteFriendNotifyData();
-                global::ProtoBuf.ProtoReader.NoteObject(i, b);
-                a = i;
+            if((object)obj == null) {
+                global::NetMsg.S2CBeDeleteFriendNotifyData instance = new global::NetMsg.S2CBeDeleteFriendNotifyData();
+                global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                obj = instance;
             }
-            return a;
+            return obj;
         }
         private static void Write(global::NetMsg.S2CBossCLGEnterRtnData obj, global::ProtoBuf.ProtoWriter dest) {
             if(obj.GetType() != typeof(global::NetMsg.S2CBossCLGEnterRtnData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBossCLGEnterRtnData), obj.GetType());
