@@ -687,99 +687,99 @@
             }
             return obj;
         }
-        private static void Write(global::NetMsg.S2CBossCLGResultData a, global::ProtoBuf.ProtoWriter b) {
-            if((object)a.GetType() != (object)typeof(global::NetMsg.S2CBossCLGResultData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBossCLGResultData), a.GetType());
-            int e = a.ret;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-            global::ProtoBuf.ProtoWriter.WriteInt32(e, b);
+        private static void Write(global::NetMsg.S2CBossCLGResultData obj, global::ProtoBuf.ProtoWriter dest) {
+            if((object)obj.GetType() != (object)typeof(global::NetMsg.S2CBossCLGResultData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBossCLGResultData), obj.GetType());
+            int ret = obj.ret;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(ret, dest);
             // card_ids is written unpacked, like cardinsts. A null list and an empty list both
             // produce no field 2.
-            global::System.Collections.Generic.List<int> f = a.card_ids;
-            if((f != null)) {
-                global::System.Collections.Generic.List<int> c = f;
-                for(int d = 0, g = c.Count; d < g; ++d) {
-                    int h = c[d];
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-                    global::ProtoBuf.ProtoWriter.WriteInt32(h, b);
+            global::System.Collections.Generic.List<int> card_ids = obj.card_ids;
+            if((card_ids != null)) {
+                global::System.Collections.Generic.List<int> list = card_ids;
+                for(int i = 0, count = list.Count; i < count; ++i) {
+                    int card_id = list[i];
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(card_id, dest);
                 }
             }
             // money and exp are written even when zero, each as its own tag plus varint. Negative
             // values take ten bytes of varint.
-            int i = a.money;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-            global::ProtoBuf.ProtoWriter.WriteInt32(i, b);
-            int j = a.exp;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
-            global::ProtoBuf.ProtoWriter.WriteInt32(j, b);
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+            int money = obj.money;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(money, dest);
+            int exp = obj.exp;
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(exp, dest);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
-        private static global::NetMsg.S2CBossCLGResultData Read(global::NetMsg.S2CBossCLGResultData a, global::ProtoBuf.ProtoReader b) {
-            int c;
-            while((c = b.ReadFieldHeader()) > 0) {
-                global::System.Collections.Generic.List<int> f;
-                switch(c) {
+        private static global::NetMsg.S2CBossCLGResultData Read(global::NetMsg.S2CBossCLGResultData obj, global::ProtoBuf.ProtoReader source) {
+            int fieldNumber;
+            while((fieldNumber = source.ReadFieldHeader()) > 0) {
+                global::System.Collections.Generic.List<int> card_ids;
+                switch(fieldNumber) {
                     case 1:
-                        if((object)a == null) {
-                            global::NetMsg.S2CBossCLGResultData d = new global::NetMsg.S2CBossCLGResultData();
-                            global::ProtoBuf.ProtoReader.NoteObject(d, b);
-                            a = d;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CBossCLGResultData instance = new global::NetMsg.S2CBossCLGResultData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        a.ret = b.ReadInt32();
+                        obj.ret = source.ReadInt32();
                         break;
                     case 2:
-                        if((object)a == null) {
-                            global::NetMsg.S2CBossCLGResultData e = new global::NetMsg.S2CBossCLGResultData();
-                            global::ProtoBuf.ProtoReader.NoteObject(e, b);
-                            a = e;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CBossCLGResultData instance = new global::NetMsg.S2CBossCLGResultData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        f = a.card_ids;
-                        if(f == null) f = new global::System.Collections.Generic.List<int>();
+                        card_ids = obj.card_ids;
+                        if(card_ids == null) card_ids = new global::System.Collections.Generic.List<int>();
                         // Accepts the unpacked form the writer produces and a packed block alike,
                         // as cardinsts does.
-                        if((b.WireType != global::ProtoBuf.WireType.String)) {
-                            c = b.FieldNumber;
+                        if((source.WireType != global::ProtoBuf.WireType.String)) {
+                            fieldNumber = source.FieldNumber;
                             do {
-                                f.Add(b.ReadInt32());
-                            } while(b.TryReadFieldHeader(c));
+                                card_ids.Add(source.ReadInt32());
+                            } while(source.TryReadFieldHeader(fieldNumber));
                         } else {
-                            var g = global::ProtoBuf.ProtoReader.StartSubItem(b);
-                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, b)) {
-                                f.Add(b.ReadInt32());
+                            var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {
+                                card_ids.Add(source.ReadInt32());
                             }
-                            global::ProtoBuf.ProtoReader.EndSubItem(g, b);
+                            global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                         }
                         break;
                     case 3:
-                        if((object)a == null) {
-                            global::NetMsg.S2CBossCLGResultData h = new global::NetMsg.S2CBossCLGResultData();
-                            global::ProtoBuf.ProtoReader.NoteObject(h, b);
-                            a = h;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CBossCLGResultData instance = new global::NetMsg.S2CBossCLGResultData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        a.money = b.ReadInt32();
+                        obj.money = source.ReadInt32();
                         break;
                     case 4:
-                        if((object)a == null) {
-                            global::NetMsg.S2CBossCLGResultData i = new global::NetMsg.S2CBossCLGResultData();
-                            global::ProtoBuf.ProtoReader.NoteObject(i, b);
-                            a = i;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CBossCLGResultData instance = new global::NetMsg.S2CBossCLGResultData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        a.exp = b.ReadInt32();
+                        obj.exp = source.ReadInt32();
                         break;
                     default:
-                        if((object)a == null) {
-                            global::NetMsg.S2CBossCLGResultData j = new global::NetMsg.S2CBossCLGResultData();
-                            global::ProtoBuf.ProtoReader.NoteObject(j, b);
-                            a = j;
+                        if((object)obj == null) {
+                            global::NetMsg.S2CBossCLGResultData instance = new global::NetMsg.S2CBossCLGResultData();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                            obj = instance;
                         }
-                        b.AppendExtensionData(a);
+                        source.AppendExtensionData(obj);
                         break;
                 }
             }
-            if((object)a == null) {
-                global::NetMsg.S2CBossCLGResultData k = new global::NetMsg.S2CBossCLGResultData();
-                global::ProtoBuf.ProtoReader.NoteObject(k, b);
-                a = k;
+            if((object)obj == null) {
+                global::NetMsg.S2CBossCLGResultData instance = new global::NetMsg.S2CBossCLGResultData();
+                global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                obj = instance;
             }
-            return a;
+            return obj;
         }
     }
