@@ -408,7 +408,7 @@
             return obj;
         }
         private static void Write(global::NetMsg.S2CBaseQuestRewardData obj, global::ProtoBuf.ProtoWriter dest) {
-            if((object)obj.GetType() != (object)typeof(global::NetMsg.S2CBaseQuestRewardData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBaseQuestRewardData), obj.GetType());
+            if(obj.GetType() != typeof(global::NetMsg.S2CBaseQuestRewardData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBaseQuestRewardData), obj.GetType());
             int questid = obj.questid;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(questid, dest);
@@ -463,7 +463,7 @@
                 global::System.Collections.Generic.List<int> cardinsts;
                 switch(fieldNumber) {
                     case 1:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CBaseQuestRewardData instance = new global::NetMsg.S2CBaseQuestRewardData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -471,7 +471,7 @@
                         obj.questid = source.ReadInt32();
                         break;
                     case 2:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CBaseQuestRewardData instance = new global::NetMsg.S2CBaseQuestRewardData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -488,7 +488,7 @@
                         } while(source.TryReadFieldHeader(fieldNumber));
                         break;
                     case 3:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CBaseQuestRewardData instance = new global::NetMsg.S2CBaseQuestRewardData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -514,7 +514,7 @@
                         }
                         break;
                     case 4:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CBaseQuestRewardData instance = new global::NetMsg.S2CBaseQuestRewardData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -540,7 +540,7 @@
                         message.result = result;
                         break;
                     default:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CBaseQuestRewardData instance = new global::NetMsg.S2CBaseQuestRewardData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -549,7 +549,7 @@
                         break;
                 }
             }
-            if((object)obj == null) {
+            if(obj == null) {
                 global::NetMsg.S2CBaseQuestRewardData instance = new global::NetMsg.S2CBaseQuestRewardData();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                 obj = instance;
@@ -593,7 +593,7 @@
             return result;
         }
         private static void Write(global::NetMsg.S2CBeDeleteFriendNotifyData obj, global::ProtoBuf.ProtoWriter dest) {
-            if((object)obj.GetType() != (object)typeof(global::NetMsg.S2CBeDeleteFriendNotifyData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBeDeleteFriendNotifyData), obj.GetType());
+            if(obj.GetType() != typeof(global::NetMsg.S2CBeDeleteFriendNotifyData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBeDeleteFriendNotifyData), obj.GetType());
             int DBID = obj.DBID;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(DBID, dest);
@@ -611,7 +611,7 @@
             while((fieldNumber = source.ReadFieldHeader()) > 0) {
                 switch(fieldNumber) {
                     case 1:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CBeDeleteFriendNotifyData instance = new global::NetMsg.S2CBeDeleteFriendNotifyData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -619,7 +619,7 @@
                         obj.DBID = source.ReadInt32();
                         break;
                     case 2:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CBeDeleteFriendNotifyData instance = new global::NetMsg.S2CBeDeleteFriendNotifyData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -633,7 +633,7 @@
                         }
                         break;
                     default:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CBeDeleteFriendNotifyData instance = new global::NetMsg.S2CBeDeleteFriendNotifyData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -642,7 +642,7 @@
                         break;
                 }
             }
-            if((object)obj == null) {
+            if(obj == null) {
                 global::NetMsg.S2CBeDeleteFriendNotifyData instance = new global::NetMsg.S2CBeDeleteFriendNotifyData();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                 obj = instance;
@@ -688,7 +688,7 @@
             return obj;
         }
         private static void Write(global::NetMsg.S2CBossCLGResultData obj, global::ProtoBuf.ProtoWriter dest) {
-            if((object)obj.GetType() != (object)typeof(global::NetMsg.S2CBossCLGResultData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBossCLGResultData), obj.GetType());
+            if(obj.GetType() != typeof(global::NetMsg.S2CBossCLGResultData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::NetMsg.S2CBossCLGResultData), obj.GetType());
             int ret = obj.ret;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(ret, dest);
@@ -719,7 +719,7 @@
                 global::System.Collections.Generic.List<int> card_ids;
                 switch(fieldNumber) {
                     case 1:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CBossCLGResultData instance = new global::NetMsg.S2CBossCLGResultData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -727,7 +727,7 @@
                         obj.ret = source.ReadInt32();
                         break;
                     case 2:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CBossCLGResultData instance = new global::NetMsg.S2CBossCLGResultData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -750,7 +750,7 @@
                         }
                         break;
                     case 3:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CBossCLGResultData instance = new global::NetMsg.S2CBossCLGResultData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -758,7 +758,7 @@
                         obj.money = source.ReadInt32();
                         break;
                     case 4:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CBossCLGResultData instance = new global::NetMsg.S2CBossCLGResultData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -766,7 +766,7 @@
                         obj.exp = source.ReadInt32();
                         break;
                     default:
-                        if((object)obj == null) {
+                        if(obj == null) {
                             global::NetMsg.S2CBossCLGResultData instance = new global::NetMsg.S2CBossCLGResultData();
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
@@ -775,7 +775,7 @@
                         break;
                 }
             }
-            if((object)obj == null) {
+            if(obj == null) {
                 global::NetMsg.S2CBossCLGResultData instance = new global::NetMsg.S2CBossCLGResultData();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                 obj = instance;
