@@ -414,9 +414,8 @@
             global::ProtoBuf.ProtoWriter.WriteInt32(questid, dest);
             global::System.Collections.Generic.List<global::NetMsg.Reward> rewards = obj.rewards;
             if((rewards != null)) {
-                global::System.Collections.Generic.List<global::NetMsg.Reward> list = rewards;
-                for(int i = 0, count = list.Count; i < count; ++i) {
-                    global::NetMsg.Reward reward = list[i];
+                for(int i = 0, count = rewards.Count; i < count; ++i) {
+                    global::NetMsg.Reward reward = rewards[i];
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
                     var token = global::ProtoBuf.ProtoWriter.StartSubItem(reward, dest);
                     Write(reward, dest);
@@ -427,9 +426,8 @@
             // their varints. A packed form would use one tag, one length and the varints.
             global::System.Collections.Generic.List<int> cardinsts = obj.cardinsts;
             if((cardinsts != null)) {
-                global::System.Collections.Generic.List<int> list = cardinsts;
-                for(int i = 0, count = list.Count; i < count; ++i) {
-                    int cardinst = list[i];
+                for(int i = 0, count = cardinsts.Count; i < count; ++i) {
+                    int cardinst = cardinsts[i];
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(cardinst, dest);
                 }
@@ -480,11 +478,10 @@
                         if(rewards == null) rewards = new global::System.Collections.Generic.List<global::NetMsg.Reward>();
                         fieldNumber = source.FieldNumber;
                         do {
-                            global::System.Collections.Generic.List<global::NetMsg.Reward> list = rewards;
                             var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             global::NetMsg.Reward reward = Read((global::NetMsg.Reward)null, source);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                            list.Add(reward);
+                            rewards.Add(reward);
                         } while(source.TryReadFieldHeader(fieldNumber));
                         break;
                     case 3:
@@ -519,7 +516,6 @@
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
                         }
-                        global::NetMsg.S2CBaseQuestRewardData message = obj;
                         fieldNumber = source.ReadInt32();
                         switch(fieldNumber) {
                             case (int)global::NetMsg.S2CBaseQuestRewardData.QuestResult.QR_SUCCESS:
@@ -537,7 +533,7 @@
                                 source.ThrowEnumException(typeof(global::NetMsg.S2CBaseQuestRewardData.QuestResult), fieldNumber);
                                 break;
                         }
-                        message.result = result;
+                        obj.result = result;
                         break;
                     default:
                         if(obj == null) {
@@ -624,12 +620,11 @@
                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                             obj = instance;
                         }
-                        global::NetMsg.S2CBeDeleteFriendNotifyData message = obj;
                         string strName = source.ReadString();
                         // strName is assigned only when ReadString gives a non-null value;
                         // otherwise it keeps whatever it held before.
                         if((strName != null)) {
-                            message.strName = strName;
+                            obj.strName = strName;
                         }
                         break;
                     default:
@@ -696,9 +691,8 @@
             // produce no field 2.
             global::System.Collections.Generic.List<int> card_ids = obj.card_ids;
             if((card_ids != null)) {
-                global::System.Collections.Generic.List<int> list = card_ids;
-                for(int i = 0, count = list.Count; i < count; ++i) {
-                    int card_id = list[i];
+                for(int i = 0, count = card_ids.Count; i < count; ++i) {
+                    int card_id = card_ids[i];
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(card_id, dest);
                 }
