@@ -9,265 +9,265 @@ public sealed partial class SGSerializer : TypeModel
 	/// Scalar fields are written even when zero, so a reader always sees them. Only null references
 	/// (name, guide, attr) are left out.
 	/// </summary>
-	private static void Write(S2CLoadPlayerData a, ProtoWriter b)
+	private static void Write(S2CLoadPlayerData obj, ProtoWriter dest)
 	{
 		// Only the exact type is accepted. A derived instance would lose its extra members, so it
 		// throws instead.
-		if (a.GetType() != typeof(S2CLoadPlayerData))
+		if (obj.GetType() != typeof(S2CLoadPlayerData))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(S2CLoadPlayerData), a.GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(S2CLoadPlayerData), obj.GetType());
 		}
-		string name = a.name;
+		string name = obj.name;
 		if (name != null)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-			ProtoWriter.WriteString(name, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(name, dest);
 		}
-		long stamine_time = a.stamine_time;
-		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-		ProtoWriter.WriteInt64(stamine_time, b);
-		long energy_time = a.energy_time;
-		ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-		ProtoWriter.WriteInt64(energy_time, b);
-		byte[] guide = a.guide;
+		long stamine_time = obj.stamine_time;
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+		ProtoWriter.WriteInt64(stamine_time, dest);
+		long energy_time = obj.energy_time;
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+		ProtoWriter.WriteInt64(energy_time, dest);
+		byte[] guide = obj.guide;
 		if (guide != null)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.String, b);
-			ProtoWriter.WriteBytes(guide, b);
+			ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+			ProtoWriter.WriteBytes(guide, dest);
 		}
 		// Int32 values go out as plain varints, so a negative one such as -1 takes ten bytes
 		// rather than one to five.
-		int iconid = a.iconid;
-		ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-		ProtoWriter.WriteInt32(iconid, b);
-		int viplv = a.viplv;
-		ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
-		ProtoWriter.WriteInt32(viplv, b);
-		int vip_exp = a.vip_exp;
-		ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
-		ProtoWriter.WriteInt32(vip_exp, b);
-		int stamp = a.stamp;
-		ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
-		ProtoWriter.WriteInt32(stamp, b);
+		int iconid = obj.iconid;
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(iconid, dest);
+		int viplv = obj.viplv;
+		ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(viplv, dest);
+		int vip_exp = obj.vip_exp;
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(vip_exp, dest);
+		int stamp = obj.stamp;
+		ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(stamp, dest);
 		// Each Attr goes out as its own length-prefixed field 9 entry. An empty list writes
 		// nothing, the same as a null list.
-		List<Attr> attr = a.attr;
+		List<Attr> attr = obj.attr;
 		if (attr != null)
 		{
 			List<Attr> list = attr;
 			for (int i = 0; i < list.Count; i++)
 			{
-				Attr attr2 = list[i];
-				ProtoWriter.WriteFieldHeader(9, WireType.String, b);
-				SubItemToken token = ProtoWriter.StartSubItem(attr2, b);
-				SGSerializer.Write(attr2, b);
-				ProtoWriter.EndSubItem(token, b);
+				Attr item = list[i];
+				ProtoWriter.WriteFieldHeader(9, WireType.String, dest);
+				SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+				SGSerializer.Write(item, dest);
+				ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		long study_time = a.study_time;
-		ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
-		ProtoWriter.WriteInt64(study_time, b);
+		long study_time = obj.study_time;
+		ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
+		ProtoWriter.WriteInt64(study_time, dest);
 		// The float is written as Fixed32, always four bytes, and is read back with ReadSingle.
-		float study_speed = a.study_speed;
-		ProtoWriter.WriteFieldHeader(11, WireType.Fixed32, b);
-		ProtoWriter.WriteSingle(study_speed, b);
+		float study_speed = obj.study_speed;
+		ProtoWriter.WriteFieldHeader(11, WireType.Fixed32, dest);
+		ProtoWriter.WriteSingle(study_speed, dest);
 		// Unknown fields kept from an earlier Read are re-emitted last, after the known fields.
-		ProtoWriter.AppendExtensionData(a, b);
+		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
 	/// <summary>
-	/// Merges into a when it is given. When a is null, the instance is created at the first field,
+	/// Merges into obj when it is given. When obj is null, the instance is created at the first field,
 	/// or at the end if the input holds no fields, so the result is never null. A scalar field met
 	/// twice keeps the last value.
 	/// </summary>
-	private static S2CLoadPlayerData Read(S2CLoadPlayerData a, ProtoReader b)
+	private static S2CLoadPlayerData Read(S2CLoadPlayerData obj, ProtoReader source)
 	{
-		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
-					if (num != 3)
+					if (fieldNumber != 3)
 					{
-						if (num != 4)
+						if (fieldNumber != 4)
 						{
-							if (num != 5)
+							if (fieldNumber != 5)
 							{
-								if (num != 6)
+								if (fieldNumber != 6)
 								{
-									if (num != 7)
+									if (fieldNumber != 7)
 									{
-										if (num != 8)
+										if (fieldNumber != 8)
 										{
-											if (num != 9)
+											if (fieldNumber != 9)
 											{
-												if (num != 10)
+												if (fieldNumber != 10)
 												{
-													if (num != 11)
+													if (fieldNumber != 11)
 													{
 														// Unknown field numbers are kept as extension data
 														// instead of failing, so a sender can add fields
 														// without breaking this reader.
-														if (a == null)
+														if (obj == null)
 														{
 															// The new instance is registered with the reader
 															// right after creation, before any of its fields are
 															// read.
-															a = new S2CLoadPlayerData();
-															ProtoReader.NoteObject(a, b);
+															obj = new S2CLoadPlayerData();
+															ProtoReader.NoteObject(obj, source);
 														}
-														b.AppendExtensionData(a);
+														source.AppendExtensionData(obj);
 													}
 													else
 													{
-														if (a == null)
+														if (obj == null)
 														{
-															a = new S2CLoadPlayerData();
-															ProtoReader.NoteObject(a, b);
+															obj = new S2CLoadPlayerData();
+															ProtoReader.NoteObject(obj, source);
 														}
-														a.study_speed = b.ReadSingle();
+														obj.study_speed = source.ReadSingle();
 													}
 												}
 												else
 												{
-													if (a == null)
+													if (obj == null)
 													{
-														a = new S2CLoadPlayerData();
-														ProtoReader.NoteObject(a, b);
+														obj = new S2CLoadPlayerData();
+														ProtoReader.NoteObject(obj, source);
 													}
-													a.study_time = b.ReadInt64();
+													obj.study_time = source.ReadInt64();
 												}
 											}
 											else
 											{
-												if (a == null)
+												if (obj == null)
 												{
-													a = new S2CLoadPlayerData();
-													ProtoReader.NoteObject(a, b);
+													obj = new S2CLoadPlayerData();
+													ProtoReader.NoteObject(obj, source);
 												}
 												// An existing list is extended rather than replaced,
 												// so merging adds to items already present.
-												List<Attr> list = a.attr;
+												List<Attr> list = obj.attr;
 												if (list == null)
 												{
 													list = new List<Attr>();
 												}
-												int fieldNumber = b.FieldNumber;
+												int groupFieldNumber = source.FieldNumber;
 												// Consecutive field 9 entries are consumed here.
 												// TryReadFieldHeader stops at the first different
 												// field and leaves it for the outer loop.
 												do
 												{
 													List<Attr> list2 = list;
-													SubItemToken subItemToken = ProtoReader.StartSubItem(b);
+													SubItemToken token = ProtoReader.StartSubItem(source);
 													// Each Attr is read into a new instance and is never
 													// merged into an existing element.
 													Attr a2 = null;
-													Attr item = SGSerializer.Read((Attr)a2, b);
-													ProtoReader.EndSubItem(subItemToken, b);
+													Attr item = SGSerializer.Read((Attr)a2, source);
+													ProtoReader.EndSubItem(token, source);
 													list2.Add(item);
-												} while (b.TryReadFieldHeader(fieldNumber));
+												} while (source.TryReadFieldHeader(groupFieldNumber));
 											}
 										}
 										else
 										{
-											if (a == null)
+											if (obj == null)
 											{
-												a = new S2CLoadPlayerData();
-												ProtoReader.NoteObject(a, b);
+												obj = new S2CLoadPlayerData();
+												ProtoReader.NoteObject(obj, source);
 											}
-											a.stamp = b.ReadInt32();
+											obj.stamp = source.ReadInt32();
 										}
 									}
 									else
 									{
-										if (a == null)
+										if (obj == null)
 										{
-											a = new S2CLoadPlayerData();
-											ProtoReader.NoteObject(a, b);
+											obj = new S2CLoadPlayerData();
+											ProtoReader.NoteObject(obj, source);
 										}
-										a.vip_exp = b.ReadInt32();
+										obj.vip_exp = source.ReadInt32();
 									}
 								}
 								else
 								{
-									if (a == null)
+									if (obj == null)
 									{
-										a = new S2CLoadPlayerData();
-										ProtoReader.NoteObject(a, b);
+										obj = new S2CLoadPlayerData();
+										ProtoReader.NoteObject(obj, source);
 									}
-									a.viplv = b.ReadInt32();
+									obj.viplv = source.ReadInt32();
 								}
 							}
 							else
 							{
-								if (a == null)
+								if (obj == null)
 								{
-									a = new S2CLoadPlayerData();
-									ProtoReader.NoteObject(a, b);
+									obj = new S2CLoadPlayerData();
+									ProtoReader.NoteObject(obj, source);
 								}
-								a.iconid = b.ReadInt32();
+								obj.iconid = source.ReadInt32();
 							}
 						}
 						else
 						{
-							if (a == null)
+							if (obj == null)
 							{
-								a = new S2CLoadPlayerData();
-								ProtoReader.NoteObject(a, b);
+								obj = new S2CLoadPlayerData();
+								ProtoReader.NoteObject(obj, source);
 							}
 							// Each field 4 occurrence is appended to the bytes already held. A
 							// 3-byte chunk followed by a 2-byte chunk yields a 5-byte guide.
-							byte[] array = ProtoReader.AppendBytes(a.guide, b);
-							if (array != null)
+							byte[] guide = ProtoReader.AppendBytes(obj.guide, source);
+							if (guide != null)
 							{
-								a.guide = array;
+								obj.guide = guide;
 							}
 						}
 					}
 					else
 					{
-						if (a == null)
+						if (obj == null)
 						{
-							a = new S2CLoadPlayerData();
-							ProtoReader.NoteObject(a, b);
+							obj = new S2CLoadPlayerData();
+							ProtoReader.NoteObject(obj, source);
 						}
-						a.energy_time = b.ReadInt64();
+						obj.energy_time = source.ReadInt64();
 					}
 				}
 				else
 				{
-					if (a == null)
+					if (obj == null)
 					{
-						a = new S2CLoadPlayerData();
-						ProtoReader.NoteObject(a, b);
+						obj = new S2CLoadPlayerData();
+						ProtoReader.NoteObject(obj, source);
 					}
-					a.stamine_time = b.ReadInt64();
+					obj.stamine_time = source.ReadInt64();
 				}
 			}
 			else
 			{
-				if (a == null)
+				if (obj == null)
 				{
-					a = new S2CLoadPlayerData();
-					ProtoReader.NoteObject(a, b);
+					obj = new S2CLoadPlayerData();
+					ProtoReader.NoteObject(obj, source);
 				}
 				// A null string leaves the current name unchanged.
-				string text = b.ReadString();
-				if (text != null)
+				string name = source.ReadString();
+				if (name != null)
 				{
-					a.name = text;
+					obj.name = name;
 				}
 			}
 		}
-		if (a == null)
+		if (obj == null)
 		{
-			a = new S2CLoadPlayerData();
-			ProtoReader.NoteObject(a, b);
+			obj = new S2CLoadPlayerData();
+			ProtoReader.NoteObject(obj, source);
 		}
-		return a;
+		return obj;
 	}
 
 	/// <summary>
