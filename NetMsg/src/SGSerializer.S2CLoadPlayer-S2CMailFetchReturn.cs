@@ -274,210 +274,210 @@ public sealed partial class SGSerializer : TypeModel
 	/// Same rules as the player data writer: exact type only, every Int32 field written even when
 	/// zero, and strName left out when null.
 	/// </summary>
-	private static void Write(S2CLoadPlayerHeroInfoReturnData a, ProtoWriter b)
+	private static void Write(S2CLoadPlayerHeroInfoReturnData obj, ProtoWriter dest)
 	{
-		if (a.GetType() != typeof(S2CLoadPlayerHeroInfoReturnData))
+		if (obj.GetType() != typeof(S2CLoadPlayerHeroInfoReturnData))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(S2CLoadPlayerHeroInfoReturnData), a.GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(S2CLoadPlayerHeroInfoReturnData), obj.GetType());
 		}
-		int maxCount = a.maxCount;
-		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-		ProtoWriter.WriteInt32(maxCount, b);
-		int curIndex = a.curIndex;
-		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-		ProtoWriter.WriteInt32(curIndex, b);
-		string strName = a.strName;
+		int maxCount = obj.maxCount;
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(maxCount, dest);
+		int curIndex = obj.curIndex;
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(curIndex, dest);
+		string strName = obj.strName;
 		if (strName != null)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.String, b);
-			ProtoWriter.WriteString(strName, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+			ProtoWriter.WriteString(strName, dest);
 		}
-		int nIconid = a.nIconid;
-		ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-		ProtoWriter.WriteInt32(nIconid, b);
-		int nDBID = a.nDBID;
-		ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-		ProtoWriter.WriteInt32(nDBID, b);
-		int nLevel = a.nLevel;
-		ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
-		ProtoWriter.WriteInt32(nLevel, b);
-		int nPowerscore = a.nPowerscore;
-		ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
-		ProtoWriter.WriteInt32(nPowerscore, b);
-		int nCard_id = a.nCard_id;
-		ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
-		ProtoWriter.WriteInt32(nCard_id, b);
-		int nCard_level = a.nCard_level;
-		ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
-		ProtoWriter.WriteInt32(nCard_level, b);
-		int nCard_grade = a.nCard_grade;
-		ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
-		ProtoWriter.WriteInt32(nCard_grade, b);
-		int nCard_pos = a.nCard_pos;
-		ProtoWriter.WriteFieldHeader(11, WireType.Variant, b);
-		ProtoWriter.WriteInt32(nCard_pos, b);
-		ProtoWriter.AppendExtensionData(a, b);
+		int nIconid = obj.nIconid;
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(nIconid, dest);
+		int nDBID = obj.nDBID;
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(nDBID, dest);
+		int nLevel = obj.nLevel;
+		ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(nLevel, dest);
+		int nPowerscore = obj.nPowerscore;
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(nPowerscore, dest);
+		int nCard_id = obj.nCard_id;
+		ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(nCard_id, dest);
+		int nCard_level = obj.nCard_level;
+		ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(nCard_level, dest);
+		int nCard_grade = obj.nCard_grade;
+		ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(nCard_grade, dest);
+		int nCard_pos = obj.nCard_pos;
+		ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(nCard_pos, dest);
+		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
 	/// <summary>
 	/// Merge and creation rules match the player data reader. Empty input yields an instance with
 	/// all defaults.
 	/// </summary>
-	private static S2CLoadPlayerHeroInfoReturnData Read(S2CLoadPlayerHeroInfoReturnData a, ProtoReader b)
+	private static S2CLoadPlayerHeroInfoReturnData Read(S2CLoadPlayerHeroInfoReturnData obj, ProtoReader source)
 	{
-		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
-					if (num != 3)
+					if (fieldNumber != 3)
 					{
-						if (num != 4)
+						if (fieldNumber != 4)
 						{
-							if (num != 5)
+							if (fieldNumber != 5)
 							{
-								if (num != 6)
+								if (fieldNumber != 6)
 								{
-									if (num != 7)
+									if (fieldNumber != 7)
 									{
-										if (num != 8)
+										if (fieldNumber != 8)
 										{
-											if (num != 9)
+											if (fieldNumber != 9)
 											{
-												if (num != 10)
+												if (fieldNumber != 10)
 												{
-													if (num != 11)
+													if (fieldNumber != 11)
 													{
-														if (a == null)
+														if (obj == null)
 														{
-															a = new S2CLoadPlayerHeroInfoReturnData();
-															ProtoReader.NoteObject(a, b);
+															obj = new S2CLoadPlayerHeroInfoReturnData();
+															ProtoReader.NoteObject(obj, source);
 														}
-														b.AppendExtensionData(a);
+														source.AppendExtensionData(obj);
 													}
 													else
 													{
-														if (a == null)
+														if (obj == null)
 														{
-															a = new S2CLoadPlayerHeroInfoReturnData();
-															ProtoReader.NoteObject(a, b);
+															obj = new S2CLoadPlayerHeroInfoReturnData();
+															ProtoReader.NoteObject(obj, source);
 														}
-														a.nCard_pos = b.ReadInt32();
+														obj.nCard_pos = source.ReadInt32();
 													}
 												}
 												else
 												{
-													if (a == null)
+													if (obj == null)
 													{
-														a = new S2CLoadPlayerHeroInfoReturnData();
-														ProtoReader.NoteObject(a, b);
+														obj = new S2CLoadPlayerHeroInfoReturnData();
+														ProtoReader.NoteObject(obj, source);
 													}
-													a.nCard_grade = b.ReadInt32();
+													obj.nCard_grade = source.ReadInt32();
 												}
 											}
 											else
 											{
-												if (a == null)
+												if (obj == null)
 												{
-													a = new S2CLoadPlayerHeroInfoReturnData();
-													ProtoReader.NoteObject(a, b);
+													obj = new S2CLoadPlayerHeroInfoReturnData();
+													ProtoReader.NoteObject(obj, source);
 												}
-												a.nCard_level = b.ReadInt32();
+												obj.nCard_level = source.ReadInt32();
 											}
 										}
 										else
 										{
-											if (a == null)
+											if (obj == null)
 											{
-												a = new S2CLoadPlayerHeroInfoReturnData();
-												ProtoReader.NoteObject(a, b);
+												obj = new S2CLoadPlayerHeroInfoReturnData();
+												ProtoReader.NoteObject(obj, source);
 											}
-											a.nCard_id = b.ReadInt32();
+											obj.nCard_id = source.ReadInt32();
 										}
 									}
 									else
 									{
-										if (a == null)
+										if (obj == null)
 										{
-											a = new S2CLoadPlayerHeroInfoReturnData();
-											ProtoReader.NoteObject(a, b);
+											obj = new S2CLoadPlayerHeroInfoReturnData();
+											ProtoReader.NoteObject(obj, source);
 										}
-										a.nPowerscore = b.ReadInt32();
+										obj.nPowerscore = source.ReadInt32();
 									}
 								}
 								else
 								{
-									if (a == null)
+									if (obj == null)
 									{
-										a = new S2CLoadPlayerHeroInfoReturnData();
-										ProtoReader.NoteObject(a, b);
+										obj = new S2CLoadPlayerHeroInfoReturnData();
+										ProtoReader.NoteObject(obj, source);
 									}
-									a.nLevel = b.ReadInt32();
+									obj.nLevel = source.ReadInt32();
 								}
 							}
 							else
 							{
-								if (a == null)
+								if (obj == null)
 								{
-									a = new S2CLoadPlayerHeroInfoReturnData();
-									ProtoReader.NoteObject(a, b);
+									obj = new S2CLoadPlayerHeroInfoReturnData();
+									ProtoReader.NoteObject(obj, source);
 								}
-								a.nDBID = b.ReadInt32();
+								obj.nDBID = source.ReadInt32();
 							}
 						}
 						else
 						{
-							if (a == null)
+							if (obj == null)
 							{
-								a = new S2CLoadPlayerHeroInfoReturnData();
-								ProtoReader.NoteObject(a, b);
+								obj = new S2CLoadPlayerHeroInfoReturnData();
+								ProtoReader.NoteObject(obj, source);
 							}
-							a.nIconid = b.ReadInt32();
+							obj.nIconid = source.ReadInt32();
 						}
 					}
 					else
 					{
-						if (a == null)
+						if (obj == null)
 						{
-							a = new S2CLoadPlayerHeroInfoReturnData();
-							ProtoReader.NoteObject(a, b);
+							obj = new S2CLoadPlayerHeroInfoReturnData();
+							ProtoReader.NoteObject(obj, source);
 						}
 						// A null string leaves the current strName unchanged.
-						string text = b.ReadString();
-						if (text != null)
+						string strName = source.ReadString();
+						if (strName != null)
 						{
-							a.strName = text;
+							obj.strName = strName;
 						}
 					}
 				}
 				else
 				{
-					if (a == null)
+					if (obj == null)
 					{
-						a = new S2CLoadPlayerHeroInfoReturnData();
-						ProtoReader.NoteObject(a, b);
+						obj = new S2CLoadPlayerHeroInfoReturnData();
+						ProtoReader.NoteObject(obj, source);
 					}
-					a.curIndex = b.ReadInt32();
+					obj.curIndex = source.ReadInt32();
 				}
 			}
 			else
 			{
-				if (a == null)
+				if (obj == null)
 				{
-					a = new S2CLoadPlayerHeroInfoReturnData();
-					ProtoReader.NoteObject(a, b);
+					obj = new S2CLoadPlayerHeroInfoReturnData();
+					ProtoReader.NoteObject(obj, source);
 				}
-				a.maxCount = b.ReadInt32();
+				obj.maxCount = source.ReadInt32();
 			}
 		}
-		if (a == null)
+		if (obj == null)
 		{
-			a = new S2CLoadPlayerHeroInfoReturnData();
-			ProtoReader.NoteObject(a, b);
+			obj = new S2CLoadPlayerHeroInfoReturnData();
+			ProtoReader.NoteObject(obj, source);
 		}
-		return a;
+		return obj;
 	}
 
 	/// <summary>
