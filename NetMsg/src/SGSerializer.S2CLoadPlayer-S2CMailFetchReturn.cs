@@ -483,108 +483,108 @@ public sealed partial class SGSerializer : TypeModel
 	/// <summary>
 	/// All five counts are always written, 0 included.
 	/// </summary>
-	private static void Write(S2CLoadPlayerStatisticData a, ProtoWriter b)
+	private static void Write(S2CLoadPlayerStatisticData obj, ProtoWriter dest)
 	{
-		if (a.GetType() != typeof(S2CLoadPlayerStatisticData))
+		if (obj.GetType() != typeof(S2CLoadPlayerStatisticData))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(S2CLoadPlayerStatisticData), a.GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(S2CLoadPlayerStatisticData), obj.GetType());
 		}
-		int moneycount = a.moneycount;
-		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-		ProtoWriter.WriteInt32(moneycount, b);
-		int rmbcount = a.rmbcount;
-		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-		ProtoWriter.WriteInt32(rmbcount, b);
-		int staminecount = a.staminecount;
-		ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-		ProtoWriter.WriteInt32(staminecount, b);
-		int energycount = a.energycount;
-		ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-		ProtoWriter.WriteInt32(energycount, b);
-		int gambleused = a.gambleused;
-		ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-		ProtoWriter.WriteInt32(gambleused, b);
-		ProtoWriter.AppendExtensionData(a, b);
+		int moneycount = obj.moneycount;
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(moneycount, dest);
+		int rmbcount = obj.rmbcount;
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(rmbcount, dest);
+		int staminecount = obj.staminecount;
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(staminecount, dest);
+		int energycount = obj.energycount;
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(energycount, dest);
+		int gambleused = obj.gambleused;
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(gambleused, dest);
+		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
-	private static S2CLoadPlayerStatisticData Read(S2CLoadPlayerStatisticData a, ProtoReader b)
+	private static S2CLoadPlayerStatisticData Read(S2CLoadPlayerStatisticData obj, ProtoReader source)
 	{
-		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
-					if (num != 3)
+					if (fieldNumber != 3)
 					{
-						if (num != 4)
+						if (fieldNumber != 4)
 						{
-							if (num != 5)
+							if (fieldNumber != 5)
 							{
-								if (a == null)
+								if (obj == null)
 								{
-									a = new S2CLoadPlayerStatisticData();
-									ProtoReader.NoteObject(a, b);
+									obj = new S2CLoadPlayerStatisticData();
+									ProtoReader.NoteObject(obj, source);
 								}
-								b.AppendExtensionData(a);
+								source.AppendExtensionData(obj);
 							}
 							else
 							{
-								if (a == null)
+								if (obj == null)
 								{
-									a = new S2CLoadPlayerStatisticData();
-									ProtoReader.NoteObject(a, b);
+									obj = new S2CLoadPlayerStatisticData();
+									ProtoReader.NoteObject(obj, source);
 								}
-								a.gambleused = b.ReadInt32();
+								obj.gambleused = source.ReadInt32();
 							}
 						}
 						else
 						{
-							if (a == null)
+							if (obj == null)
 							{
-								a = new S2CLoadPlayerStatisticData();
-								ProtoReader.NoteObject(a, b);
+								obj = new S2CLoadPlayerStatisticData();
+								ProtoReader.NoteObject(obj, source);
 							}
-							a.energycount = b.ReadInt32();
+							obj.energycount = source.ReadInt32();
 						}
 					}
 					else
 					{
-						if (a == null)
+						if (obj == null)
 						{
-							a = new S2CLoadPlayerStatisticData();
-							ProtoReader.NoteObject(a, b);
+							obj = new S2CLoadPlayerStatisticData();
+							ProtoReader.NoteObject(obj, source);
 						}
-						a.staminecount = b.ReadInt32();
+						obj.staminecount = source.ReadInt32();
 					}
 				}
 				else
 				{
-					if (a == null)
+					if (obj == null)
 					{
-						a = new S2CLoadPlayerStatisticData();
-						ProtoReader.NoteObject(a, b);
+						obj = new S2CLoadPlayerStatisticData();
+						ProtoReader.NoteObject(obj, source);
 					}
-					a.rmbcount = b.ReadInt32();
+					obj.rmbcount = source.ReadInt32();
 				}
 			}
 			else
 			{
-				if (a == null)
+				if (obj == null)
 				{
-					a = new S2CLoadPlayerStatisticData();
-					ProtoReader.NoteObject(a, b);
+					obj = new S2CLoadPlayerStatisticData();
+					ProtoReader.NoteObject(obj, source);
 				}
-				a.moneycount = b.ReadInt32();
+				obj.moneycount = source.ReadInt32();
 			}
 		}
-		if (a == null)
+		if (obj == null)
 		{
-			a = new S2CLoadPlayerStatisticData();
-			ProtoReader.NoteObject(a, b);
+			obj = new S2CLoadPlayerStatisticData();
+			ProtoReader.NoteObject(obj, source);
 		}
-		return a;
+		return obj;
 	}
 
 	/// <summary>
