@@ -591,57 +591,57 @@ public sealed partial class SGSerializer : TypeModel
 	/// RET is written under field 1 as ERR→0, SUC→1 and CREATE_NEW_PLAYER→2. Any other value, such
 	/// as one cast from an int, throws instead of sending an unknown code.
 	/// </summary>
-	private static void Write(S2CLoginReturnData a, ProtoWriter b)
+	private static void Write(S2CLoginReturnData obj, ProtoWriter dest)
 	{
-		if (a.GetType() != typeof(S2CLoginReturnData))
+		if (obj.GetType() != typeof(S2CLoginReturnData))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(S2CLoginReturnData), a.GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(S2CLoginReturnData), obj.GetType());
 		}
 		// The header is written before the value is checked.
-		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-		S2CLoginReturnData.RET ret = a.ret;
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+		S2CLoginReturnData.RET ret = obj.ret;
 		if (ret == S2CLoginReturnData.RET.ERR)
 		{
-			ProtoWriter.WriteInt32(0, b);
+			ProtoWriter.WriteInt32(0, dest);
 		}
 		else if (ret == S2CLoginReturnData.RET.SUC)
 		{
-			ProtoWriter.WriteInt32(1, b);
+			ProtoWriter.WriteInt32(1, dest);
 		}
 		else if (ret == S2CLoginReturnData.RET.CREATE_NEW_PLAYER)
 		{
-			ProtoWriter.WriteInt32(2, b);
+			ProtoWriter.WriteInt32(2, dest);
 		}
 		else
 		{
-			ProtoWriter.ThrowEnumException(b, ret);
+			ProtoWriter.ThrowEnumException(dest, ret);
 		}
-		ProtoWriter.AppendExtensionData(a, b);
+		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
-	private static S2CLoginReturnData Read(S2CLoginReturnData a, ProtoReader b)
+	private static S2CLoginReturnData Read(S2CLoginReturnData obj, ProtoReader source)
 	{
-		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (a == null)
+				if (obj == null)
 				{
-					a = new S2CLoginReturnData();
-					ProtoReader.NoteObject(a, b);
+					obj = new S2CLoginReturnData();
+					ProtoReader.NoteObject(obj, source);
 				}
-				b.AppendExtensionData(a);
+				source.AppendExtensionData(obj);
 			}
 			else
 			{
-				if (a == null)
+				if (obj == null)
 				{
-					a = new S2CLoginReturnData();
-					ProtoReader.NoteObject(a, b);
+					obj = new S2CLoginReturnData();
+					ProtoReader.NoteObject(obj, source);
 				}
 				S2CLoginReturnData.RET ret;
-				int value = b.ReadInt32();
+				int value = source.ReadInt32();
 				// 0, 1 and 2 are the only accepted values. Anything else throws rather than
 				// mapping to a default.
 				switch (value)
@@ -656,21 +656,21 @@ public sealed partial class SGSerializer : TypeModel
 					ret = S2CLoginReturnData.RET.CREATE_NEW_PLAYER;
 					break;
 				default:
-					b.ThrowEnumException(typeof(S2CLoginReturnData.RET), value);
+					source.ThrowEnumException(typeof(S2CLoginReturnData.RET), value);
 					// ThrowEnumException does not return normally. This assignment only keeps ret
 					// definitely assigned.
 					ret = S2CLoginReturnData.RET.ERR;
 					break;
 				}
-				a.ret = ret;
+				obj.ret = ret;
 			}
 		}
-		if (a == null)
+		if (obj == null)
 		{
-			a = new S2CLoginReturnData();
-			ProtoReader.NoteObject(a, b);
+			obj = new S2CLoginReturnData();
+			ProtoReader.NoteObject(obj, source);
 		}
-		return a;
+		return obj;
 	}
 
 	/// <summary>
