@@ -677,35 +677,35 @@ public sealed partial class SGSerializer : TypeModel
 	/// Writes the enum on its own under field 1, with no extension data. The mapping must stay in
 	/// step with the one in the S2CLoginReturnData writer.
 	/// </summary>
-	private static void Write(S2CLoginReturnData.RET a, ProtoWriter b)
+	private static void Write(S2CLoginReturnData.RET value, ProtoWriter dest)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-		if (a == S2CLoginReturnData.RET.ERR)
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+		if (value == S2CLoginReturnData.RET.ERR)
 		{
-			ProtoWriter.WriteInt32(0, b);
+			ProtoWriter.WriteInt32(0, dest);
 		}
-		else if (a == S2CLoginReturnData.RET.SUC)
+		else if (value == S2CLoginReturnData.RET.SUC)
 		{
-			ProtoWriter.WriteInt32(1, b);
+			ProtoWriter.WriteInt32(1, dest);
 		}
-		else if (a == S2CLoginReturnData.RET.CREATE_NEW_PLAYER)
+		else if (value == S2CLoginReturnData.RET.CREATE_NEW_PLAYER)
 		{
-			ProtoWriter.WriteInt32(2, b);
+			ProtoWriter.WriteInt32(2, dest);
 		}
 		else
 		{
-			ProtoWriter.ThrowEnumException(b, a);
+			ProtoWriter.ThrowEnumException(dest, value);
 		}
 	}
 
 	/// <summary>
-	/// Reads a bare varint with no field header. The incoming a is ignored.
+	/// Reads a bare varint with no field header. The incoming value is ignored.
 	/// </summary>
-	private static S2CLoginReturnData.RET Read(S2CLoginReturnData.RET a, ProtoReader b)
+	private static S2CLoginReturnData.RET Read(S2CLoginReturnData.RET value, ProtoReader source)
 	{
 		S2CLoginReturnData.RET result;
-		int value = b.ReadInt32();
-		switch (value)
+		int enumValue = source.ReadInt32();
+		switch (enumValue)
 		{
 		case 0:
 			result = S2CLoginReturnData.RET.ERR;
@@ -717,7 +717,7 @@ public sealed partial class SGSerializer : TypeModel
 			result = S2CLoginReturnData.RET.CREATE_NEW_PLAYER;
 			break;
 		default:
-			b.ThrowEnumException(typeof(S2CLoginReturnData.RET), value);
+			source.ThrowEnumException(typeof(S2CLoginReturnData.RET), enumValue);
 			result = S2CLoginReturnData.RET.ERR;
 			break;
 		}
