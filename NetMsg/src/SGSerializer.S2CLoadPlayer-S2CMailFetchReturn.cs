@@ -727,66 +727,66 @@ public sealed partial class SGSerializer : TypeModel
 	/// <summary>
 	/// Both fields are always written, 0 included. The mail ID is a 64-bit varint.
 	/// </summary>
-	private static void Write(S2CMailDeleteReturnData a, ProtoWriter b)
+	private static void Write(S2CMailDeleteReturnData obj, ProtoWriter dest)
 	{
-		if (a.GetType() != typeof(S2CMailDeleteReturnData))
+		if (obj.GetType() != typeof(S2CMailDeleteReturnData))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(S2CMailDeleteReturnData), a.GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(S2CMailDeleteReturnData), obj.GetType());
 		}
-		long n64MailID = a.n64MailID;
-		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-		ProtoWriter.WriteInt64(n64MailID, b);
-		int nErrorCode = a.nErrorCode;
-		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-		ProtoWriter.WriteInt32(nErrorCode, b);
-		ProtoWriter.AppendExtensionData(a, b);
+		long n64MailID = obj.n64MailID;
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+		ProtoWriter.WriteInt64(n64MailID, dest);
+		int nErrorCode = obj.nErrorCode;
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(nErrorCode, dest);
+		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
 	/// <summary>
 	/// An empty input yields n64MailID 0 and nErrorCode 0.
 	/// </summary>
-	private static S2CMailDeleteReturnData Read(S2CMailDeleteReturnData a, ProtoReader b)
+	private static S2CMailDeleteReturnData Read(S2CMailDeleteReturnData obj, ProtoReader source)
 	{
-		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
-					if (a == null)
+					if (obj == null)
 					{
-						a = new S2CMailDeleteReturnData();
-						ProtoReader.NoteObject(a, b);
+						obj = new S2CMailDeleteReturnData();
+						ProtoReader.NoteObject(obj, source);
 					}
-					b.AppendExtensionData(a);
+					source.AppendExtensionData(obj);
 				}
 				else
 				{
-					if (a == null)
+					if (obj == null)
 					{
-						a = new S2CMailDeleteReturnData();
-						ProtoReader.NoteObject(a, b);
+						obj = new S2CMailDeleteReturnData();
+						ProtoReader.NoteObject(obj, source);
 					}
-					a.nErrorCode = b.ReadInt32();
+					obj.nErrorCode = source.ReadInt32();
 				}
 			}
 			else
 			{
-				if (a == null)
+				if (obj == null)
 				{
-					a = new S2CMailDeleteReturnData();
-					ProtoReader.NoteObject(a, b);
+					obj = new S2CMailDeleteReturnData();
+					ProtoReader.NoteObject(obj, source);
 				}
-				a.n64MailID = b.ReadInt64();
+				obj.n64MailID = source.ReadInt64();
 			}
 		}
-		if (a == null)
+		if (obj == null)
 		{
-			a = new S2CMailDeleteReturnData();
-			ProtoReader.NoteObject(a, b);
+			obj = new S2CMailDeleteReturnData();
+			ProtoReader.NoteObject(obj, source);
 		}
-		return a;
+		return obj;
 	}
 
 	/// <summary>
