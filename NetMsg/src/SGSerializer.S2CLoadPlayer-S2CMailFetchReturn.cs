@@ -54,10 +54,9 @@ public sealed partial class SGSerializer : TypeModel
 		List<Attr> attr = obj.attr;
 		if (attr != null)
 		{
-			List<Attr> list = attr;
-			for (int i = 0; i < list.Count; i++)
+			for (int i = 0; i < attr.Count; i++)
 			{
-				Attr item = list[i];
+				Attr item = attr[i];
 				ProtoWriter.WriteFieldHeader(9, WireType.String, dest);
 				SubItemToken token = ProtoWriter.StartSubItem(item, dest);
 				SGSerializer.Write(item, dest);
@@ -160,14 +159,12 @@ public sealed partial class SGSerializer : TypeModel
 												// field and leaves it for the outer loop.
 												do
 												{
-													List<Attr> list2 = list;
 													SubItemToken token = ProtoReader.StartSubItem(source);
 													// Each Attr is read into a new instance and is never
 													// merged into an existing element.
-													Attr a2 = null;
-													Attr item = SGSerializer.Read((Attr)a2, source);
+													Attr item = SGSerializer.Read((Attr)null, source);
 													ProtoReader.EndSubItem(token, source);
-													list2.Add(item);
+													list.Add(item);
 												} while (source.TryReadFieldHeader(groupFieldNumber));
 											}
 										}
