@@ -789,62 +789,62 @@ public sealed partial class SGSerializer : TypeModel
 	/// <summary>
 	/// Same layout as the delete reply, except that field 2 here holds nRetCode.
 	/// </summary>
-	private static void Write(S2CMailFetchReturnData a, ProtoWriter b)
+	private static void Write(S2CMailFetchReturnData obj, ProtoWriter dest)
 	{
-		if (a.GetType() != typeof(S2CMailFetchReturnData))
+		if (obj.GetType() != typeof(S2CMailFetchReturnData))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(S2CMailFetchReturnData), a.GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(S2CMailFetchReturnData), obj.GetType());
 		}
-		long n64MailID = a.n64MailID;
-		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-		ProtoWriter.WriteInt64(n64MailID, b);
-		int nRetCode = a.nRetCode;
-		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-		ProtoWriter.WriteInt32(nRetCode, b);
-		ProtoWriter.AppendExtensionData(a, b);
+		long n64MailID = obj.n64MailID;
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+		ProtoWriter.WriteInt64(n64MailID, dest);
+		int nRetCode = obj.nRetCode;
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(nRetCode, dest);
+		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 
-	private static S2CMailFetchReturnData Read(S2CMailFetchReturnData a, ProtoReader b)
+	private static S2CMailFetchReturnData Read(S2CMailFetchReturnData obj, ProtoReader source)
 	{
-		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
-					if (a == null)
+					if (obj == null)
 					{
-						a = new S2CMailFetchReturnData();
-						ProtoReader.NoteObject(a, b);
+						obj = new S2CMailFetchReturnData();
+						ProtoReader.NoteObject(obj, source);
 					}
-					b.AppendExtensionData(a);
+					source.AppendExtensionData(obj);
 				}
 				else
 				{
-					if (a == null)
+					if (obj == null)
 					{
-						a = new S2CMailFetchReturnData();
-						ProtoReader.NoteObject(a, b);
+						obj = new S2CMailFetchReturnData();
+						ProtoReader.NoteObject(obj, source);
 					}
-					a.nRetCode = b.ReadInt32();
+					obj.nRetCode = source.ReadInt32();
 				}
 			}
 			else
 			{
-				if (a == null)
+				if (obj == null)
 				{
-					a = new S2CMailFetchReturnData();
-					ProtoReader.NoteObject(a, b);
+					obj = new S2CMailFetchReturnData();
+					ProtoReader.NoteObject(obj, source);
 				}
-				a.n64MailID = b.ReadInt64();
+				obj.n64MailID = source.ReadInt64();
 			}
 		}
-		if (a == null)
+		if (obj == null)
 		{
-			a = new S2CMailFetchReturnData();
-			ProtoReader.NoteObject(a, b);
+			obj = new S2CMailFetchReturnData();
+			ProtoReader.NoteObject(obj, source);
 		}
-		return a;
+		return obj;
 	}
 }
